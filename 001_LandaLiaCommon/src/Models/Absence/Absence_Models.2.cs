@@ -1,0 +1,343 @@
+using LandaLia.Common.Functions;
+using LandaLia.Common.Helpers;
+using LandaLia.Common.Models;
+using LandaLia.Common.Models.Employee;
+using LandaLia.Shared.Absence;
+using apiCaller = LandaLia.Common.Functions.ApiCaller_Functions;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace LandaLia.Common.Models.Absence
+{
+	#region models
+	#region main classes
+	/// <summary>
+	/// Loads an employee's leave allowances for one year, and optionally the per-year details of
+	/// one allowance. Each Get_ method returns either a string holding the server's error message
+	/// or a typed list, so callers test the runtime type before casting.
+	/// </summary>
+	public class Absence_Models : BaseModel
+	{
+		#region list
+		public List<AbsenceAllowances_Item> Listing { get; set; }
+		public List<AbsenceAllowancesDetails_Item> AbsenceAllowancesDetailsList { get; set; }
+		#endregion
+		#region select
+		private long fEmployeeId;
+		public long EmployeeId
+		{
+			get
+			{
+				return fEmployeeId;
+			}
+			set
+			{
+				fEmployeeId = value;
+			}
+		}
+		public string EmployeeName { get; set; }
+		public int Year { get; set; }
+		#endregion
+
+		#region ctor
+		public Absence_Models()
+		{
+			#region first load
+			// Parameterless construction picks the employee and the default year itself before
+			// loading the listing.
+			LoadOrRefreshModelData(true);
+			#endregion
+		}
+		public Absence_Models(string employeeid, string year)
+		{
+			// Year is parsed with Convert.ToInt32, so a null year becomes 0 and a non-numeric one
+			// throws FormatException.
+			EmployeeId = StringManipulation_Functions.ConvertEmployeeId(employeeid);
+			Year = Convert.ToInt32(year);
+			LoadOrRefreshModelData(false);
+		}
+		public Absence_Models(string employeeid, string year, string employeeName, string absenceAllowanceid)
+		{
+			EmployeeId = StringManipulation_Functions.ConvertEmployeeId(employeeid);
+			Year = Convert.ToInt32(year);
+			EmployeeName = employeeName;
+			#region selected absence allowance
+			// Only the details list is loaded here; Listing stays null on this path.
+			object response = Get_AbsenceAllowancesDetails(employeeid, year, absenceAllowanceid);
+			//error in retrieving data
+			if (response.GetType() == typeof(string))
+			{
+				ErrorMessage = response.ToString();
+				return;
+			}
+			//success retrieving data
+			AbsenceAllowancesDetailsList = (List<AbsenceAllowancesDetails_Item>)response;
+			#endregion
+		}
+		#endregion
+		#region methods
+		/// <summary>
+		/// Use this to Get fresh data (if previous data is passed)
+		/// </summary>
+		private void LoadOrRefreshModelData(bool IsFirst)
+		{
+			// Steps run in order: the employee call fills fEmployeeId through its out parameter,
+			// then the year range is fetched, and only then can the listing use EmployeeId and
+			// Year.
+			if (IsFirst)
+			{
+				#region employee list
+				object response = Get_Data();
+				var listEmployee = new List<Employee_Item>();
+				//error in retrieving data
+				if (response.GetType() == typeof(string))
+				{
+					ErrorMessage = response.ToString();
+					// An early return leaves Listing null and Year unchanged, with ErrorMessage
+					// set.
+					return;
+				}
+				//success retrieving data
+				listEmployee = (List<Employee_Item>)response;
+				#endregion
+				#region years
+				response = Get_DisplayYears();
+				//error in retrieving data
+				if (response.GetType() == typeof(string))
+				{
+					ErrorMessage = response.ToString();
+					return;
+				}
+				//success retrieving data
+				var listAbsenceDisplayYears = (List<Absence_DisplayYears_Item>)response;
+				int currentYear = DateTime.Now.Year;
+				// The current year is used when it lies inside the first returned range; otherwise
+				// the range's EndYear is used. Example: range 2019 to 2022 with current year 2024
+				// gives Year 2022. An empty list makes FirstOrDefault return null, so this line
+				// throws NullReferenceException.
+				if (currentYear <= listAbsenceDisplayYears.FirstOrDefault().EndYear && currentYear >= listAbsenceDisplayYears.FirstOrDefault().StartYear)
+				{
+					Year = currentYear;
+				}
+				else
+				{
+					Year = listAbsenceDisplayYears.FirstOrDefault().EndYear;
+				}
+				#endregion
+			}
+			#region listing
+			// Reached on both paths; on the non-first path EmployeeId and Year come from the
+			// constructor arguments.
+			object resp = Get_EmployeeAbsenceAllowances(EmployeeId, Year);
+			//error in retrieving data
+			if (resp.GetType() == typeof(string))
+			{
+				ErrorMessage = resp.ToString();
+				return;
+			}
+			//success retrieving data
+			Listing = (List<AbsenceAllowances_Item>)resp;
+			#endregion
+		}
+		/// <summary>
+		/// Use this to get needed data.
+		/// </summary>
+		public object Get_Data()
+		{
+			BaseModel bm = new BaseModel();
+			// The out argument writes straight into the backing field, so EmployeeId changes as a
+			// side effect of this call.
+			return bm.Get_MyEmployees(out fEmployeeId);
+		}
+		public object Get_DisplayYears()
+		{
+			Absence_Param param = new Absence_Param { UserSessionId = UserSessionId };
+			var response = apiCaller.Get<List<LandaLia.Shared.Absence.AbsenceDisplayYears>>(MakeProperApiCallUrl(ApiCall_Helper.GetAbsenceDisplayYears), param);
+			//error in retrieving data
+			if (!string.IsNullOrEmpty(response.Item1.ErrorMessage))
+			{
+				// A non-empty error message takes priority over any payload.
+				return response.Item1.ErrorMessage;
+			}
+			//success retrieving data
+			List<AbsenceDisplayYears> list = (List<AbsenceDisplayYears>)response.Item1.T;
+			List<Absence_DisplayYears_Item> listToCheck = new List<Absence_DisplayYears_Item>();
+			foreach (var i in list)
+			{
+				Absence_DisplayYears_Item a = new Absence_DisplayYears_Item();
+				// Maps the back end's field names onto the item properties.
+				a.StartYear = i.Startjaar;
+				a.EndYear = i.Eindjaar;
+				listToCheck.Add(a);
+			}
+			return listToCheck;
+		}
+		public object Get_AllowanceRules()
+		{
+			AllowanceRules_Param param = new AllowanceRules_Param { UserSessionId = UserSessionId, EmployeeId = EmployeeId.ToString() };
+			var response = apiCaller.Get<List<LandaLia.Shared.Absence.AbsenceAllowanceRules>>(MakeProperApiCallUrl(ApiCall_Helper.GetAllowanceRules), param);
+			//error in retrieving data
+			if (!string.IsNullOrEmpty(response.Item1.ErrorMessage))
+			{
+				return response.Item1.ErrorMessage;
+			}
+			//success retrieving data
+			List<AbsenceAllowanceRules> list = (List<AbsenceAllowanceRules>)response.Item1.T;
+			List<AllowanceRules_Item> listToCheck = new List<AllowanceRules_Item>();
+			foreach (var i in list)
+			{
+				AllowanceRules_Item a = new AllowanceRules_Item();
+				a.AbsenceRuleId = i.Verlofregelingid;
+				a.AbsenceUnit_Name = i.Verlofunits_picklistvalue;
+				a.AbsenceUnit = i.Verlofunits;
+				a.Color = i.Color;
+				a.Name = i.Name;
+				a.Bookingorder = i.Bookingorder;
+				a.Bookingorder_Name = i.Bookingorder_picklistvalue;
+				listToCheck.Add(a);
+			}
+			return listToCheck;
+		}
+		public object Get_EmployeeAbsenceAllowances(long employeeId, int year)
+		{
+			AbsenceAllowances_Param param = new AbsenceAllowances_Param
+			{
+				UserSessionId = UserSessionId,
+				EmployeeId = employeeId,
+				Year = year
+			};
+			var response = apiCaller.Get<List<LandaLia.Shared.Absence.AbsenceAllowances>>(MakeProperApiCallUrl(ApiCall_Helper.GetEmployeeAbsenceAllowances), param);
+			//error in retrieving data
+			if (!string.IsNullOrEmpty(response.Item1.ErrorMessage))
+			{
+				return response.Item1.ErrorMessage;
+			}
+			//success retrieving data
+			List<AbsenceAllowances> list = (List<AbsenceAllowances>)response.Item1.T;
+			List<AbsenceAllowances_Item> listToCheck = new List<AbsenceAllowances_Item>();
+			foreach (var i in list)
+			{
+				AbsenceAllowances_Item a = new AbsenceAllowances_Item();
+				a.AbsenceAllowanceId = i.Toegestaanverlofid;
+				a.AbsenceUnits = i.Verlofunits_picklistvalue;
+				a.Color = i.Color;
+				a.Name = i.Name;
+				// The balance is formatted as a string using the current Language, so it is
+				// display text and not a number to calculate with.
+				a.Saldo = StringManipulation_Functions.ConvertDoubleAsString(i.Saldo, Language);
+				listToCheck.Add(a);
+			}
+			return listToCheck;
+		}
+		public object Get_AbsenceAllowancesDetails(string employeeId, string year, string absenceAllowanceid)
+		{
+			// This call sends a raw query string instead of a parameter object. The employeeId and
+			// year arguments are not sent, so only the session and allowance id select the data.
+			var response = apiCaller.Get<List<LandaLia.Shared.Absence.AbsenceAllowancesDetails>>(MakeProperApiCallUrl(ApiCall_Helper.GetAbsenceAllowanceDetails), "userSessionId=" + UserSessionId + "&allowanceId=" + absenceAllowanceid, true);
+			//error in retrieving data
+			if (!string.IsNullOrEmpty(response.Item1.ErrorMessage))
+			{
+				return response.Item1.ErrorMessage;
+			}
+			//success retrieving data
+			List<AbsenceAllowancesDetails> list = (List<AbsenceAllowancesDetails>)response.Item1.T;
+			List<AbsenceAllowancesDetails_Item> listToCheck = new List<AbsenceAllowancesDetails_Item>();
+			foreach (var i in list)
+			{
+				AbsenceAllowancesDetails_Item a = new AbsenceAllowancesDetails_Item();
+				a.AbsenceAllowanceId = i.Toegestaanverlofid;
+				a.Enddate = i.Einddatum;
+				// Every numeric amount is converted to display text with the same Language-based
+				// formatting as the balance.
+				a.Lost = StringManipulation_Functions.ConvertDoubleAsString(i.Overgenomenverloren, Language);
+				a.Name = i.Name;
+				a.Saldo = StringManipulation_Functions.ConvertDoubleAsString(i.Saldo, Language);
+				a.Mutation = StringManipulation_Functions.ConvertDoubleAsString(i.Mutaties, Language);
+				a.Startdate = i.Startdatum;
+				a.TakenFromLastYear = StringManipulation_Functions.ConvertDoubleAsString(i.Overgenomen, Language);
+				a.TotalAmount = StringManipulation_Functions.ConvertDoubleAsString(i.Toegestaan, Language);
+				a.Used = StringManipulation_Functions.ConvertDoubleAsString(i.Gebruikt, Language);
+				listToCheck.Add(a);
+			}
+			return listToCheck;
+		}
+		#endregion
+	}
+	#endregion
+	#region params
+	/// <summary>
+	/// Parameter objects whose property names are passed to the API caller.
+	/// </summary>
+	public class Absence_Param
+	{
+		public string UserSessionId { get; set; }
+	}
+	public class AbsenceAllowances_Param
+	{
+		public string UserSessionId { get; set; }
+		public long EmployeeId { get; set; }
+		public int Year { get; set; }
+	}
+	public class AllowanceRules_Param
+	{
+		public string UserSessionId { get; set; }
+		public string EmployeeId { get; set; }
+	}
+	#endregion
+	#region list items
+	public class Absence_Item
+	{
+		public String Id { get; set; }
+		public String Title { get; set; }
+		public String Message { get; set; }
+		public String Person { get; set; }
+		public Absence_Enum ItemEnum { get; set; }
+		public String ColorClass { get; set; }
+		public String UniqueId { get; set; }
+		public Boolean IsApproveAndDetails { get; set; }
+	}
+	public class AllowanceRules_Item
+	{
+		public string AbsenceRuleId { get; set; }
+		public string Name { get; set; }
+		public string Color { get; set; }
+		public string Bookingorder { get; set; }
+		public string Bookingorder_Name { get; set; }
+		public string AbsenceUnit { get; set; }
+		public string AbsenceUnit_Name { get; set; }
+	}
+	/// <summary>
+	/// Inclusive range of years the back end allows for display.
+	/// </summary>
+	public class Absence_DisplayYears_Item
+	{
+		public int StartYear { get; set; }
+		public int EndYear { get; set; }
+	}
+	public class AbsenceAllowances_Item
+	{
+		public string AbsenceAllowanceId { get; set; }
+		public string Name { get; set; }
+		public string Saldo { get; set; }
+		public string Color { get; set; }
+		public string AbsenceUnits { get; set; }
+	}
+	public class AbsenceAllowancesDetails_Item
+	{
+		public string AbsenceAllowanceId { get; set; }
+		public string Name { get; set; }
+		public string Startdate { get; set; }
+		public string Enddate { get; set; }
+		public string TotalAmount { get; set; }
+		public string Used { get; set; }
+		public string Mutation { get; set; }
+		public string TakenFromLastYear { get; set; }
+		public string Lost { get; set; }
+		public string Saldo { get; set; }
+
+
+	}
+	#endregion
+	#endregion
+}

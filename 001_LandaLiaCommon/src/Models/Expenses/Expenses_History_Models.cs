@@ -1,0 +1,93 @@
+using LandaLia.Common.Functions;
+using LandaLia.Common.Models.Employee;
+using LandaLia.Shared.Expenses;
+using PortableRazor;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace LandaLia.Common.Models.Expenses
+{
+    /// <summary>
+    /// View model for an employee's list of expense claims with the employee's display name.
+    /// </summary>
+    public class Expenses_History_Models : BaseModel
+    {
+        public List<Expenses_Employee_Item> ExpenseEmployeeItem { get; set; }
+
+        public long EmployeeId { get; set; }
+
+        public string EmployeeName { get; set; }
+
+        /// <summary>
+        /// Constructor for Expenses History over ANGULAR
+        /// </summary>
+        /// <param name="employeeid"></param>
+        public Expenses_History_Models(string employeeid)
+        {
+
+            // Convert.ToInt32 throws on values above int.MaxValue even though EmployeeId is a
+            // long.
+            EmployeeId = Convert.ToInt32(employeeid);
+
+            // The cast assumes Get_MyEmployees returned a list; an error string there would make
+            // it throw.
+            List<Employee_Item> myemployees = (List<Employee_Item>)Get_MyEmployees();
+
+            // FirstOrDefault yields null when the id is not among the employee's own list, and
+            // reading DisplayName then throws.
+            if (myemployees.Count > 0 && EmployeeId > 0)
+                EmployeeName = myemployees.FirstOrDefault(p => p.EmployeeId == EmployeeId.ToString()).DisplayName;
+
+            // On a service error this cast throws, because the method then returns a string.
+            ExpenseEmployeeItem = (List<Expenses_Employee_Item>)Get_EmployeeDeclaraties(EmployeeId);
+        }
+
+
+        /// <summary>
+        /// Retrieving Expenses and converting them across displayclass
+        /// </summary>
+        /// <param name="employeeId"></param>
+        /// <returns></returns>
+        public object Get_EmployeeDeclaraties(long employeeId)
+        {
+            ExpensesHistory_Param urlparams = new ExpensesHistory_Param
+            {
+                UserSessionId = UserSessionId,
+                EmployeeId = employeeId,
+                ExpenseId = -1
+            };
+
+
+            Tuple<ResultObject> result = apiCaller.Get<List<ExpenseItem>>(MakeProperApiCallUrl("Expenses/GetEmployeeExpenseHistory"), urlparams/* Contains Auth parameters */, false);
+
+            if (!String.IsNullOrEmpty(result.Item1.ErrorMessage))
+            {
+                return result.Item1.ErrorMessage;
+            }
+
+            List<ExpenseItem> items = (List<ExpenseItem>)result.Item1.T;
+            List<Expenses_Employee_Item> listitems = new List<Expenses_Employee_Item>();
+
+            foreach (var item in items)
+            {
+                Expenses_Employee_Item listitem = new Expenses_Employee_Item();
+                listitem.AmountofDeclaration = item.aantaldeclaraties;
+                listitem.ExpenseId = item.declaratiesid;
+                listitem.Notes = item.notes;
+                listitem.OwnReference = item.eigenreferentie;
+                listitem.Status = item.status;
+                listitem.Status_Name = item.status_picklistvalue;
+                listitem.TotalAmount = item.totaalbedrag;
+                // The amount is formatted per Language, so the same total can show a comma or a
+                // point as separator.
+                listitem.TotalAmountAsString = item.totaalbedrag.ConvertDoubleAsString(Language);
+                listitem.ImageURL = ImageFileRootUrl + "right-arrow.png";
+                listitems.Add(listitem);
+            };
+
+            return listitems;
+        }
+
+    }
+}

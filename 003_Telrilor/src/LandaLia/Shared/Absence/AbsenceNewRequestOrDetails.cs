@@ -1,0 +1,26 @@
+namespace LandaLia.Shared.Absence
+{
+    /// <summary>
+    /// Absence request or record details; every field is a string, IsRequest included.
+    /// </summary>
+    public class AbsenceNewRequestOrDetails
+    {
+        public string werknemerid { get; set; }
+        public string recordid { get; set; }
+        public string verlofregelingid { get; set; }
+        public string naam { get; set; }
+        public string opnamevolgorde { get; set; }
+        public string opnamevolgorde_picklistvalue { get; set; }
+        public string startdatum { get; set; }
+        public string einddatum { get; set; }
+        public string reden { get; set; }
+        public string reden_picklistvalue { get; set; }
+        public string notes { get; set; }
+        public string behandelddoor { get; set; }
+        public string status { get; set; }
+        public string status_picklistvalue { get; set; }
+        public string afwijkend { get; set; }
+        public string verlofunits_picklistvalue { get; set; }
+        public string IsRequest { get; set; }
+    }
+}
