@@ -70,7 +70,7 @@ namespace LandaLia.Common.Functions
 			return content;
 		}
 
-        public static string ConvertDoubleAsString(double content, string region)
+        public static string ConvertDoubleAsString(this double content, string region)
         {
             return content.ToString("F2");
         }
@@ -121,7 +121,7 @@ namespace LandaLia.Common.Functions
             }
         }
 
-		public static long ConvertEmployeeId(string employeeId)
+		public static long ConvertEmployeeId(this string employeeId)
 		{
 			if (string.IsNullOrEmpty(employeeId))
 				return -1;

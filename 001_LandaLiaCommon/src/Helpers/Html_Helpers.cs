@@ -1538,13 +1538,13 @@ namespace LandaLia.Common.Helpers
                                             sb.AppendLine(MakeLabel($"{element.DataFieldType}_{element.DataFieldName}", element.DisplayName, requiredClass ?? ""));
                                             sb.AppendLine("</div>");
                                             sb.AppendLine("<div>");
-                                            sb.AppendLine(MakeCheckbox($"{element.DataFieldType}_{element.DataFieldName}", element.Value != null ? element.Value : false, "checkboxclass " + requiredAttr));
+                                            sb.AppendLine(MakeCheckbox($"{element.DataFieldType}_{element.DataFieldName}", element.Value != null ? Convert.ToBoolean(element.Value) : false, "checkboxclass " + requiredAttr));
                                             sb.AppendLine("</div>");
                                         }
                                         else if (element.LabelPosition.Equals("right", StringComparison.CurrentCultureIgnoreCase))
                                         {
                                             sb.AppendLine("<div style=\"float: left;\">");
-                                            sb.AppendLine(MakeCheckbox($"{element.DataFieldType}_{element.DataFieldName}", element.Value != null ? element.Value : false, "checkboxclass " + requiredAttr));
+                                            sb.AppendLine(MakeCheckbox($"{element.DataFieldType}_{element.DataFieldName}", element.Value != null ? Convert.ToBoolean(element.Value) : false, "checkboxclass " + requiredAttr));
                                             sb.AppendLine("</div>");
                                             sb.AppendLine("<div style=\"float: left;\" class=\"labelforcheckboxclass\">");
                                             sb.AppendLine(MakeLabel($"{element.DataFieldType}_{element.DataFieldName}", element.DisplayName, requiredClass ?? ""));
@@ -1554,7 +1554,7 @@ namespace LandaLia.Common.Helpers
                                         else if (element.LabelPosition.Equals("bottom", StringComparison.CurrentCultureIgnoreCase))
                                         {
                                             sb.AppendLine("<div>");
-                                            sb.AppendLine(MakeCheckbox($"{element.DataFieldType}_{element.DataFieldName}", element.Value != null ? element.Value : false, "checkboxclass " + requiredAttr));
+                                            sb.AppendLine(MakeCheckbox($"{element.DataFieldType}_{element.DataFieldName}", element.Value != null ? Convert.ToBoolean(element.Value) : false, "checkboxclass " + requiredAttr));
                                             sb.AppendLine("</div>");
                                             sb.AppendLine("<div class=\"labelforcheckboxclass\">");
                                             sb.AppendLine(MakeLabel($"{element.DataFieldType}_{element.DataFieldName}", element.DisplayName, requiredClass ?? ""));
@@ -1566,14 +1566,14 @@ namespace LandaLia.Common.Helpers
                                             sb.AppendLine(MakeLabel($"{element.DataFieldType}_{element.DataFieldName}", element.DisplayName, requiredClass ?? ""));
                                             sb.AppendLine("</div>");
                                             sb.AppendLine("<div style=\"float: right;\">");
-                                            sb.AppendLine(MakeCheckbox($"{element.DataFieldType}_{element.DataFieldName}", element.Value != null ? element.Value : false, "checkboxclass " + requiredAttr));
+                                            sb.AppendLine(MakeCheckbox($"{element.DataFieldType}_{element.DataFieldName}", element.Value != null ? Convert.ToBoolean(element.Value) : false, "checkboxclass " + requiredAttr));
                                             sb.AppendLine("</div>");
                                             sb.AppendLine("<div style=\"clear: both;\">");
                                         }
                                     }
                                     else
                                     {
-                                        sb.AppendLine(MakeCheckbox($"{element.DataFieldType}_{element.DataFieldName}", element.Value != null ? element.Value : false, "checkboxclass " + requiredAttr));
+                                        sb.AppendLine(MakeCheckbox($"{element.DataFieldType}_{element.DataFieldName}", element.Value != null ? Convert.ToBoolean(element.Value) : false, "checkboxclass " + requiredAttr));
                                     }
                                     sb.AppendLine("</div>");
                                 }

@@ -125,7 +125,7 @@ namespace LandaLia.Common.Models
                 // Floating values go through the app's own double-to-string formatting before the
                 // final change of type.
                 if (dest == typeof(float) || dest == typeof(double) || dest == typeof(float))
-                    source = StringManipulation_Functions.ConvertDoubleAsString(Convert.ToDouble(source));
+                    source = StringManipulation_Functions.ConvertDoubleAsString(Convert.ToDouble(source), Language);
             }
 
             return Convert.ChangeType(source, dest);

@@ -3,7 +3,7 @@ using LandaLia.Common.Helpers;
 using LandaLia.Common.Models;
 using LandaLia.Common.Models.Employee;
 using LandaLia.Shared.Absence;
-using apiCaller = LandaLia.Common.Functions.ApiCaller_Functions;
+using apiCaller = LandaLia.Common.ApiCaller;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using Telrilor.MobileShared.Absence;
 using LandaLia.Common.Functions;
-using LandaLia.Common.Functions.Api;
 using Newtonsoft.Json;
 using LandaLia.Shared.Absence;
 using PortableRazor.Web;
-using ResultObject = LandaLia.Common.Functions.Api.ResultObject;
+using ResultObject = LandaLia.Common.ResultObject;
 
 namespace LandaLia.Common.Models.Absence
 {

@@ -2,7 +2,6 @@ using LandaLia.Common.Functions;
 using LandaLia.Common.Models.BaseModel_Param;
 using LandaLia.Shared;
 using LandaLia.Shared.Absence;
-using PortableRazor.Extensions.Extensions;
 using PortableRazor.Web;
 using System;
 using System.Collections.Generic;

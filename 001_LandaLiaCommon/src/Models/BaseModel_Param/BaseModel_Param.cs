@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using LandaLia.Common.Functions.Api;
 
 using LandaLia.Common.Models.Dynamic;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Telrilor.MobileShared.Dashboard;
 using LandaLia.Common.Functions;
-using LandaLia.Common.Functions.Api;
 
 namespace LandaLia.Common.Models.Dashboard
 {

@@ -167,7 +167,7 @@ namespace LandaLia.Common.Models.Expenses
         public void Get_RequestSecurityPermissions()
         {
             var s = Status != null ? Status.ToString() : "";
-            var securitystatus = new Models.Dynamic.Dynamic_Models().Get_RequestSecurityPermissions("declaraties", EmployeeId.ToString(), !string.IsNullOrEmpty(s) ? s : "-1");
+            var securitystatus = new Dynamic_Models().Get_RequestSecurityPermissions("declaraties", EmployeeId.ToString(), !string.IsNullOrEmpty(s) ? s : "-1");
             if(securitystatus.GetType() == typeof(string))
             {
                 SecurityStatuses = new DynamicSecurityPermissions_Item();

@@ -36,7 +36,7 @@ namespace LandaLia.Common.Models.Login
                     {
                         // Every value is Base64 so separators inside a password cannot break the
                         // query string; unknown keys are ignored.
-                        byte[] data = Convert.FromBase64String(item.Value);
+                        byte[] data = Convert.FromBase64String(item.Value.Replace(' ', '+'));
                         string v = Encoding.UTF8.GetString(data, 0, data.Length);
 
                         if (item.Key.Equals("user", StringComparison.OrdinalIgnoreCase) == true)

@@ -71,7 +71,7 @@ namespace LandaLia.Common.Models.Login
         
             // Without two-factor configured, the flow moves on to the password expiry check
             // instead of asking for a code.
-            if (UserInformation.TFAStatus == (int)THDSTFAStatuses.NotConfigured)
+            if (UserInformation.TFAStatus == (int)ZALDAREXSrvTFAStatus.TokenIsValid)
             {
                 result.IsPasswordItem = true;
                 result.PasswordItem = new Password_Item();
@@ -85,16 +85,16 @@ namespace LandaLia.Common.Models.Login
                 // Default text for any status without its own branch; it embeds the numeric
                 // status.
                 result.TFAItem.InfoMessage = string.Format(Translation_Functions.GetTranslation("TFA_SecurityCode_Not_Implemented_Message"), UserInformation.TFAStatus);
-                if (UserInformation.TFAStatus == (int)THDSTFAStatuses.GeneratedCodeSent)///Check if the code is in expired
+                if (UserInformation.TFAStatus == (int)ZALDAREXSrvTFAStatus.TokenExpired)///Check if the code is in expired
                 {
                     result.TFAItem.InfoMessage = Translation_Functions.GetTranslation("TFA_SecurityCode_Expired_Message");
                     result.TFAItem.IsExpired = true;
                 }
-                else if (UserInformation.TFAStatus == (int)THDSTFAStatuses.CodeWait)///Check if the user has to wait, to prevent sendingt to many sms.
+                else if (UserInformation.TFAStatus == (int)ZALDAREXSrvTFAStatus.TokenIsWaiting)///Check if the user has to wait, to prevent sendingt to many sms.
                 {
                     result.TFAItem.InfoMessage = (!string.IsNullOrEmpty(tfaStatus.DisplayMessage) ? tfaStatus.DisplayMessage: "");
                 }
-                else if (UserInformation.TFAStatus == (int)THDSTFAStatuses.CodeInvalid)
+                else if (UserInformation.TFAStatus == (int)ZALDAREXSrvTFAStatus.TokenCodeInvalid)
                 {
                     result.TFAItem.InfoMessage = Translation_Functions.GetTranslation("TFA_SecurityCode_Invalid_Message");
                 }

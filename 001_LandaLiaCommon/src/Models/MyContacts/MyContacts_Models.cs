@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using LandaLia.Common.Models.FormPages;
-using LandaLia.Common.Services;
 using LandaLia.Common.Models.Dynamic;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;

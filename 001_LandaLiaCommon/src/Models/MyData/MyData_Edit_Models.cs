@@ -1,4 +1,3 @@
-using Telrilor.MobileShared.AppConfiguration;
 using LandaLia.Common.Models.Dynamic;
 using LandaLia.Common.Functions;
 using LandaLia.Common.Models.BaseModel_Param;

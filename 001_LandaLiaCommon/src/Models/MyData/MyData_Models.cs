@@ -1,8 +1,6 @@
-using Telrilor.MobileShared.AppConfiguration;
 using LandaLia.Common.Functions;
 using LandaLia.Common.Models.BaseModel_Param;
 using LandaLia.Common.Models.Dynamic;
-using LandaLia.Shared.Employees;
 using LandaLia.Shared.MyData;
 using Newtonsoft.Json;
 using PortableRazor;
@@ -61,7 +59,7 @@ namespace LandaLia.Common.Models.MyData
                     ItemToDisplay.HomeNumber = item.huisnummer;
                     ItemToDisplay.PostCode = item.postcode;
                     ItemToDisplay.City = item.woonplaats;
-                    // Missing picklist ids become -1 and a missing gender becomes Gender.unknown,
+                    // Missing picklist ids become -1 and a missing gender becomes GenderType.Unknown,
                     // so later code can test without nullables.
                     ItemToDisplay.Country_Id = item.land.HasValue ? item.land.Value : -1;
                     ItemToDisplay.Country_Name = item.land_picklistvalue;
@@ -76,7 +74,7 @@ namespace LandaLia.Common.Models.MyData
                     ItemToDisplay.Partner_Infix = item.tussenvoegselspartner;
                     ItemToDisplay.Infix = item.tussenvoegsels;
                     ItemToDisplay.LastName = item.achternaam;
-                    ItemToDisplay.Gender = item.geslacht.HasValue ? item.geslacht.Value : (int)Gender.unknown;
+                    ItemToDisplay.Gender = item.geslacht.HasValue ? item.geslacht.Value : (int)GenderType.Unknown;
                     // The image URL is always the default avatar; the real picture goes into
                     // Photo.
                     ItemToDisplay.ImageUrl = ImageFileRootUrl + "noavatar.png";

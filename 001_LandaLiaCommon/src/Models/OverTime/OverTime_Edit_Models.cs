@@ -329,7 +329,7 @@ namespace LandaLia.Common.Models.OverTime
             foreach (var item in orginalDataElements)
             {
                 // Dictionary.Add throws if two elements share a DataFieldName ignoring case.
-                originalValues.Add(item.DataFieldName.ToLower(), item.Value);
+                originalValues.Add(item.DataFieldName.ToLower(), Convert.ToString(item.Value));
             }
 
             LoopThroughData(parametersList, parameterToSend, originalValues);

@@ -546,7 +546,7 @@ namespace LandaLia.Common.Views.Absence
         
         #line 466 "..\..\Common\Views\Absence\Absence_NewRequest.cshtml"
                                 
-                                    string CurrentDeviate = Model.Deviate;
+                                    bool CurrentDeviate = Model.Deviate;
                         
         
         #line default
