@@ -102,9 +102,9 @@ namespace LandaLia.Common
                     message = Translation_Functions.GetTranslation("Geneal_Error_Cant_Connect_To_Server");
 
                     // A TaskCanceledException, meaning the 8000 ms timeout fired, keeps the
-                    // can't-connect text. The other key is used only when no cancellation occurred
-                    // and a network interface reports available.
-                    if ((ex.InnerException == null || ex.InnerException.GetType() != typeof(System.Threading.Tasks.TaskCanceledException)) && System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable())
+                    // can't-connect text. The no-internet text is used only when no cancellation
+                    // occurred and no network interface is available.
+                    if ((ex.InnerException == null || ex.InnerException.GetType() != typeof(System.Threading.Tasks.TaskCanceledException)) && !System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable())
                     {
                         message = Translation_Functions.GetTranslation("General_Error_No_Internet");
                     }
@@ -162,7 +162,7 @@ namespace LandaLia.Common
                 {
                     message = Translation_Functions.GetTranslation("Geneal_Error_Cant_Connect_To_Server");
 
-                    if ((ex.InnerException == null || ex.InnerException.GetType() != typeof(System.Threading.Tasks.TaskCanceledException)) && System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable())
+                    if ((ex.InnerException == null || ex.InnerException.GetType() != typeof(System.Threading.Tasks.TaskCanceledException)) && !System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable())
                     {
                         message = Translation_Functions.GetTranslation("General_Error_No_Internet");
                     }

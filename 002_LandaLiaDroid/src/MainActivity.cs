@@ -81,12 +81,13 @@ namespace LandaLia.Droid
                 // Everything after "hybrid:" is split at '?'. For example "hybrid:Payslips?year=2"
                 // gives c = "Payslips" and the query "year=2". Without a '?', parameters stays
                 // null, so every branch that reads parameters relies on the page always sending a
-                // query string.
+                // query string. The page encodes its query once, so a '+' that the first decoding
+                // gives (as in Base64 values) is kept from the second.
                 var method = url.Substring(Scheme.Length).Split('?');
                 var c = method[0];
                 NameValueCollection parameters = null;
                 if (method.Length > 1)
-                    parameters = System.Web.HttpUtility.ParseQueryString(System.Web.HttpUtility.UrlDecode(method[1]));
+                    parameters = System.Web.HttpUtility.ParseQueryString(System.Web.HttpUtility.UrlDecode(method[1]).Replace("+", "%2B"));
 
                 // Every hybrid call is tracked under its method name, including calls that the
                 // session check later rejects.
@@ -316,7 +317,7 @@ namespace LandaLia.Droid
                 }
 
                 // notifications or read notices
-                else if (c.Equals($"{Dashboard_Enum.NotificationsOrReadNotices}", StringComparison.OrdinalIgnoreCase))
+                else if (c.Equals($"{Dashboard_Enum.Notifications}", StringComparison.OrdinalIgnoreCase))
                 {
                     // With no parameters the notification list is shown. Otherwise the "action"
                     // value is split on '_' and its first part picks the handler. For example
@@ -350,7 +351,7 @@ namespace LandaLia.Droid
                 }
 
                 // pay slips
-                else if (c.Equals($"{Dashboard_Enum.Payslips}", StringComparison.OrdinalIgnoreCase))
+                else if (c.Equals($"{Dashboard_Enum.Pay_slips}", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.ProcessPaySlips(webView, parameters);
                 }
@@ -368,13 +369,13 @@ namespace LandaLia.Droid
                 }
 
                 // employee directory
-                else if (c.Equals($"{Dashboard_Enum.EmployeeDirectory}", StringComparison.OrdinalIgnoreCase))
+                else if (c.Equals($"{Dashboard_Enum.Employee_directory}", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.ProcessEmployeeDirectory(webView, parameters);
                 }
 
                 // declaration module
-                else if (c.Equals($"{Dashboard_Enum.DeclarationModule}", StringComparison.OrdinalIgnoreCase))
+                else if (c.Equals($"{Dashboard_Enum.Declaratie_module}", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.ProcessDeclaratieModule(webView, parameters);
                 }
@@ -548,7 +549,7 @@ namespace LandaLia.Droid
                 }
 
                 // my data
-                else if (c.Equals($"{Dashboard_Enum.MyData}", StringComparison.OrdinalIgnoreCase))
+                else if (c.Equals($"{Dashboard_Enum.My_data}", StringComparison.OrdinalIgnoreCase))
                 {
                     // The parameter count selects the view: none shows My Data, exactly one opens
                     // the editor, and two or more do nothing.
@@ -571,7 +572,7 @@ namespace LandaLia.Droid
                 }
 
                 // my contacts
-                else if (c.Equals($"{Dashboard_Enum.MyContacts}", StringComparison.OrdinalIgnoreCase))
+                else if (c.Equals($"{Dashboard_Enum.My_contacts}", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.LoadMyContacts(webView);
                 }
@@ -611,7 +612,7 @@ namespace LandaLia.Droid
                 }
 
                 // overtime
-                else if (c.Equals($"{Dashboard_Enum.OverTime}", StringComparison.OrdinalIgnoreCase))
+                else if (c.Equals($"{Dashboard_Enum.Overtime_requests}", StringComparison.OrdinalIgnoreCase))
                 {
                     EmployeeId = !string.IsNullOrEmpty(parameters["employeeid"]) ? parameters["employeeid"] : EmployeeId;
 
@@ -680,7 +681,7 @@ namespace LandaLia.Droid
                 }
 
                 // week registratie module
-                else if (c.Equals($"{Dashboard_Enum.WeekRegistratieModule}", StringComparison.OrdinalIgnoreCase))
+                else if (c.Equals($"{Dashboard_Enum.Week_registratie_module}", StringComparison.OrdinalIgnoreCase))
                 {
                     EmployeeId = !string.IsNullOrEmpty(parameters["employeeid"]) ? parameters["employeeid"] : EmployeeId;
                     // Unlike the other branches, a missing year resets Year to empty here instead

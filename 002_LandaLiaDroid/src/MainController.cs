@@ -25,7 +25,6 @@ using LandaLia.Common.Views.EmployeeDirectory;
 using LandaLia.Common.Views.Expenses;
 using LandaLia.Common.Views.GroupAbsence;
 using LandaLia.Common.Views.Login;
-using LandaLia.Common.Views.Menu;
 using LandaLia.Common.Views.MyContacts;
 using LandaLia.Common.Views.MyData;
 using LandaLia.Common.Views.Notifications;
@@ -759,7 +758,7 @@ namespace LandaLia.Droid
             else if (parameters.Count >= 2)// invoked when getting attachments
             {
                 MainActivity.EmployeeId = SetEmpployeeId(parameters);
-                if (MainActivity.HistoryParameters == null || (MainActivity.HistoryParameters["method"] == null || MainActivity.HistoryParameters["method"] != Dashboard_Enum.Declaratie_module_History.ToString()))
+                if (MainActivity.HistoryParameters == null || (MainActivity.HistoryParameters["method"] == null || MainActivity.HistoryParameters["method"] != "Declaratie_module_History"))
                 {
                     MainActivity.HistoryParameters = parameters;
                     MainActivity.HistoryParameters.Add("method", "Declaratie_module_History");

@@ -4,7 +4,6 @@ using static Android.App.AlertDialog;
 
 using System.Diagnostics;
 using LandaLia.Common.Models.Expenses;
-using LandaLia.Common.Models.ResponseBodies;
 
 namespace LandaLia.Droid
 {

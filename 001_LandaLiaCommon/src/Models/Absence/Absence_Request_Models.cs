@@ -34,6 +34,30 @@ namespace LandaLia.Common.Models.Absence
 
         #endregion properties
 
+        public Absence_Request_Models() { }
+
+        /// <summary>
+        /// Loads the request with id originId, or else the employee's request on dateRequested;
+        /// with neither, or when nothing is found, the model is a new request.
+        /// </summary>
+        public Absence_Request_Models(String employeeId, String year, String originId, String dateRequested)
+        {
+            EmployeeId = employeeId.ConvertEmployeeId();
+            Year = Int32.TryParse(year, out var y) ? y : DateTime.Now.Year;
+            AbsenceId = originId;
+            DateRequested = dateRequested;
+
+            if (!String.IsNullOrEmpty(originId))
+            {
+                Get_DatabyId();
+                Get_ExistingDurationPerDay();
+            }
+            else if (!String.IsNullOrEmpty(dateRequested))
+                Get_DataByDate();
+
+            IsNewRequest = String.IsNullOrEmpty(AbsenceId);
+        }
+
         #region Methods       
 
         /// <summary>

@@ -99,8 +99,8 @@ WriteLiteral(">\r\n\r\n        // This javascript method calls C# by setting the
 "r originid = $(\'#ExpenseId\').data(\'originid\');\r\n            var expenseid = $(\'#" +
 "ExpenseId\').data(\'expenseid\');\r\n\r\n            var qs = \"employeeid=\" + employee" +
 "id + \"&status=\" + Status + \"&ownreference=\" + OwnReference + \"&notes=\" + Notes " +
-"+ \"&originid=\" + originid + \"&expenseid=\" + expenseid;\r\n            TelrilorMob" +
-"ile.NavigateUri(\"hybrid:Declaratie_module_Save?\" + encodeURIComponent(qs));\r\n  " +
+"+ \"&originid=\" + originid + \"&expenseid=\" + expenseid;\r\n            LandaLia" +
+".NavigateUri(\"hybrid:Declaratie_module_Save?\" + encodeURIComponent(qs));\r\n  " +
 "      }\r\n\r\n        function SetStatusFromButton(picklistvalueseq) {\r\n           " +
 " $(\'#Status\').val(picklistvalueseq);\r\n            Declaratie_module_Save(SaveExp" +
 "ensebtnId);\r\n        }\r\n\r\n        function Declaratie_module_Ticket() {\r\n      " +

@@ -54,8 +54,8 @@ WriteLiteral(">\r\n\r\n        // This javascript method calls C# by setting the
 "d\").each(function () {\r\n                    var element = $(this);\r\n             " +
 "       element.bind(\'change keyup\', function () {\r\n                        CheckS" +
 "etSaveButtonStatus(btnid);\r\n                    });\r\n                });\r\n\r\n       " +
-"         $(\'#Date\').bind(\'change\', function () {\r\n                    TelrilorMo" +
-"bile.UpdateDateTextbox($(\"#Date\"), \"#DateText\");\r\n                });\r\n\r\n        " +
+"         $(\'#Date\').bind(\'change\', function () {\r\n                    LandaLia" +
+".UpdateDateTextbox($(\"#Date\"), \"#DateText\");\r\n                });\r\n\r\n        " +
 "        $(\'.pagecontent\').addClass(\'paddingbottom60\');\r\n            });\r\n\r\n     " +
 "       $(window).resize(function () {\r\n                // This will execute whe" +
 "never the window is resized\r\n                $(window).height(); // New height\r" +

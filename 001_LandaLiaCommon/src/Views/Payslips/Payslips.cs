@@ -79,8 +79,8 @@ WriteLiteral(">\r\n\r\n        // This javascript method calls C# by setting the
 "\"hybrid:Pay_slips?\" + encodeURIComponent(qs));\r\n        }\r\n\r\n\r\n        fun" +
 "ction OpenPDF(elm) {\r\n            var rowguid = $(elm).data(\'rowguid\');\r\n     " +
 "       var filename = encodeURIComponent($(elm).data(\'name\'));\r\n\r\n           " +
-" var qs = \"rowguid=\" + rowguid + \"&filename=\" + filename;\r\n            Apploy" +
-"edMobile.NavigateUri(\"hybrid:OpenPDF?\" + encodeURIComponent(qs));\r\n        }\r" +
+" var qs = \"rowguid=\" + rowguid + \"&filename=\" + filename;\r\n            LandaLia" +
+".NavigateUri(\"hybrid:OpenPDF?\" + encodeURIComponent(qs));\r\n        }\r" +
 "\n\r\n        function Dashboard() {\r\n            LandaLia.NavigateUri(\"hy" +
 "brid:Dashboard\");\r\n        }\r\n\r\n    </script>\r\n</head>\r\n<body>\r\n    <div");
 

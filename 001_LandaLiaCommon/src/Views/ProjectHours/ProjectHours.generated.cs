@@ -106,8 +106,8 @@ WriteLiteral(">\r\n\r\n        // This javascript method calls C# by setting the
 " = $(\'#CanUpdate\').val();\r\n\r\n            var qs = \"employeeid=\" + employeeid + \"" +
 "&employeename=\" + employeename + \"&projectHourId=\" + projectHourId + \"&projectid" +
 "=\" + projectid + \"&subprojectid=\" + subprojectid + \"&activityid=\" + activityid + \"" +
-"&year=\" + year + \"&week=\" + week + \"&iseditable=\" + iseditable;\r\n\r\n            A" +
-"pployedMobile.NavigateUri(\"hybrid:ProjectHours_Details?\" + encodeURIComponent(q" +
+"&year=\" + year + \"&week=\" + week + \"&iseditable=\" + iseditable;\r\n\r\n            L" +
+"andaLia.NavigateUri(\"hybrid:ProjectHours_Details?\" + encodeURIComponent(q" +
 "s));\r\n        }\r\n\r\n        function ProjectHours_CreateRule() {\r\n            v" +
 "ar employee = document.getElementById(\'Employees\');\r\n\r\n            var employ" +
 "eeid = employee.value;\r\n            var employeename = employee.options[employee." +
@@ -130,8 +130,8 @@ WriteLiteral(">\r\n\r\n        // This javascript method calls C# by setting the
 "DL(\'CopyFromWeeks\', $(\'#CopyFromYears\').val(), 0, $(\'#Employees\').val());\r\n   " +
 "             $(\'#ProjectHours_Weeks_Container\').html(newdata);\r\n            }\r" +
 "\n        }\r\n\r\n        function ToggleCopyFrom() {\r\n            $(\'#CopyFrom\').to" +
-"ggle();\r\n        }\r\n\r\n        function Dashboard() {\r\n            TelrilorMobi" +
-"le.NavigateUri(\"hybrid:Dashboard\");\r\n        }\r\n\r\n        function GoBack() {\r" +
+"ggle();\r\n        }\r\n\r\n        function Dashboard() {\r\n            LandaLia" +
+".NavigateUri(\"hybrid:Dashboard\");\r\n        }\r\n\r\n        function GoBack() {\r" +
 "\n            LandaLia.NavigateUri(\"hybrid:GoBack\");\r\n        }\r\n\r\n    </scr" +
 "ipt>\r\n</head>\r\n<body>\r\n    <div");
 

@@ -1,0 +1,26 @@
+// Part of the back-end stand-in: the user's own employee list (notes/api-routes.md 2.3 rows 16-17).
+using Telrilor.MobileShared.Employees;
+
+namespace ApiServer.Routes
+{
+    public static class EmployeeRoutes
+    {
+        public static void Map(Api api)
+        {
+            // Raw query: UserSessionId. The employees the user may act for (the user included).
+            api.Get("Employees/GetMyEmployeeList", c =>
+            {
+                var list = new Employees();
+                list.AddRange(c.Store.MyEmployees(c.User).Select(e => e.ToEmployee()));
+                return list;
+            });
+
+            // Query: UserSessionId, EmployeeId. true when the employee is in the user's own list.
+            api.Get("Employees/EmployeePresentInOwnList", c =>
+            {
+                var employeeId = c.RequiredLong("EmployeeId");
+                return c.User.MyEmployees.Contains(employeeId);
+            });
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using Android.App;
+
+namespace LandaLia.Tests;
+
+public class StartTests : AppTest
+{
+	public StartTests(BackEnd backEnd) : base(backEnd)
+	{
+	}
+
+	[Fact]
+	public void FirstStartShowsTheLoginPage()
+	{
+		Start();
+
+		Assert.Contains("id='form_Login'", Page.Replace('"', '\''));
+		Assert.Contains("id='Username'", Page);
+		Assert.Contains("id='Password'", Page);
+	}
+
+	[Fact]
+	public void LoginWithoutBackEndSaysItCannotConnect()
+	{
+		Start();
+		BackEnd.Stop();
+		try
+		{
+			Login(Manager, ManagerPassword);
+		}
+		finally
+		{
+			BackEnd.Start();
+		}
+
+		Assert.Contains("javascript:SetLabelText('No connection with the server');", AndroidHost.JavascriptCalls);
+	}
+
+	[Fact]
+	public void BackOnTheFirstPageLeavesTheApp()
+	{
+		Start();
+
+		AndroidHost.PressBack();
+
+		Assert.True(App.IsFinishing);
+	}
+}
