@@ -28,6 +28,8 @@ namespace ApiServer
         public string Functie { get; set; }
         public string ZakelijkEmail { get; set; }
         public string ZakelijkTelefoonnummer { get; set; }
+        /// <summary>Base64 image of the employee's photo, or null.</summary>
+        public string Photo { get; set; }
 
         public long Id
         {

@@ -21,6 +21,13 @@ namespace ApiServer.Routes
                 var employeeId = c.RequiredLong("EmployeeId");
                 return c.User.MyEmployees.Contains(employeeId);
             });
+
+            // Query: UserSessionId, EmployeeId. [{photograph}] of an employee with a photo, else [].
+            api.Get("Employees/GetEmployeePicture", c =>
+            {
+                var employee = c.Store.FindEmployee(c.RequiredLong("EmployeeId")) ?? throw new ApiError(404, "No such employee.");
+                return employee.Photo == null ? Array.Empty<object>() : new object[] { new { photograph = employee.Photo } };
+            });
         }
     }
 }
