@@ -1,6 +1,7 @@
 using System.Xml.Linq;
 using Android.App;
 using ApiServer;
+using LandaLia.Common.Models;
 using LandaLia.Droid;
 using Microsoft.AspNetCore.Builder;
 
@@ -65,6 +66,9 @@ public abstract class AppTest
 		MainActivity.HistoryParameters = null;
 		MainActivity.EmployeeId = null;
 		MainActivity.Year = null;
+		BaseModel.Language = null;
+		BaseModel.UserSessionId = null;
+		BaseModel.UserInformation = null;
 		return App = AndroidHost.Launch<MainActivity>();
 	}
 
