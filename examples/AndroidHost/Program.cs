@@ -45,6 +45,9 @@ void Show()
 		File.WriteAllText(pageFile, $"<base href=\"{new Uri(AndroidHost.AssetsFolder + "/").AbsoluteUri}\" />\n{html}");
 		var heading = Text(Regex.Match(html, @"<h\d[^>]*>(.*?)</h\d>", RegexOptions.Singleline).Groups[1].Value);
 		Console.WriteLine($"page: {(heading.Length > 0 ? heading : Regex.Match(html, @"<form[^>]*\bid=[""']([^""']+)").Groups[1].Value)}   ({pageFile})");
+		var message = Text(Regex.Match(html, @"id=""errormessage""[^>]*>(.*?)</", RegexOptions.Singleline).Groups[1].Value);
+		if (message.Length > 0)
+			Console.WriteLine($"  message: {message}");
 		foreach (Match field in Regex.Matches(html, @"<(input|select|textarea)\b[^>]*\b(?:id|name)=[""']([^""']+)[""'][^>]*>"))
 		{
 			var value = Regex.Match(field.Value, @"\bvalue=([""'])(.*?)\1").Groups[2].Value;
