@@ -42,7 +42,8 @@ void Show()
 	if (html != shownPage && html != null)
 	{
 		shownPage = html;
-		File.WriteAllText(pageFile, $"<base href=\"{new Uri(AndroidHost.AssetsFolder + "/").AbsoluteUri}\" />\n{html}");
+		var assets = new Uri(AndroidHost.AssetsFolder + "/").AbsoluteUri;
+		File.WriteAllText(pageFile, $"<base href=\"{assets}\" />\n{html.Replace("file:///android_asset/", assets)}");
 		var heading = Text(Regex.Match(html, @"<h\d[^>]*>(.*?)</h\d>", RegexOptions.Singleline).Groups[1].Value);
 		Console.WriteLine($"page: {(heading.Length > 0 ? heading : Regex.Match(html, @"<form[^>]*\bid=[""']([^""']+)").Groups[1].Value)}   ({pageFile})");
 		var message = Text(Regex.Match(html, @"id=""errormessage""[^>]*>(.*?)</", RegexOptions.Singleline).Groups[1].Value);
