@@ -53,6 +53,34 @@ namespace ApiServer
             Map("POST", route, handler, access);
         }
 
+        /// <summary>
+        /// Maps a plain GET route that answers with a file's bytes, not JSON, and needs no session
+        /// (the app downloads such a URL with WebClient: no header, no session id). The handler
+        /// returns the bytes and their content type; errors are plain text as on every route.
+        /// </summary>
+        public void File(string route, Func<Call, (byte[] Bytes, string ContentType)> handler)
+        {
+            _routes.MapGet(route, (HttpContext http) =>
+            {
+                lock (Store.Lock)
+                {
+                    try
+                    {
+                        var file = handler(new Call(http, Store, null));
+                        return Results.Bytes(file.Bytes, file.ContentType);
+                    }
+                    catch (ApiError e)
+                    {
+                        return Text(e.Status, e.Message);
+                    }
+                    catch (Exception e)
+                    {
+                        return Text(500, "The server could not handle the request: " + e.Message);
+                    }
+                }
+            });
+        }
+
         private void Map(string verb, string route, Func<Call, object> handler, Access access)
         {
             _routes.MapMethods(route, new[] { verb }, async (HttpContext http) =>
