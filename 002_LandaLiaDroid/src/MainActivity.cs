@@ -693,7 +693,7 @@ namespace LandaLia.Droid
                     var createNewEntryIfNotExists = string.IsNullOrEmpty(EmployeeId);
 
                     if (MainActivity.EmployeePresentInOwnList(webView, $"{Translation_Functions.GetTranslation("General_User_Not_In_List")}",
-                                                              BaseModel.UserEmployeeId.ToString()))
+                                                              EmployeeId.ConvertEmployeeId().ToString()))
                     {
                         MainController.LoadProjectHours(webView, createNewEntryIfNotExists, EmployeeId, Year, week);
                     }
