@@ -1,10 +1,10 @@
-// Part of the back-end stand-in: Request/GetRequestSecurityPemissions (notes/api-routes.md row 27).
-// The module that holds a table's requests tells the rights on them (OnPermissions from its Map).
+// Part of the back-end stand-in: Request/GetRequestSecurityPemissions (notes/api-routes.md row 27),
+// shared by the modules whose records go through a workflow (expenses, overtime, project hours).
 namespace ApiServer.Routes
 {
     public static class RequestRoutes
     {
-        /// <summary>The client's DynamicSecurityPermissions_Item.</summary>
+        /// <summary>The JSON of the client's DynamicSecurityPermissions_Item (only in 001, so written here).</summary>
         public class SecurityPermissions
         {
             public bool CanAdd { get; set; }
@@ -14,15 +14,15 @@ namespace ApiServer.Routes
             public bool CanChangeStatus { get; set; }
         }
 
-        static readonly Dictionary<string, Func<Call, long, long, SecurityPermissions>> Rules = new Dictionary<string, Func<Call, long, long, SecurityPermissions>>(StringComparer.OrdinalIgnoreCase);
+        static readonly Dictionary<string, Func<Call, long, int, SecurityPermissions>> Permissions = new Dictionary<string, Func<Call, long, int, SecurityPermissions>>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// A module whose data holds a table's requests gives the rights of the session user on a
-        /// request of that table for an employee in a status (-1 = none yet); called from its Map.
+        /// A module whose data holds a table's records tells the user's rights on one of them
+        /// (employee id, current status; -1 = no record yet). Called from its Map.
         /// </summary>
-        public static void OnPermissions(string tableName, Func<Call, long, long, SecurityPermissions> rule)
+        public static void OnPermissions(string tableName, Func<Call, long, int, SecurityPermissions> permissions)
         {
-            Rules[tableName] = rule;
+            Permissions[tableName] = permissions;
         }
 
         public static void Map(Api api)
@@ -30,11 +30,11 @@ namespace ApiServer.Routes
             // Raw query: usersessionId, tablename, employeeId, currentStatus (-1 when unknown).
             api.Get("Request/GetRequestSecurityPemissions", c =>
             {
-                var tableName = c.Required("tablename");
-                if (!Rules.TryGetValue(tableName, out var rule))
-                    throw new ApiError(400, $"There are no request rights for '{tableName}'.");
-                var status = string.IsNullOrWhiteSpace(c.Query("currentStatus")) ? -1 : c.RequiredLong("currentStatus");
-                return rule(c, c.RequiredLong("employeeId"), status);
+                var table = c.Required("tablename");
+                if (!Permissions.TryGetValue(table, out var permissions))
+                    throw new ApiError(400, $"There are no permissions for records of '{table}'.");
+                var status = string.IsNullOrWhiteSpace(c.Query("currentStatus")) ? -1 : (int)c.RequiredLong("currentStatus");
+                return permissions(c, c.RequiredLong("employeeId"), status);
             });
         }
     }
