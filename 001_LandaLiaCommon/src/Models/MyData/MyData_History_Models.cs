@@ -46,6 +46,7 @@ namespace LandaLia.Common.Models.MyData
                         PostCode = item.postcode,
                         City = item.woonplaats,
                         Country_Name = item.land_picklistvalue,
+                        Marital_Status = item.burgerlijkestaat_picklistvalue,
                         UserName = item.gebruiknaam_picklistvalue,
                         Partner_LastName = item.achternaampartner,
                         Partner_Infix = item.tussenvoegselspartner
