@@ -33,6 +33,7 @@ public class MyDataTests : AppTest
 	public void MyDataFromTheTileShowsPhotoAddressMailPhonesAndMaritalStatus()
 	{
 		StartOnDashboard();
+		Assert.Contains("id=\"My_data\" class=\"dashboardItem\"", Page);
 
 		Tap("hybrid:My_data?");
 
@@ -151,6 +152,7 @@ public class MyDataTests : AppTest
 	public void MyContactsFromTheTileListsTheUsersContacts()
 	{
 		StartOnDashboard();
+		Assert.Contains("id=\"My_contacts\" class=\"dashboardItem\"", Page);
 
 		Tap("hybrid:My_contacts?");
 
