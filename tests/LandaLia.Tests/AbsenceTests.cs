@@ -113,7 +113,7 @@ public class AbsenceTests : AppTest
 		Assert.Contains("id='SaveAbsenceNewRequest_False'", Page);
 		Assert.Contains("value='2026-12-18'", Page);
 		// Its own hours for the day, not the schedule's 8.
-		Assert.Contains("id='deviateId_0' name='deviateId_0' class='inputTextPass' onkeyup=\"LandaLia.CheckHoursinDay(this);\" value='4.00'", Page);
+		Assert.Contains("id='DeviateId_0' name='DeviateId_0' class='inputTextPass' onkeyup=\"LandaLia.CheckHoursinDay(this);\" value='4.00'", Page);
 
 		Tap("hybrid:GoBack");
 		Assert.Contains("id=\"ListViewId\"", Page);
@@ -190,6 +190,19 @@ public class AbsenceTests : AppTest
 
 		Assert.Contains("javascript:GoBack();", AndroidHost.JavascriptCalls);
 		Assert.Equal(new DateTime(2026, 12, 22), Data.Requests.Single(r => r.Id == 5002).EndDate);
+	}
+
+	[Fact]
+	public void UpdateWithDeviatingHoursSwitchedOffGoesBackToTheSchedule()
+	{
+		StartOnDashboard();
+		OpenFromList(5005);
+		// SendFormValues leaves out the inputs whose id holds "DeviateId_" while "deviate" is off.
+		Assert.Contains("id='DeviateId_0'", Page);
+
+		SaveExistingRequest(5005, "1001", "2026-12-18", "2026-12-18", 18, 18);
+
+		Assert.Empty(Data.Requests.Single(r => r.Id == 5005).Hours);
 	}
 
 	[Fact]

@@ -574,7 +574,7 @@ namespace LandaLia.Common.Views.Absence
         #line hidden
         
         #line 477 "..\..\Common\Views\Absence\Absence_NewRequest.cshtml"
-           Write(Html.Raw(Html_Helpers.MakeAllowanceDeviationInputTextBoxList("deviateId", Model.StartDate, Model.RequestHours.Count - 1, Model.EmployeeId.ToString(), Model.AllowanceRuleId, Model.RequestHours, "inputTextPass", "onkeyup=\"LandaLia.CheckHoursinDay(this);\"")));
+           Write(Html.Raw(Html_Helpers.MakeAllowanceDeviationInputTextBoxList("DeviateId", Model.StartDate, Model.RequestHours.Count - 1, Model.EmployeeId.ToString(), Model.AllowanceRuleId, Model.RequestHours, "inputTextPass", "onkeyup=\"LandaLia.CheckHoursinDay(this);\"")));
 
         
         #line default
