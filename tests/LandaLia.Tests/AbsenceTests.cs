@@ -271,6 +271,10 @@ public class AbsenceTests : AppTest
 		Assert.DoesNotContain("\"start\":\"2026-12-25\"", events);
 		Assert.Contains("Wettelijk verlof", legend);
 		Assert.Contains("ADV", legend);
+
+		// The page's ShowRotateDeviceMessage, held in portrait.
+		jq.ShowDialog(jq.GetTranslation("General_Information_Title_Message"), jq.GetTranslation("GroupAbsence_TurnScreen_Message"));
+		Assert.Equal(Translation_Functions.GetTranslation("GroupAbsence_TurnScreen_Message"), Dialog.Message);
 	}
 
 	[Fact]
