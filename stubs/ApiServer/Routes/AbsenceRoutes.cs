@@ -343,7 +343,7 @@ namespace ApiServer.Routes
                 var body = c.Body<UpdateRequestBody>();
                 var record = Request(c, data, body.AbsenceRequestId);
                 if (record.Status != Requested)
-                    throw new ApiError(400, $"This request is {PicklistName(c.Store, "status", record.Status)?.ToLowerInvariant()}: only a request that is still requested can be changed.");
+                    throw new ApiError(400, $"This request has status '{PicklistName(c.Store, "status", record.Status)}': only a request that has not been reviewed can be changed.");
                 if (body.EmployeeId?.Trim() != record.EmployeeId.ToString())
                     throw new ApiError(400, "The employee of a request cannot be changed.");
                 var changed = new AbsenceRecord { Id = record.Id, Status = record.Status, ReviewedBy = record.ReviewedBy };
@@ -359,7 +359,7 @@ namespace ApiServer.Routes
                 var body = c.Body<StatusBody>();
                 var record = Request(c, data, body.AbsenceRequestId.ToString());
                 if (!NextStatuses(c.User, record.EmployeeId, record.Status).Contains(body.Status))
-                    throw new ApiError(400, $"A request that is {PicklistName(c.Store, "status", record.Status)?.ToLowerInvariant()} cannot be set to {PicklistName(c.Store, "status", body.Status)?.ToLowerInvariant() ?? body.Status.ToString()}.");
+                    throw new ApiError(400, $"The status of this request cannot go from '{PicklistName(c.Store, "status", record.Status)}' to '{PicklistName(c.Store, "status", body.Status) ?? body.Status.ToString()}'.");
                 record.Status = body.Status;
                 if (body.Status == Approved || body.Status == Rejected)
                     record.ReviewedBy = c.Store.FindEmployee(c.User.EmployeeId)?.Postnaam ?? c.User.UserName;
@@ -377,7 +377,7 @@ namespace ApiServer.Routes
                     return false;
                 Employee(c, record.EmployeeId);
                 if (record.Status != Requested)
-                    throw new ApiError(400, "Only a request that is still requested can be removed.");
+                    throw new ApiError(400, "Only a request that has not been reviewed can be removed.");
                 data.Requests.Remove(record);
                 return true;
             });
