@@ -452,7 +452,7 @@ namespace LandaLia.Droid
                 else if (c.Equals("OpenImage", StringComparison.OrdinalIgnoreCase))
                 {
                     if (ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.WriteExternalStorage) != Permission.Granted ||
-                        ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.WriteExternalStorage) != Permission.Granted)
+                        ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.ReadExternalStorage) != Permission.Granted)
                     {
                         new Show_Dialog(activity).ShowDialog("", Translation_Functions.GetTranslation("General_Gallery_Permissi"), true, false, Show_Dialog.MessageResult.OK, Show_Dialog.MessageResult.NONE, Show_Dialog.MessageResult.NONE, 16843605);
 
@@ -529,7 +529,7 @@ namespace LandaLia.Droid
                 else if (c.Equals("OpenGallery", StringComparison.OrdinalIgnoreCase))
                 {
                     if (ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.WriteExternalStorage) != Permission.Granted ||
-                        ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.WriteExternalStorage) != Permission.Granted)
+                        ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.ReadExternalStorage) != Permission.Granted)
                     {
                         new Show_Dialog(activity).ShowDialog("", Translation_Functions.GetTranslation("General_Gallery_Permissi"), true, false, Show_Dialog.MessageResult.OK, Show_Dialog.MessageResult.NONE, Show_Dialog.MessageResult.NONE, 16843605);
 
