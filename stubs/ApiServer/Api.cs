@@ -41,10 +41,7 @@ namespace ApiServer
             Store = store;
         }
 
-        /// <summary>
-        /// Maps a GET route ("Controller/Action"); the handler's return value is the JSON body, or
-        /// the answer itself when it is an IResult (e.g. Results.Bytes for a file).
-        /// </summary>
+        /// <summary>Maps a GET route ("Controller/Action"); the handler's return value is the JSON body.</summary>
         public void Get(string route, Func<Call, object> handler, Access access = Access.Verified)
         {
             Map("GET", route, handler, access);
@@ -103,9 +100,6 @@ namespace ApiServer
                         var call = new Call(http, Store, body);
                         call.Authorize(access);
                         var value = handler(call);
-                        // A handler that answers other than JSON (a file's bytes) returns an IResult.
-                        if (value is IResult result)
-                            return result;
                         return Results.Text(JsonSerializer.Serialize(value, Server.Json), "application/json; charset=utf-8");
                     }
                     catch (ApiError e)

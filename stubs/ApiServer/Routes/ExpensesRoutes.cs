@@ -304,13 +304,13 @@ namespace ApiServer.Routes
             });
 
             // The receipt's bytes; no session: the row guid is the key.
-            api.Get("Expenses/Document/{rowguid}", c =>
+            api.File("Expenses/Document/{rowguid}", c =>
             {
                 var rowGuid = c.Http.Request.RouteValues["rowguid"]?.ToString() ?? "";
                 var receipt = Data(c).Receipts.FirstOrDefault(r => string.Equals(r.RowGuid, rowGuid, StringComparison.OrdinalIgnoreCase))
                     ?? throw new ApiError(404, "This receipt does not exist (any more).");
-                return Results.Bytes(receipt.Content, ContentTypeOf(receipt.Name), receipt.Name);
-            }, Access.Anonymous);
+                return (receipt.Content, ContentTypeOf(receipt.Name));
+            });
 
             // POST; query UserSessionId, ExpenseId; body ExpenseTicketPostData (Content: Base64).
             api.Post("Expenses/AttachExpenseDocument", c =>
