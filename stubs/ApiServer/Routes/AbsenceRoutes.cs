@@ -358,15 +358,18 @@ namespace ApiServer.Routes
                 var data = Data(c.Store);
                 var body = c.Body<StatusBody>();
                 var record = Request(c, data, body.AbsenceRequestId.ToString());
-                if (!NextStatuses(c.User, record.EmployeeId, record.Status).Contains(body.Status))
-                    throw new ApiError(400, $"The status of this request cannot go from '{PicklistName(c.Store, "status", record.Status)}' to '{PicklistName(c.Store, "status", body.Status) ?? body.Status.ToString()}'.");
-                record.Status = body.Status;
-                if (body.Status == Approved || body.Status == Rejected)
-                    record.ReviewedBy = c.Store.FindEmployee(c.User.EmployeeId)?.Postnaam ?? c.User.UserName;
+                Review(c, record, body.Status);
                 if (body.Notes != null)
                     record.Notes = body.Notes;
                 return true;
             });
+
+            // The requests of the user's employees that wait for the user's approval.
+            NotificationRoutes.OnApproval(2,
+                c => Data(c.Store).Requests.Where(r => r.Status == Requested && NotificationRoutes.Reviews(c.User, r.EmployeeId))
+                    .Select(r => new NotificationRoutes.Waiting { RecordId = r.Id, EmployeeId = r.EmployeeId, Date = r.StartDate,
+                        Message = $"{c.Store.FindEmployee(r.EmployeeId)?.Naam} vraagt {Data(c.Store).Rules.FirstOrDefault(x => x.Id == r.RuleId)?.Name} aan van {r.StartDate:dd-MM-yyyy} tot en met {r.EndDate:dd-MM-yyyy}." }),
+                (c, id) => Review(c, Request(c, Data(c.Store), id.ToString()), Approved));
 
             // UserData/DeleteData of table verlofaanvragen: removes a request that is still requested.
             UserDataRoutes.OnDelete("verlofaanvragen", (c, id) =>
@@ -391,6 +394,16 @@ namespace ApiServer.Routes
             if (!c.User.MyEmployees.Contains(employeeId))
                 throw new ApiError(403, $"Employee {employeeId} is not in your list.");
             return c.Store.FindEmployee(employeeId) ?? throw new ApiError(404, $"Employee {employeeId} does not exist.");
+        }
+
+        /// <summary>Moves a request to a status the user may give it.</summary>
+        static void Review(Call c, AbsenceRecord record, int status)
+        {
+            if (!NextStatuses(c.User, record.EmployeeId, record.Status).Contains(status))
+                throw new ApiError(400, $"The status of this request cannot go from '{PicklistName(c.Store, "status", record.Status)}' to '{PicklistName(c.Store, "status", status) ?? status.ToString()}'.");
+            record.Status = status;
+            if (status == Approved || status == Rejected)
+                record.ReviewedBy = c.Store.FindEmployee(c.User.EmployeeId)?.Postnaam ?? c.User.UserName;
         }
 
         /// <summary>Statuses the user may move a request of the employee to from the current one.</summary>

@@ -10,6 +10,9 @@ namespace ApiServer.Routes
 {
     public static class ExpensesRoutes
     {
+        /// <summary>Claim statuses (Data/expenses.json).</summary>
+        const int Submitted = 25, Approved = 26;
+
         #region Data
 
         public class ExpensesData
@@ -371,6 +374,19 @@ namespace ApiServer.Routes
                 data.Lines.Remove(line);
                 return true;
             });
+
+            // The submitted claims of the user's employees, waiting for the user's approval (Goedgekeurd).
+            NotificationRoutes.OnApproval(5,
+                c => Data(c).Claims.Where(x => x.Status == Submitted && NotificationRoutes.Reviews(c.User, x.EmployeeId))
+                    .Select(x => new NotificationRoutes.Waiting { RecordId = x.Id, EmployeeId = x.EmployeeId, Date = DateTime.Today,
+                        Message = $"{c.Store.FindEmployee(x.EmployeeId)?.Naam} heeft declaratie {x.Reference} ingediend: {ItemOf(Data(c), x).totaalbedrag:0.00} euro." }),
+                (c, id) =>
+                {
+                    var claim = MyClaim(c, id);
+                    if (!Transitions(c, Data(c), claim.EmployeeId, StatusOf(Data(c), claim.Status)).Any(s => s.Seq == Approved))
+                        throw new ApiError(400, "You cannot approve this claim.");
+                    claim.Status = Approved;
+                });
 
             // The rights on an employee's claim in a status (-1: no claim yet).
             RequestRoutes.OnPermissions("declaraties", (c, employeeId, status) =>

@@ -12,6 +12,9 @@ namespace ApiServer.Routes
 {
     public static class ProjectHoursRoutes
     {
+        /// <summary>Week statuses (Data/projecthours.json).</summary>
+        const long Submitted = 295, Approved = 296;
+
         /// <summary>RegistratieType of an activity booked in hours (158 = quantities).</summary>
         public const int Hours = 159;
 
@@ -162,6 +165,20 @@ namespace ApiServer.Routes
 
         public static void Map(Api api)
         {
+            // The submitted weeks of the user's employees, waiting for the user's approval (Goedgekeurd).
+            NotificationRoutes.OnApproval(6,
+                c => Data(c.Store).Weeks.Where(w => w.Status == Submitted && NotificationRoutes.Reviews(c.User, w.EmployeeId))
+                    .Select(w => new NotificationRoutes.Waiting { RecordId = w.ProjectHourId, EmployeeId = w.EmployeeId, Date = ISOWeek.ToDateTime(w.Year, w.Week, DayOfWeek.Monday),
+                        Message = $"{c.Store.FindEmployee(w.EmployeeId)?.Naam} heeft week {w.Week} van {w.Year} ingediend." }),
+                (c, id) =>
+                {
+                    var data = Data(c.Store);
+                    var week = Week(c, data, id);
+                    if (!Targets(c, data, week.EmployeeId, week.Status).Any(s => s.Seq == Approved))
+                        throw new ApiError(400, $"You cannot approve week {week.Week} of {week.Year}.");
+                    week.Status = Approved;
+                });
+
             RequestRoutes.OnPermissions("weekregistratie", (c, employeeId, status) =>
             {
                 var data = Data(c.Store);

@@ -93,7 +93,8 @@ WriteLiteral(">\r\n            // This javascript method calls C# by setting the
 "       });\r\n\r\n            }\r\n\r\n\r\n            function InvokeCSharpWithFormValues(e" +
 "lm) {\r\n                LandaLia.NavigateUri(\"hybrid:\" + elm.id + \"?\");\r\n     " +
 "       }\r\n\r\n            function Logout() {\r\n                LandaLia.NavigateUri(\"" +
-"hybrid:logout\");\r\n            }\r\n\r\n            function OpenLink(linkuri) {\r\n    " +
+"hybrid:logout\");\r\n            }\r\n\r\n            function GoBack() {\r\n                LandaLia.NavigateUri(\"" +
+"hybrid:Dashboard\");\r\n            }\r\n\r\n            function OpenLink(linkuri) {\r\n    " +
 "            var isiOS = (navigator.userAgent.match(/(iPad|iPhone|iPod)/g) ? true" +
 " : false);\r\n                if (isiOS === true) {\r\n                    $(\'body\')" +
 ".trigger(\'click touchstart\');\r\n                }\r\n                LandaLia" +

@@ -82,7 +82,8 @@ WriteLiteral(">\r\n\r\n        // This javascript method calls C# by setting the
 "            var element = document.getElementById(\'\' + elm + \'\');\r\n            " +
 "$(element).remove();\r\n            OpenFirstItem();\r\n        }\r\n\r\n        functio" +
 "n Dashboard() {\r\n            LandaLia.NavigateUri(\"hybrid:Dashboard\");\r\n   " +
-"     }\r\n\r\n    </script>\r\n</head>\r\n<body>\r\n    <div");
+"     }\r\n\r\n        function GoBack() {\r\n            LandaLia.NavigateUri(\"hybrid:GoBack\");\r\n" +
+"        }\r\n\r\n    </script>\r\n</head>\r\n<body>\r\n    <div");
 
 WriteLiteral(" data-role=\"page\"");
 
