@@ -18,6 +18,23 @@ namespace ApiServer.Routes
             Deleters[tableName] = delete;
         }
 
+        static readonly Dictionary<string, Action<Call, JsonObject, JsonObject>> SaveChecks = new Dictionary<string, Action<Call, JsonObject, JsonObject>>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// A module whose rules govern a table's rows checks a row before it is stored (the stored
+        /// row, null on insert, and the new one), and may complete it (called from its Map).
+        /// </summary>
+        public static void OnSave(string tableName, Action<Call, JsonObject, JsonObject> check)
+        {
+            SaveChecks[tableName] = check;
+        }
+
+        static void CheckSave(Call c, string tableName, JsonObject stored, JsonObject row)
+        {
+            if (SaveChecks.TryGetValue(tableName?.Trim() ?? "", out var check))
+                check(c, stored, row);
+        }
+
         /// <summary>A table of the generic store, or null.</summary>
         public static UserTable Table(Store store, string tableName)
         {
@@ -53,7 +70,8 @@ namespace ApiServer.Routes
             });
 
             // D2. Query: UserSessionId, TableName, ParentFieldName, ParentRecordId (the new record's
-            // negative id). [{FieldName, FieldValue, FieldDataType}] for every field of a new record.
+            // negative id). [{FieldName, FieldValue, FieldDataType}] for every field of a new record;
+            // the primary key is that id unless the table's Defaults name the key.
             api.Get("UserData/GetDefaultData", c =>
             {
                 var table = RequiredTable(c, c.Query("TableName"));
@@ -61,7 +79,7 @@ namespace ApiServer.Routes
                 return table.Fields.Select(f =>
                 {
                     JsonNode value;
-                    if (f.Key.Equals(table.PrimaryKey, StringComparison.OrdinalIgnoreCase))
+                    if (f.Key.Equals(table.PrimaryKey, StringComparison.OrdinalIgnoreCase) && !table.Defaults.ContainsKey(f.Key))
                         value = JsonValue.Create(newId < 0 ? newId : -1);
                     else if (f.Key.Equals(table.EmployeeField, StringComparison.OrdinalIgnoreCase))
                         value = JsonValue.Create(c.User.EmployeeId);
@@ -90,6 +108,7 @@ namespace ApiServer.Routes
                     row[field] = null;
                 table.Apply(row, body.Data);
                 table.Check(c, row);
+                CheckSave(c, body.TableName, null, row);
                 row[table.PrimaryKey] = table.NewKey();
                 table.Rows.Add(row);
                 return true;
@@ -106,6 +125,7 @@ namespace ApiServer.Routes
                 var changed = (JsonObject)row.DeepClone();
                 table.Apply(changed, body.Data);
                 table.Check(c, changed);
+                CheckSave(c, body.TableName, row, changed);
                 table.Rows[table.Rows.IndexOf(row)] = changed;
                 return true;
             });
@@ -184,7 +204,10 @@ namespace ApiServer.Routes
         /// <summary>Fields a stored row must have a value in.</summary>
         public List<string> Required { get; set; } = new List<string>();
 
-        /// <summary>Values of a new record (GetDefaultData); the text "@today" stands for today's date.</summary>
+        /// <summary>
+        /// Values of a new record (GetDefaultData); the text "@today" stands for today's date. A
+        /// primary key named here is given instead of the new record's negative id.
+        /// </summary>
         public Dictionary<string, JsonNode> Defaults { get; set; } = new Dictionary<string, JsonNode>();
 
         public bool CanUpdate { get; set; } = true;
