@@ -81,6 +81,7 @@ public class NotificationsTests : AppTest
 	[Theory]
 	[InlineData(PietsAbsenceRequest, "1002", "5002", "SaveAbsenceNewRequest_False")]
 	[InlineData("6005512_Piet de Vries_6", "1002", "5512", "ProjectHoursId")]
+	[InlineData("8000004_Piet de Vries_8", "1002", "4", "Maandafsluiting november")]
 	public void DetailsOpenTheRequestAndGoBackReturnsToTheList(string notification, string employee, string record, string shown)
 	{
 		StartOnDashboard();

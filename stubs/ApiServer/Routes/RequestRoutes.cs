@@ -69,6 +69,18 @@ namespace ApiServer.Routes
             public string DeleteConfirmation { get; set; }
             public List<WorkflowStatus> Statuses { get; set; } = new List<WorkflowStatus>();
             public List<WorkflowTransition> Transitions { get; set; } = new List<WorkflowTransition>();
+            /// <summary>How the table's new requests notify their manager, or null.</summary>
+            public WorkflowNotification Notification { get; set; }
+        }
+
+        public class WorkflowNotification
+        {
+            /// <summary>The notification type (notificatietypeseq).</summary>
+            public int Type { get; set; }
+            /// <summary>The status that approving from the notification gives.</summary>
+            public int ApprovedStatus { get; set; }
+            public string DateField { get; set; }
+            public string TextField { get; set; }
         }
 
         public class WorkflowStatus
@@ -180,6 +192,44 @@ namespace ApiServer.Routes
                             : stored[workflow.ReviewerField]?.DeepClone();
                     }
                 });
+
+                // New requests of the user's employees wait for the user's approval.
+                var notification = api.Store.Module<Workflows>("requests")[tableName].Notification;
+                if (notification != null)
+                {
+                    NotificationRoutes.OnApproval(notification.Type,
+                        c =>
+                        {
+                            var workflow = RequiredWorkflow(c, tableName);
+                            var table = UserDataRoutes.Table(c.Store, tableName);
+                            return table.Rows.Where(r => UserTable.Key(r[workflow.StatusField]) == workflow.NewStatus && NotificationRoutes.Reviews(c.User, table.EmployeeOf(r) ?? -1))
+                                .Select(r =>
+                                {
+                                    var employeeId = table.EmployeeOf(r) ?? 0;
+                                    var date = DateTime.Parse(UserTable.Plain(r[notification.DateField]), CultureInfo.InvariantCulture);
+                                    return new NotificationRoutes.Waiting
+                                    {
+                                        RecordId = UserTable.Key(r[table.PrimaryKey]) ?? 0,
+                                        EmployeeId = employeeId,
+                                        Date = date,
+                                        Message = $"{c.Store.FindEmployee(employeeId)?.Naam}, {date:dd-MM-yyyy}: {UserTable.Plain(r[notification.TextField])}"
+                                    };
+                                });
+                        },
+                        (c, id) =>
+                        {
+                            var workflow = RequiredWorkflow(c, tableName);
+                            var table = UserDataRoutes.Table(c.Store, tableName);
+                            var row = table.Reachable(c, id);
+                            var from = RequiredStatus(c, tableName, workflow, UserTable.Key(row[workflow.StatusField]));
+                            var approved = RequiredStatus(c, tableName, workflow, notification.ApprovedStatus);
+                            if (!Targets(c, workflow, table.EmployeeOf(row) ?? -1, from).Contains(approved))
+                                throw new ApiError(403, $"You may not change a request with the status '{StatusName(c, tableName, workflow, from.Seq)}' to '{StatusName(c, tableName, workflow, approved.Seq)}'.");
+                            row[workflow.StatusField] = approved.Seq;
+                            if (workflow.ReviewerField != null)
+                                row[workflow.ReviewerField] = c.Store.FindEmployee(c.User.EmployeeId)?.Naam ?? c.User.UserName;
+                        });
+                }
 
                 // A request is deleted only while its status allows.
                 UserDataRoutes.OnDelete(tableName, (c, id) =>
