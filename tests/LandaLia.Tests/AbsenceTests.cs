@@ -1,7 +1,6 @@
 using Android.App;
 using ApiServer.Routes;
 using LandaLia.Common.Functions;
-using LandaLia.Droid;
 
 namespace LandaLia.Tests;
 
@@ -258,11 +257,10 @@ public class AbsenceTests : AppTest
 		Assert.Contains("<option value='1'>Kantoor Utrecht</option>", Page);
 
 		// As the page's RefreshCalendarData calls it, for today's month.
-		var jq = (MyJSInterface)App.webView.JavascriptInterfaces["jq"];
-		jq.Get_AbsenceGroupCalendarPrepareJsonData("1", "2026-12-14T09:30:00.000Z");
-		var people = jq.Get_AbsenceGroupCalendarResourcesJsonData();
-		var events = jq.Get_AbsenceGroupCalendarEventJsonData();
-		var legend = jq.Get_AbsenceGroupLegendCalendarDisplayHtml();
+		Jq.Get_AbsenceGroupCalendarPrepareJsonData("1", "2026-12-14T09:30:00.000Z");
+		var people = Jq.Get_AbsenceGroupCalendarResourcesJsonData();
+		var events = Jq.Get_AbsenceGroupCalendarEventJsonData();
+		var legend = Jq.Get_AbsenceGroupLegendCalendarDisplayHtml();
 
 		Assert.Equal("[{\"id\":\"1002\",\"title\":\"Piet de Vries\"},{\"id\":\"1001\",\"title\":\"Jan Jansen\"},{\"id\":\"1003\",\"title\":\"Anna Bakker\"}]", people);
 		// The inserted request of Anna, and Piet's request before Christmas (Monday to Thursday).
@@ -273,7 +271,7 @@ public class AbsenceTests : AppTest
 		Assert.Contains("ADV", legend);
 
 		// The page's ShowRotateDeviceMessage, held in portrait.
-		jq.ShowDialog(jq.GetTranslation("General_Information_Title_Message"), jq.GetTranslation("GroupAbsence_TurnScreen_Message"));
+		Jq.ShowDialog(Jq.GetTranslation("General_Information_Title_Message"), Jq.GetTranslation("GroupAbsence_TurnScreen_Message"));
 		Assert.Equal(Translation_Functions.GetTranslation("GroupAbsence_TurnScreen_Message"), Dialog.Message);
 	}
 
@@ -284,8 +282,7 @@ public class AbsenceTests : AppTest
 		Send("Absence_requests_NewRequest", ("employeeid", 1002), ("year", 2026));
 
 		// The page's RefreshDeviateDate for Thursday and Friday; Piet works no Fridays.
-		var jq = (MyJSInterface)App.webView.JavascriptInterfaces["jq"];
-		var boxes = jq.MakeAllowanceDeviationInputTextBoxList("DeviateId", "2027-01-07", "1", "1002", "1", "inputTextPass", "");
+		var boxes = Jq.MakeAllowanceDeviationInputTextBoxList("DeviateId", "2027-01-07", "1", "1002", "1", "inputTextPass", "");
 
 		Assert.Contains("<input type='number' id='DeviateId_0' name='DeviateId_0' class='inputTextPass'  value='8.00' />", boxes);
 		Assert.Contains("<input type='number' id='DeviateId_1' name='DeviateId_1' class='inputTextPass'  value='0.00' />", boxes);

@@ -76,6 +76,9 @@ public abstract class AppTest
 
 	protected static AlertDialog Dialog => AndroidHost.OpenDialog;
 
+	/// <summary>The page's synchronous "jq" object.</summary>
+	protected MyJSInterface Jq => (MyJSInterface)App.webView.JavascriptInterfaces["jq"];
+
 	protected void Tap(string url) => App.webView.LoadUrl(url);
 
 	/// <summary>What a page sends: "hybrid:Method?" + encodeURIComponent("k=v&amp;k=v").</summary>

@@ -1,6 +1,5 @@
 using Android.App;
 using ApiServer.Routes;
-using LandaLia.Droid;
 
 namespace LandaLia.Tests;
 
@@ -95,7 +94,7 @@ public class ExpensesTests : AppTest
 		Assert.DoesNotContain("Internetvergoeding", Page);
 
 		// The date's onchange: the page asks for the types of the new date.
-		var types = ((MyJSInterface)App.webView.JavascriptInterfaces["jq"]).RefreshExpenseTypeDropDownList("Type", "2024-05-14", "");
+		var types = Jq.RefreshExpenseTypeDropDownList("Type", "2024-05-14", "");
 		Assert.Contains(">Internetvergoeding</option>", types);
 		Assert.Contains(">Kilometervergoeding (tarief t/m 2024)</option>", types);
 		Assert.DoesNotContain("Thuiswerkdagen", types);

@@ -1,6 +1,5 @@
 using System.Text.RegularExpressions;
 using ApiServer.Routes;
-using LandaLia.Droid;
 
 namespace LandaLia.Tests;
 
@@ -11,7 +10,6 @@ public class ProjectHoursTests : AppTest
 	{
 	}
 
-	MyJSInterface Jq => (MyJSInterface)App.webView.JavascriptInterfaces["jq"];
 
 	string Hidden(string id) => Regex.Match(Page, $"id=\"{id}\" value=\"([^\"]*)\"").Groups[1].Value;
 
