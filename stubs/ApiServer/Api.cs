@@ -138,6 +138,14 @@ namespace ApiServer
             get { return Session?.User; }
         }
 
+        /// <summary>An employee of the user's own list, whom the user may act for; 403 otherwise.</summary>
+        public EmployeeRecord MyEmployee(long employeeId)
+        {
+            if (!User.MyEmployees.Contains(employeeId))
+                throw new ApiError(403, $"Employee {employeeId} is not in your list.");
+            return Store.FindEmployee(employeeId) ?? throw new ApiError(404, $"Employee {employeeId} does not exist.");
+        }
+
         public Call(HttpContext http, Store store, string bodyText)
         {
             Http = http;

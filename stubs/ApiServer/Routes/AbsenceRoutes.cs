@@ -151,7 +151,7 @@ namespace ApiServer.Routes
             api.Get("Absence/GetEmployeeAbsenceAllowances", c =>
             {
                 var data = Data(c.Store);
-                var employee = Employee(c, c.RequiredLong("EmployeeId"));
+                var employee = c.MyEmployee(c.RequiredLong("EmployeeId"));
                 var year = (int)c.RequiredLong("Year");
                 return data.Allowances
                     .Where(a => a.EmployeeId == employee.Id && a.Year == year)
@@ -173,7 +173,7 @@ namespace ApiServer.Routes
                 var data = Data(c.Store);
                 var id = c.RequiredLong("allowanceId");
                 var allowance = data.Allowances.FirstOrDefault(a => a.Id == id) ?? throw new ApiError(404, $"Allowance {id} does not exist.");
-                Employee(c, allowance.EmployeeId);
+                c.MyEmployee(allowance.EmployeeId);
                 var used = Used(data, allowance);
                 return new List<AbsenceAllowancesDetails>
                 {
@@ -197,7 +197,7 @@ namespace ApiServer.Routes
             api.Get("Absence/GetEmployeeAllowanceRules", c =>
             {
                 var data = Data(c.Store);
-                var employee = Employee(c, c.RequiredLong("EmployeeId"));
+                var employee = c.MyEmployee(c.RequiredLong("EmployeeId"));
                 return data.Rules
                     .Where(r => r.Employees.Contains(employee.Id))
                     .Select(r => new AbsenceAllowanceRules
@@ -217,7 +217,7 @@ namespace ApiServer.Routes
             api.Get("Absence/GetEmployeeAbsencesCalendarView", c =>
             {
                 var data = Data(c.Store);
-                var employee = Employee(c, c.RequiredLong("EmployeeId"));
+                var employee = c.MyEmployee(c.RequiredLong("EmployeeId"));
                 var (start, end) = Period(c, "StartDate", "EndDate");
                 var view = new AbsenceCalenderView { StartDate = start };
                 view.Legend.AddRange(Legend(data, new[] { employee.Id }));
@@ -229,7 +229,7 @@ namespace ApiServer.Routes
             api.Get("Absence/GetEmployeeAbsencesForListview", c =>
             {
                 var data = Data(c.Store);
-                var employee = Employee(c, c.RequiredLong("EmployeeId"));
+                var employee = c.MyEmployee(c.RequiredLong("EmployeeId"));
                 var year = (int)c.RequiredLong("Year");
                 return Records(data)
                     .Where(x => x.Record.EmployeeId == employee.Id && x.Record.StartDate.Year <= year && x.Record.EndDate.Year >= year)
@@ -264,7 +264,7 @@ namespace ApiServer.Routes
                         return null;
                     throw new ApiError(404, $"There is no absence or request {id}.");
                 }
-                Employee(c, record.EmployeeId);
+                c.MyEmployee(record.EmployeeId);
                 return new List<AbsenceDetailsByAllowanceId> { Detail<AbsenceDetailsByAllowanceId>(c.Store, data, record, isRequest) };
             });
 
@@ -272,7 +272,7 @@ namespace ApiServer.Routes
             api.Get("Absence/GetEmployeeAbsenceDetailsOnDate", c =>
             {
                 var data = Data(c.Store);
-                var employee = Employee(c, c.RequiredLong("employeeId"));
+                var employee = c.MyEmployee(c.RequiredLong("employeeId"));
                 var day = ParseDate(c.Required("requestDate"), "requestDate");
                 return Records(data)
                     .Where(x => x.Record.EmployeeId == employee.Id && Booked(x.Record, x.IsRequest) && x.Record.StartDate <= day && x.Record.EndDate >= day)
@@ -291,7 +291,7 @@ namespace ApiServer.Routes
                 var data = Data(c.Store);
                 var id = c.RequiredLong("AbsenceRequestId");
                 var record = Records(data).Select(x => x.Record).FirstOrDefault(r => r.Id == id) ?? throw new ApiError(404, $"There is no absence or request {id}.");
-                Employee(c, record.EmployeeId);
+                c.MyEmployee(record.EmployeeId);
                 return Days(record).Select(d => DurationItem(data, record.EmployeeId, d, HoursOn(data, record, d))).ToList();
             });
 
@@ -300,7 +300,7 @@ namespace ApiServer.Routes
             api.Get("Absence/GetAbsenceDefaultDurationPerDay", c =>
             {
                 var data = Data(c.Store);
-                var employee = Employee(c, c.RequiredLong("EmployeeId"));
+                var employee = c.MyEmployee(c.RequiredLong("EmployeeId"));
                 var (start, end) = Period(c, "StartDate", "EndDate");
                 var days = new List<AbsenceExistingDurationItem>();
                 for (var d = start; d <= end; d = d.AddDays(1))
@@ -312,7 +312,7 @@ namespace ApiServer.Routes
             // user may move a request of that employee to.
             api.Get("Absence/GetAbsenceRequestStatusValues", c =>
             {
-                var employee = Employee(c, c.RequiredLong("employeeId"));
+                var employee = c.MyEmployee(c.RequiredLong("employeeId"));
                 if (!int.TryParse(c.Query("currentStatus"), out var current) || PicklistName(c.Store, "status", current) == null)
                     return new List<AbsenceAllowanceStatus>();
                 return new[] { current }.Concat(NextStatuses(c.User, employee.Id, current))
@@ -378,7 +378,7 @@ namespace ApiServer.Routes
                 var record = data.Requests.FirstOrDefault(r => r.Id == id);
                 if (record == null)
                     return false;
-                Employee(c, record.EmployeeId);
+                c.MyEmployee(record.EmployeeId);
                 if (record.Status != Requested)
                     throw new ApiError(400, "Only a request that has not been reviewed can be removed.");
                 data.Requests.Remove(record);
@@ -387,14 +387,6 @@ namespace ApiServer.Routes
         }
 
         #region rules
-
-        /// <summary>An employee of the user's own list, else 403.</summary>
-        public static EmployeeRecord Employee(Call c, long employeeId)
-        {
-            if (!c.User.MyEmployees.Contains(employeeId))
-                throw new ApiError(403, $"Employee {employeeId} is not in your list.");
-            return c.Store.FindEmployee(employeeId) ?? throw new ApiError(404, $"Employee {employeeId} does not exist.");
-        }
 
         /// <summary>Moves a request to a status the user may give it.</summary>
         static void Review(Call c, AbsenceRecord record, int status)
@@ -445,7 +437,7 @@ namespace ApiServer.Routes
             if (!long.TryParse(id, out var requestId))
                 throw new ApiError(400, "The request id must be a whole number.");
             var record = data.Requests.FirstOrDefault(r => r.Id == requestId) ?? throw new ApiError(404, $"Request {requestId} does not exist.");
-            Employee(c, record.EmployeeId);
+            c.MyEmployee(record.EmployeeId);
             return record;
         }
 
@@ -454,7 +446,7 @@ namespace ApiServer.Routes
         {
             if (!long.TryParse(employeeId, out var empId))
                 throw new ApiError(400, "Choose the employee.");
-            var employee = Employee(c, empId);
+            var employee = c.MyEmployee(empId);
             if (!long.TryParse(ruleId, out var rId))
                 throw new ApiError(400, "Choose the kind of leave.");
             var rule = data.Rules.FirstOrDefault(r => r.Id == rId && r.Employees.Contains(empId))

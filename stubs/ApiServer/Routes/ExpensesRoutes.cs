@@ -132,7 +132,7 @@ namespace ApiServer.Routes
             // Query: UserSessionId, EmployeeId. The employee's open claim, or [] when there is none.
             api.Get("Expenses/GetEmployeeExpense", c =>
             {
-                var employeeId = MyEmployee(c, c.RequiredLong("EmployeeId"));
+                var employeeId = c.MyEmployee(c.RequiredLong("EmployeeId")).Id;
                 var data = Data(c);
                 return data.Claims.Where(x => x.EmployeeId == employeeId && StatusOf(data, x.Status).IsOpen)
                     .Select(x => ItemOf(data, x)).ToList();
@@ -142,7 +142,7 @@ namespace ApiServer.Routes
             // first; otherwise that one claim of the employee, whatever its status.
             api.Get("Expenses/GetEmployeeExpenseHistory", c =>
             {
-                var employeeId = MyEmployee(c, c.RequiredLong("EmployeeId"));
+                var employeeId = c.MyEmployee(c.RequiredLong("EmployeeId")).Id;
                 var expenseId = c.RequiredLong("ExpenseId");
                 var data = Data(c);
                 if (expenseId == -1)
@@ -168,7 +168,7 @@ namespace ApiServer.Routes
             // statuses this user may move the employee's claim to.
             api.Get("Expenses/GetExpenseStatusValues", c =>
             {
-                var employeeId = MyEmployee(c, c.RequiredLong("employeeId"));
+                var employeeId = c.MyEmployee(c.RequiredLong("employeeId")).Id;
                 var data = Data(c);
                 var current = StatusOf(data, (int)c.RequiredLong("currentStatus"));
                 return new[] { current }.Concat(Transitions(c, data, employeeId, current))
@@ -205,7 +205,7 @@ namespace ApiServer.Routes
                 }
                 else
                 {
-                    employeeId = MyEmployee(c, employeeId > 0 ? employeeId : c.User.EmployeeId);
+                    employeeId = c.MyEmployee(employeeId > 0 ? employeeId : c.User.EmployeeId).Id;
                     claim = null;
                 }
 
@@ -408,20 +408,12 @@ namespace ApiServer.Routes
 
         #region Rules
 
-        /// <summary>The employee id when the employee is in the user's own list, else 403.</summary>
-        static long MyEmployee(Call c, long employeeId)
-        {
-            if (!c.User.MyEmployees.Contains(employeeId))
-                throw new ApiError(403, $"Employee {employeeId} is not in your list of employees.");
-            return employeeId;
-        }
-
         /// <summary>A claim of one of the user's employees, else 404/403.</summary>
         static Claim MyClaim(Call c, long expenseId)
         {
             var claim = Data(c).Claims.FirstOrDefault(x => x.Id == expenseId)
                 ?? throw new ApiError(404, $"Expense claim {expenseId} does not exist.");
-            MyEmployee(c, claim.EmployeeId);
+            c.MyEmployee(claim.EmployeeId);
             return claim;
         }
 

@@ -24,7 +24,7 @@ namespace ApiServer.Routes
             api.Get("Payslips/GetEmployeePayslipRecords", c =>
             {
                 var employeeId = c.RequiredLong("EmployeeId");
-                CheckInList(c, employeeId);
+                c.MyEmployee(employeeId);
                 var records = new PaySlips();
                 records.AddRange(Data(c).Records.Where(r => r.EmployeeId == employeeId)
                     .Select(r => new PaySlip { rowguid = r.rowguid, loonstrokenid = r.loonstrokenid, jaar = r.jaar }));
@@ -79,14 +79,8 @@ namespace ApiServer.Routes
         {
             var record = Data(c).Records.FirstOrDefault(r => r.loonstrokenid == payslipRecordId)
                 ?? throw new ApiError(404, $"Payslip record {payslipRecordId} does not exist.");
-            CheckInList(c, record.EmployeeId);
+            c.MyEmployee(record.EmployeeId);
             return record;
-        }
-
-        static void CheckInList(Call c, long employeeId)
-        {
-            if (!c.User.MyEmployees.Contains(employeeId))
-                throw new ApiError(403, $"Employee {employeeId} is not in your list: you cannot see this employee's payslips.");
         }
 
         static PayslipData Data(Call c)

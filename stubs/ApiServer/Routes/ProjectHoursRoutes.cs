@@ -182,7 +182,7 @@ namespace ApiServer.Routes
             RequestRoutes.OnPermissions("weekregistratie", (c, employeeId, status) =>
             {
                 var data = Data(c.Store);
-                Employee(c, employeeId);
+                c.MyEmployee(employeeId);
                 var known = data.Statuses.FirstOrDefault(s => s.Seq == status);
                 return new RequestRoutes.SecurityPermissions
                 {
@@ -197,7 +197,7 @@ namespace ApiServer.Routes
             // Query: UserSessionId, EmployeeId. The years with registered weeks, latest first.
             api.Get("ProjectHours/GetExistingYears", c =>
             {
-                var employeeId = Employee(c, c.RequiredLong("EmployeeId")).Id;
+                var employeeId = c.MyEmployee(c.RequiredLong("EmployeeId")).Id;
                 return Data(c.Store).Weeks.Where(w => w.EmployeeId == employeeId).Select(w => w.Year).Distinct().OrderByDescending(y => y).ToList();
             });
 
@@ -205,7 +205,7 @@ namespace ApiServer.Routes
             api.Get("ProjectHours/GetExistingWeeks", c =>
             {
                 var data = Data(c.Store);
-                var employeeId = Employee(c, c.RequiredLong("EmployeeId")).Id;
+                var employeeId = c.MyEmployee(c.RequiredLong("EmployeeId")).Id;
                 var year = c.RequiredLong("Year");
                 var weeks = new ProjectWeeks();
                 weeks.AddRange(data.Weeks.Where(w => w.EmployeeId == employeeId && w.Year == year).OrderByDescending(w => w.Week).Select(w => ToProjectWeek(data, w)));
@@ -216,7 +216,7 @@ namespace ApiServer.Routes
             api.Get("ProjectHours/GetAvailableWeeks", c =>
             {
                 var data = Data(c.Store);
-                var employeeId = Employee(c, c.RequiredLong("EmployeeId")).Id;
+                var employeeId = c.MyEmployee(c.RequiredLong("EmployeeId")).Id;
                 var year = ValidYear(c.RequiredLong("Year"));
                 var weeks = new ProjectWeeks();
                 weeks.AddRange(Enumerable.Range(1, ISOWeek.GetWeeksInYear(year))
@@ -229,7 +229,7 @@ namespace ApiServer.Routes
             api.Get("ProjectHours/GetEmployeeExistingOverviewRecords", c =>
             {
                 var data = Data(c.Store);
-                var employeeId = Employee(c, c.RequiredLong("EmployeeId")).Id;
+                var employeeId = c.MyEmployee(c.RequiredLong("EmployeeId")).Id;
                 var overview = new ProjectOverview();
                 foreach (var year in data.Weeks.Where(w => w.EmployeeId == employeeId).GroupBy(w => w.Year).OrderByDescending(g => g.Key))
                 {
@@ -244,7 +244,7 @@ namespace ApiServer.Routes
             api.Get("ProjectHours/GetWeekLinesOverview", c =>
             {
                 var data = Data(c.Store);
-                var employee = Employee(c, c.RequiredLong("EmployeeId"));
+                var employee = c.MyEmployee(c.RequiredLong("EmployeeId"));
                 var year = c.RequiredLong("Year");
                 var weekNumber = c.RequiredLong("Week");
                 var week = data.Weeks.FirstOrDefault(w => w.EmployeeId == employee.Id && w.Year == year && w.Week == weekNumber)
@@ -269,7 +269,7 @@ namespace ApiServer.Routes
             api.Get("ProjectHours/GetProjectHourStatusValues", c =>
             {
                 var data = Data(c.Store);
-                var employeeId = Employee(c, c.RequiredLong("EmployeeId")).Id;
+                var employeeId = c.MyEmployee(c.RequiredLong("EmployeeId")).Id;
                 var current = data.Statuses.FirstOrDefault(s => s.Seq == c.RequiredLong("CurrentStatus"));
                 var values = new WorkflowPicklistValues();
                 if (current != null)
@@ -288,7 +288,7 @@ namespace ApiServer.Routes
                 var body = c.Body<CreateWeekBody>();
                 if (!long.TryParse(body.EmployeeId, out var employeeId) || !int.TryParse(body.Year, out var year) || !int.TryParse(body.Week, out var weekNumber))
                     throw new ApiError(400, "Choose an employee, a year and a week.");
-                var employee = Employee(c, employeeId);
+                var employee = c.MyEmployee(employeeId);
                 ValidYear(year);
                 if (weekNumber < 1 || weekNumber > ISOWeek.GetWeeksInYear(year))
                     throw new ApiError(400, $"Week {weekNumber} does not exist in {year}.");
@@ -420,7 +420,7 @@ namespace ApiServer.Routes
                 {
                     var week = data.Weeks.FirstOrDefault(w => w.Lines.Any(l => l.DayRecordIds.Contains(day.DayRecordId)))
                         ?? throw new ApiError(404, $"Day record {day.DayRecordId} does not exist.");
-                    Employee(c, week.EmployeeId);
+                    c.MyEmployee(week.EmployeeId);
                     var status = data.Statuses.First(s => s.Seq == week.Status);
                     if (!status.Editable)
                         throw NotEditable(week, status);
@@ -462,21 +462,12 @@ namespace ApiServer.Routes
 
         #region Helpers
 
-        /// <summary>The employee, when the session user may act for them; else 404 or 403.</summary>
-        static EmployeeRecord Employee(Call c, long employeeId)
-        {
-            var employee = c.Store.FindEmployee(employeeId) ?? throw new ApiError(404, $"Employee {employeeId} does not exist.");
-            if (!c.User.MyEmployees.Contains(employeeId))
-                throw new ApiError(403, $"{employee.Naam} is not in your list of employees.");
-            return employee;
-        }
-
         /// <summary>The week registration with this id, of an employee the user may act for.</summary>
         static WeekRecord Week(Call c, ProjectHoursData data, long projectHourId)
         {
             var week = data.Weeks.FirstOrDefault(w => w.ProjectHourId == projectHourId)
                 ?? throw new ApiError(404, $"Week registration {projectHourId} does not exist.");
-            Employee(c, week.EmployeeId);
+            c.MyEmployee(week.EmployeeId);
             return week;
         }
 

@@ -141,13 +141,6 @@ namespace ApiServer.Routes
                 .ToList();
         }
 
-        static void MayActFor(Call c, long employeeId)
-        {
-            var employee = c.Store.FindEmployee(employeeId) ?? throw new ApiError(404, $"Employee {employeeId} does not exist.");
-            if (!c.User.MyEmployees.Contains(employeeId))
-                throw new ApiError(403, $"{employee.Naam} is not in your list of employees.");
-        }
-
         static void MapWorkflows(Api api)
         {
             foreach (var tableName in api.Store.Module<Workflows>("requests").Keys.ToList())
@@ -155,7 +148,7 @@ namespace ApiServer.Routes
                 // Rights on a request of the employee in a status (-1: a new request).
                 OnPermissions(tableName, (c, employeeId, seq) =>
                 {
-                    MayActFor(c, employeeId);
+                    c.MyEmployee(employeeId);
                     if (seq == -1)
                         return new SecurityPermissions { CanView = true, CanAdd = true, CanUpdate = true };
                     var workflow = RequiredWorkflow(c, tableName);
@@ -252,7 +245,7 @@ namespace ApiServer.Routes
                 var tableName = c.Required("tablename");
                 var workflow = RequiredWorkflow(c, tableName);
                 var employeeId = c.RequiredLong("employeeId");
-                MayActFor(c, employeeId);
+                c.MyEmployee(employeeId);
                 var current = RequiredStatus(c, tableName, workflow, c.RequiredLong("currentStatus"));
                 var values = new List<StatusValue>();
                 foreach (var status in new[] { current }.Concat(Targets(c, workflow, employeeId, current)))
