@@ -86,11 +86,8 @@ public class AbsenceTests : AppTest
 		Assert.Contains("<span>20-07-2026 - 31-07-2026</span><br />", Page);
 		Assert.Contains("Goedgekeurd", Page);
 
-		Send("Absence_Calendar", ("employeeid", 1001), ("year", 2026), ("employeename", Uri.EscapeDataString("Jan Jansen")), ("date", ""));
+		Send("Absence_Calendar", ("employeeid", 1001), ("year", 2026), ("employeename", Uri.EscapeDataString("Jan Jansen")));
 		Assert.Contains("id=\"CalendarId\"", Page);
-		// The request of 18 December, 4 hours, in the colour of its leave type.
-		Assert.Contains("<td style=\"background-color:#2196F3\" data-originid=\"5005\" onclick=\"OpenRequest(this)\">18<br /><span class=\"boldfont\">4</span></td>", Page);
-		Assert.Contains("Bovenwettelijk verlof", Page);
 
 		Send("Absence_History", ("employeeid", 1001), ("year", 2026), ("employeename", "Jan Jansen"));
 		Assert.Contains("id=\"CalendarId\"", Page);
@@ -98,6 +95,29 @@ public class AbsenceTests : AppTest
 		Send("Absence_ListView", ("employeeid", 1001), ("year", 2026), ("employeename", Uri.EscapeDataString("Jan Jansen")));
 		Send("Absence_History", ("employeeid", 1001), ("year", 2026), ("employeename", "Jan Jansen"));
 		Assert.Contains("id=\"ListViewId\"", Page);
+	}
+
+	[Fact]
+	public void CalendarShowsTheMonthsRequestsAndOpensThem()
+	{
+		StartOnDashboard();
+
+		Send("Absence_Calendar", ("employeeid", 1001), ("year", 2026), ("employeename", Uri.EscapeDataString("Jan Jansen")), ("date", "2026-12-01"));
+		// The request of 18 December, 4 hours, in the colour of its leave type, and its legend.
+		const string url = "hybrid:Absence_Calendar?employeeid=1001&year=2026&employeeName=Jan Jansen&date=2026-12-01&originid=5005";
+		Assert.Contains($"{{\"title\":\"4\",\"start\":\"2026-12-18\",\"end\":\"2026-12-18\",\"allDay\":false,\"color\":\"#2196F3\",\"url\":\"{url}\",\"className\":\"boldfont\"}}", Page);
+		Assert.Contains("Bovenwettelijk verlof", Page);
+
+		// As the page's RefreshCalendarData calls it when the month changes.
+		Jq.Get_AbsenceCalendarPrepareJsonData("1001", "2026-07-01", "2026", "Jan Jansen");
+		Assert.Contains("\"title\":\"8\",\"start\":\"2026-07-20\"", Jq.Get_AbsenceCalendarJsonData());
+		Assert.Contains("{\"start\":\"2026-07-31\",\"rendering\":\"background\",\"color\":\"#4CAF50\"}", Jq.Get_AbsenceCalendarBgColorOnlyJsonData());
+
+		// The page's eventClick opens the event's own url.
+		Tap(url);
+		Assert.Contains("data-absid=\"5005\"", Page);
+		Tap("hybrid:GoBack");
+		Assert.Contains("data-date=\"2026-12-01\"", Page);
 	}
 
 	[Fact]
@@ -124,6 +144,9 @@ public class AbsenceTests : AppTest
 		StartOnDashboard();
 		Send("Absence_requests_NewRequest", ("employeeid", 1001), ("year", 2026));
 		Assert.Contains("id='SaveAbsenceNewRequest_True'", Page);
+		// Open for input (the page's InitScreen locks a form that is no request), from today.
+		Assert.Contains("data-isrequest=\"True\"", Page);
+		Assert.Contains($"id='StartDate' name='StartDate' value='{DateTime.Now:yyyy-MM-dd}'", Page);
 		Assert.Contains("<option value='1'>Wettelijk verlof</option>", Page);
 		Assert.Contains("<option value='3'>Bijzonder verlof</option>", Page);
 		Assert.DoesNotContain("ADV", Page);
@@ -244,6 +267,12 @@ public class AbsenceTests : AppTest
 		Assert.Contains("value='2026-12-24'", Page);
 		Tap("hybrid:GoBack");
 		Assert.Contains("id='GroupAbsence'", Page);
+
+		// A day without leave: a new request from that day.
+		Send("Absence_requests_DetailsByDate", ("employeeid", 1002), ("year", 2026), ("date", "2026-12-10"), ("originid", "Absence_group_viewer"));
+		Assert.Contains("data-isrequest=\"True\"", Page);
+		Assert.Contains("id='SaveAbsenceNewRequest_True'", Page);
+		Assert.Contains("value='2026-12-10'", Page);
 	}
 
 	[Fact]

@@ -37,8 +37,9 @@ namespace LandaLia.Common.Models.Absence
         public Absence_Request_Models() { }
 
         /// <summary>
-        /// Loads the request with id originId, or else the employee's request on dateRequested;
-        /// with neither, or when nothing is found, the model is a new request.
+        /// Loads the request with id originId, or else the employee's request on dateRequested.
+        /// Without an id, and with no request on that date, the model is a new request from
+        /// dateRequested, or else today, to the same day.
         /// </summary>
         public Absence_Request_Models(String employeeId, String year, String originId, String dateRequested)
         {
@@ -56,6 +57,11 @@ namespace LandaLia.Common.Models.Absence
                 Get_DataByDate();
 
             IsNewRequest = String.IsNullOrEmpty(AbsenceId);
+            if (IsNewRequest)
+            {
+                IsRequest = true;
+                StartDate = EndDate = (String.IsNullOrEmpty(dateRequested) ? DateTime.Now : Convert.ToDateTime(dateRequested)).ToString("yyyy-MM-dd");
+            }
         }
 
         #region Methods       

@@ -2,7 +2,6 @@
 using LandaLia.Common.Functions;
 using LandaLia.Common.Models.Absence;
 using PortableRazor;
-using System;
 
 namespace LandaLia.Common.Views.Absence
 {
@@ -15,10 +14,6 @@ namespace LandaLia.Common.Views.Absence
 
         public override void Execute()
         {
-            // The calendar opens on the month of today for the current year, otherwise on January
-            // of the year shown here.
-            string calendarDate = (Model.Year <= 0 || Model.Year == DateTime.Now.Year) ? "" : Model.Year.ToString("d4") + "-01-01";
-
             WriteLiteral("<html>\r\n<head>\r\n    <link");
             WriteLiteral(" rel=\"stylesheet\"");
             WriteLiteral(" href=\"style.css\"");
@@ -30,7 +25,7 @@ namespace LandaLia.Common.Views.Absence
             WriteLiteral(" src=\"customjs.txt\"");
             WriteLiteral("></script>\r\n\r\n    <script");
             WriteLiteral(" type=\"text/javascript\"");
-            WriteLiteral(">\r\n\r\n        // This javascript method calls C# by setting the browser\r\n        // to a URL with a custom scheme that is registered in C#.\r\n        // All values are sent to C# as part of the querystring\r\n\r\n        if (typeof $ != \"undefined\") {\r\n\r\n            $(document).ready(function () {\r\n                $(\'.pagecontent\').addClass(\'paddingbottom60\');\r\n            });\r\n\r\n        }\r\n\r\n        function ListViewData(name) {\r\n            return document.getElementById(\'ListViewId\').getAttribute(\'data-\' + name);\r\n        }\r\n\r\n        function BaseQuery() {\r\n            return \"employeeid=\" + ListViewData(\'employeeid\') + \"&year=\" + ListViewData(\'year\') + \"&employeename=\" + encodeURIComponent(ListViewData(\'employeename\'));\r\n        }\r\n\r\n        function OpenRequest(elm) {\r\n            var qs = BaseQuery() + \"&originid=\" + elm.getAttribute(\'data-recordid\');\r\n            LandaLia.NavigateUri(\"hybrid:Absence_ListView?\" + encodeURIComponent(qs));\r\n        }\r\n\r\n        function Absence_Calendar() {\r\n            var qs = BaseQuery() + \"&date=\" + ListViewData(\'date\');\r\n            LandaLia.NavigateUri(\"hybrid:Absence_Calendar?\" + encodeURIComponent(qs));\r\n        }\r\n\r\n        function Absence_requests() {\r\n            var qs = \"employeeid=\" + ListViewData(\'employeeid\') + \"&year=\" + ListViewData(\'year\');\r\n            LandaLia.NavigateUri(\"hybrid:Absence_requests?\" + encodeURIComponent(qs));\r\n        }\r\n\r\n        function Dashboard() {\r\n            LandaLia.NavigateUri(\"hybrid:Dashboard\");\r\n        }\r\n\r\n        function GoBack() {\r\n            LandaLia.NavigateUri(\"hybrid:GoBack\");\r\n        }\r\n\r\n    </script>\r\n</head>\r\n<body>\r\n    <div");
+            WriteLiteral(">\r\n\r\n        // This javascript method calls C# by setting the browser\r\n        // to a URL with a custom scheme that is registered in C#.\r\n        // All values are sent to C# as part of the querystring\r\n\r\n        if (typeof $ != \"undefined\") {\r\n\r\n            $(document).ready(function () {\r\n                $(\'.pagecontent\').addClass(\'paddingbottom60\');\r\n            });\r\n\r\n        }\r\n\r\n        function ListViewData(name) {\r\n            return document.getElementById(\'ListViewId\').getAttribute(\'data-\' + name);\r\n        }\r\n\r\n        function BaseQuery() {\r\n            return \"employeeid=\" + ListViewData(\'employeeid\') + \"&year=\" + ListViewData(\'year\') + \"&employeename=\" + encodeURIComponent(ListViewData(\'employeename\'));\r\n        }\r\n\r\n        function OpenRequest(elm) {\r\n            var qs = BaseQuery() + \"&originid=\" + elm.getAttribute(\'data-recordid\');\r\n            LandaLia.NavigateUri(\"hybrid:Absence_ListView?\" + encodeURIComponent(qs));\r\n        }\r\n\r\n        function Absence_Calendar() {\r\n            var qs = BaseQuery();\r\n            LandaLia.NavigateUri(\"hybrid:Absence_Calendar?\" + encodeURIComponent(qs));\r\n        }\r\n\r\n        function Absence_requests() {\r\n            var qs = \"employeeid=\" + ListViewData(\'employeeid\') + \"&year=\" + ListViewData(\'year\');\r\n            LandaLia.NavigateUri(\"hybrid:Absence_requests?\" + encodeURIComponent(qs));\r\n        }\r\n\r\n    </script>\r\n</head>\r\n<body>\r\n    <div");
             WriteLiteral(" data-role=\"page\"");
             WriteLiteral(" data-theme=\"b\"");
             WriteLiteral(">\r\n        <div");
@@ -55,9 +50,6 @@ namespace LandaLia.Common.Views.Absence
             WriteLiteral("\"");
             WriteLiteral(" data-employeename=\"");
             Write(Model.EmployeeName);
-            WriteLiteral("\"");
-            WriteLiteral(" data-date=\"");
-            Write(calendarDate);
             WriteLiteral("\"");
             WriteLiteral(">\r\n                    <center><h3>");
             Write(Model.EmployeeName);

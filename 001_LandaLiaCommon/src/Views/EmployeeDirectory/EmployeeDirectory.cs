@@ -27,7 +27,7 @@ namespace LandaLia.Common.Views.EmployeeDirectory
             WriteLiteral(" src=\"customjs.txt\"");
             WriteLiteral("></script>\r\n\r\n    <script");
             WriteLiteral(" type=\"text/javascript\"");
-            WriteLiteral(">\r\n\r\n        // This javascript method calls C# by setting the browser\r\n        // to a URL with a custom scheme that is registered in C#.\r\n        // All values are sent to C# as part of the querystring\r\n\r\n        function OpenEmployee(elm) {\r\n            var qs = \"employeeid=\" + elm.getAttribute(\'data-employeeid\');\r\n            LandaLia.NavigateUri(\"hybrid:Employee_directory?\" + encodeURIComponent(qs));\r\n        }\r\n\r\n        function Dashboard() {\r\n            LandaLia.NavigateUri(\"hybrid:Dashboard\");\r\n        }\r\n\r\n        function GoBack() {\r\n            LandaLia.NavigateUri(\"hybrid:GoBack\");\r\n        }\r\n\r\n    </script>\r\n</head>\r\n<body>\r\n    <div");
+            WriteLiteral(">\r\n\r\n        // This javascript method calls C# by setting the browser\r\n        // to a URL with a custom scheme that is registered in C#.\r\n        // All values are sent to C# as part of the querystring\r\n\r\n        function OpenEmployee(elm) {\r\n            var qs = \"employeeid=\" + elm.getAttribute(\'data-employeeid\');\r\n            LandaLia.NavigateUri(\"hybrid:Employee_directory?\" + encodeURIComponent(qs));\r\n        }\r\n\r\n        function Dashboard() {\r\n            LandaLia.NavigateUri(\"hybrid:Dashboard\");\r\n        }\r\n\r\n    </script>\r\n</head>\r\n<body>\r\n    <div");
             WriteLiteral(" data-role=\"page\"");
             WriteLiteral(" data-theme=\"b\"");
             WriteLiteral(">\r\n        <div");
