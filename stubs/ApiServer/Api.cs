@@ -1,5 +1,5 @@
 // Part of the back-end stand-in: the route-registration helper every Routes/*.cs file uses.
-// It implements the transport conventions of notes/api-routes.md section 0: routes and query names
+// It implements the transport conventions: routes and query names
 // match case-insensitively, the user comes from the session id, 2xx bodies are JSON of the type the
 // client deserializes, and errors are a 4xx/5xx status with a plain-text message.
 using System.Text;

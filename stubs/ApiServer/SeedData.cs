@@ -100,9 +100,6 @@ namespace ApiServer
     {
         public string Id { get; set; }
         public UserRecord User { get; set; }
-        public string DeviceId { get; set; }
-        public string DeviceName { get; set; }
-        public DateTime Started { get; set; }
         public bool Ended { get; set; }
 
         /// <summary>TokenIsValid when no code is needed or the right one was entered.</summary>

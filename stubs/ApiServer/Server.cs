@@ -23,7 +23,7 @@ namespace ApiServer
         /// <summary>
         /// Builds the server for a base URL such as "http://127.0.0.1:5087/api/": it listens on that
         /// host and port, maps every route under the URL's path, starts and returns it.
-        /// Stop it with StopAsync/DisposeAsync. Its data: Server.StoreOf(app) (or Store.Current).
+        /// Stop it with StopAsync/DisposeAsync. Its data: Server.StoreOf(app).
         /// </summary>
         public static WebApplication Start(string baseUrl)
         {

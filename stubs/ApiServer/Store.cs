@@ -12,9 +12,6 @@ namespace ApiServer
         private readonly Dictionary<string, object> _modules = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, string> _sentCodes = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
-        /// <summary>The store of the server started last (handy for tests that run one server).</summary>
-        public static Store Current { get; private set; }
-
         /// <summary>The one lock around all data.</summary>
         public object Lock { get; } = new object();
 
@@ -28,7 +25,6 @@ namespace ApiServer
         {
             DataDirectory = dataDirectory;
             Reset();
-            Current = this;
         }
 
         /// <summary>Back to the seed files: reloads all data and ends every session.</summary>
@@ -111,7 +107,7 @@ namespace ApiServer
         #region Sessions
 
         /// <summary>Opens a session (id = hex GUID, URL-safe); a two-factor user gets a code sent.</summary>
-        public UserSession OpenSession(UserRecord user, string deviceId, string deviceName)
+        public UserSession OpenSession(UserRecord user)
         {
             lock (Lock)
             {
@@ -119,9 +115,6 @@ namespace ApiServer
                 {
                     Id = Guid.NewGuid().ToString("N"),
                     User = user,
-                    DeviceId = deviceId,
-                    DeviceName = deviceName,
-                    Started = DateTime.Now,
                     TfaStatus = TfaStatus.TokenIsValid
                 };
                 _sessions[session.Id] = session;

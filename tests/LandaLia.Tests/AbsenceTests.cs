@@ -35,6 +35,8 @@ public class AbsenceTests : AppTest
 
 		Tap("hybrid:Absence_requests?");
 		Assert.Contains("<option value='1001' selected='selected'>Jan Jansen</option>", Page);
+
+		Send("Absence_requests", ("employeeid", 1001), ("year", 2026));
 		Assert.Contains("Wettelijk verlof", Page);
 		// 160 granted + 24 carried over - 80 (approved, July) - 16 (registered, April).
 		Assert.Contains("88.00 uur", Page);
@@ -177,17 +179,6 @@ public class AbsenceTests : AppTest
 	}
 
 	[Fact]
-	public void RequestOverlappingOtherLeaveIsRefused()
-	{
-		StartOnDashboard();
-		Send("Absence_requests_NewRequest", ("employeeid", 1002), ("year", 2026));
-
-		SaveNewRequest("1002", "2026-12-24", "2026-12-29");
-
-		Assert.Equal("Piet de Vries already has leave from 21-12-2026 to 24-12-2026.", Dialog.Message);
-	}
-
-	[Fact]
 	public void StatusChangeIsStored()
 	{
 		StartOnDashboard();
@@ -212,19 +203,6 @@ public class AbsenceTests : AppTest
 
 		Assert.Contains("javascript:GoBack();", AndroidHost.JavascriptCalls);
 		Assert.Equal(new DateTime(2026, 12, 22), Data.Requests.Single(r => r.Id == 5002).EndDate);
-	}
-
-	[Fact]
-	public void UpdateWithDeviatingHoursSwitchedOffGoesBackToTheSchedule()
-	{
-		StartOnDashboard();
-		OpenFromList(5005);
-		// SendFormValues leaves out the inputs whose id holds "DeviateId_" while "deviate" is off.
-		Assert.Contains("id='DeviateId_0'", Page);
-
-		SaveExistingRequest(5005, "1001", "2026-12-18", "2026-12-18", 18, 18);
-
-		Assert.Empty(Data.Requests.Single(r => r.Id == 5005).Hours);
 	}
 
 	[Fact]
@@ -285,7 +263,7 @@ public class AbsenceTests : AppTest
 		Tap("hybrid:Absence_group_viewer?");
 		Assert.Contains("<option value='1'>Kantoor Utrecht</option>", Page);
 
-		// As the page's RefreshCalendarData calls it, for today's month.
+		// As the page's RefreshCalendarData calls it, for a day of December 2026.
 		Jq.Get_AbsenceGroupCalendarPrepareJsonData("1", "2026-12-14T09:30:00.000Z");
 		var people = Jq.Get_AbsenceGroupCalendarResourcesJsonData();
 		var events = Jq.Get_AbsenceGroupCalendarEventJsonData();

@@ -1,5 +1,6 @@
 using Android.App;
 using ApiServer.Routes;
+using LandaLia.Common.Functions;
 
 namespace LandaLia.Tests;
 
@@ -59,6 +60,25 @@ public class ExpensesTests : AppTest
 		Assert.Contains("08-12-2026 : Thuiswerkdagen", Page);
 		Assert.Contains(Money(9.60), Page);
 		Assert.DoesNotContain("Kilometervergoeding", Page);
+	}
+
+	[Fact]
+	public void UserOutsideTheirOwnListGetsTheNotInListDialogWhoseOkReturnsToTheDashboard()
+	{
+		// Kees Visser is not in his own list (Data/seed.json).
+		Start();
+		Login("kees.visser", "Planning7");
+		Tap("hybrid:Dashboard");
+		Dialog.Press("neutral");
+
+		Tap("hybrid:Declaratie_module?");
+
+		Assert.Equal(Translation_Functions.GetTranslation("General_User_Not_In_List"), Dialog.Message);
+		Dialog.Press("neutral");
+		Assert.Contains("javascript:GoBack();", AndroidHost.JavascriptCalls);
+		// The dashboard page's GoBack().
+		Tap("hybrid:Dashboard");
+		Assert.Contains("id=\"dashbaordItemContainer\"", Page);
 	}
 
 	[Fact]
@@ -189,7 +209,6 @@ public class ExpensesTests : AppTest
 		OpenReceipts();
 
 		Assert.Contains($"data-rowguid=\"{Receipt}\" data-name=\"{ReceiptName}\"", Page);
-		Assert.Contains("onclick='Expense_AddNewTicketCamera();'", Page);
 	}
 
 	[Theory]

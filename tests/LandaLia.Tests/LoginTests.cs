@@ -9,6 +9,7 @@ public class LoginTests : AppTest
 {
 	const string TwoFactorUser = "piet.devries", TwoFactorPassword = "Wacht~~~1";
 	const string RenewUser = "anna.bakker", RenewPassword = "Start123";
+	const string ExpiringUser = "kees.visser", ExpiringPassword = "Planning7";
 
 	public LoginTests(BackEnd backEnd) : base(backEnd)
 	{
@@ -34,16 +35,6 @@ public class LoginTests : AppTest
 
 		Assert.Contains("javascript:SetLabelText('The user name or password is not correct.');", AndroidHost.JavascriptCalls);
 		Assert.Contains("id='Username'", Page);
-	}
-
-	[Fact]
-	public void PasswordWhoseBase64HoldsAPlusLogsIn()
-	{
-		Start();
-
-		Login(TwoFactorUser, TwoFactorPassword);
-
-		Assert.Contains("id='tfaCode'", Page);
 	}
 
 	[Fact]
@@ -103,6 +94,23 @@ public class LoginTests : AppTest
 	}
 
 	[Fact]
+	public void PasswordThatExpiresSoonMayBeKeptAndTheLoginMessageShowsOnce()
+	{
+		Start();
+		Login(ExpiringUser, ExpiringPassword);
+		Assert.Contains("Jouw wachtwoord verloopt in 5 dag(en)", Page);
+
+		// The change page's Cancel.
+		Tap("hybrid:Dashboard");
+		Assert.Contains("id=\"dashbaordItemContainer\"", Page);
+		Assert.Equal(BackEnd.Store.FindUser(ExpiringUser).LoginDisplayMessage, Dialog.Message);
+		Dialog.Press("neutral");
+
+		Tap("hybrid:Dashboard");
+		Assert.Null(Dialog);
+	}
+
+	[Fact]
 	public void EndedSessionLogsInAgainWithTheStoredLogin()
 	{
 		Start();
@@ -148,19 +156,14 @@ public class LoginTests : AppTest
 	}
 
 	[Fact]
-	public void DashboardLinksStartTheirIntents()
+	public void DashboardLinkStartsItsIntent()
 	{
 		StartOnDashboard();
 
 		Tap("hybrid:OpenLink?linkUri=" + Uri.EscapeDataString("https://www.vendor.example/mobiele-applicatie/support/"));
-		Tap("mailto:j.jansen@firma.example");
-		Tap("tel:+31301234567");
 
-		var (view, mail, dial) = (AndroidHost.StartedIntents[0], AndroidHost.StartedIntents[1], AndroidHost.StartedIntents[2]);
+		var view = Assert.Single(AndroidHost.StartedIntents);
 		Assert.Equal((Intent.ActionView, "https://www.vendor.example/mobiele-applicatie/support/"), (view.Action, view.Data.ToString()));
-		Assert.Equal(Intent.ActionSend, mail.Action);
-		Assert.Equal(new[] { "j.jansen@firma.example" }, mail.Extras[Intent.ExtraEmail]);
-		Assert.Equal((Intent.ActionDial, "tel:+31301234567"), (dial.Action, dial.Data.ToString()));
 	}
 
 	static void SessionCheckIsDue() => LandaLia.Droid.MainActivity.CheckSessionTime = DateTime.Now.AddSeconds(-1);

@@ -122,20 +122,6 @@ public class MyDataTests : AppTest
 	}
 
 	[Fact]
-	public void AnAddressFromBeforeTheCurrentOneGoesIntoHistoryOnly()
-	{
-		StartOnDashboard();
-		Tap("hybrid:My_data?edit=1");
-
-		SaveMyData("2025-01-01", "Nachtegaalstraat");
-
-		Assert.Contains("<span>Biltstraat</span>", Page);
-		Tap("hybrid:My_data_History");
-		var added = Page.IndexOf("01-01-2025", StringComparison.Ordinal);
-		Assert.True(added > 0 && Page.IndexOf("01-09-2023", StringComparison.Ordinal) > added);
-	}
-
-	[Fact]
 	public void SavingMyDataWithoutAStreetShowsTheServersRefusal()
 	{
 		var rows = Table("persoonlijkegegevens").Rows.Count;

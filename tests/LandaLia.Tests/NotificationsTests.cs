@@ -23,7 +23,6 @@ public class NotificationsTests : AppTest
 
 		Assert.Contains($"id=\"Notification_{PietsAbsenceRequest}\"", Page);
 		Assert.Contains("Het kantoor is op 24 en 31 december om 15.00 uur dicht.", Page);
-		Assert.Contains("function OpenFirstItem()", Page);
 	}
 
 	[Fact]

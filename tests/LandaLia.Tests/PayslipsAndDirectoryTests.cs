@@ -16,10 +16,12 @@ public class PayslipsAndDirectoryTests : AppTest
 	}
 
 	[Fact]
-	public void PayslipsTileShowsTheUsersYearsAndThisYearsFiles()
+	public void PayslipsTileShowsTheUsersYearsAndTheLatestYearsFiles()
 	{
 		StartOnDashboard();
 
+		// The tile opens on this year's record, or else on the first the server lists (the latest):
+		// on 2026 from the seed's year on.
 		Tap("hybrid:Pay_slips?");
 
 		Assert.Contains("<option value='1001' selected='selected'>Jan Jansen</option>", Page);

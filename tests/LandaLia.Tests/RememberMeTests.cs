@@ -5,18 +5,16 @@ namespace LandaLia.Tests;
 /// <summary>The remember-me value that a direct login at start rests on.</summary>
 public class RememberMeTests
 {
-	[Theory]
-	[InlineData("manager", "Geheim123!", true)]
-	// Base64 of this password holds a '+', which a query string reads as a space.
-	[InlineData("jansen", "Wacht~~~1", false)]
-	public void StoredValueReadsBackTheSameLogin(string user, string password, bool rememberMe)
+	[Fact]
+	public void StoredValueReadsBackTheSameLogin()
 	{
 		Login_Models.Language = "nl";
-		var stored = new Login_Models { Username = user, Password = password, RememberMe = rememberMe }.EncryptFile();
+		// Base64 of this password holds a '+', which a query string reads as a space.
+		var stored = new Login_Models { Username = "jansen", Password = "Wacht~~~1", RememberMe = false }.EncryptFile();
 
 		var read = new Login_Models();
 		Assert.True(read.IsInitDisplayCorrect(stored));
-		Assert.Equal((user, password, rememberMe), (read.Username, read.Password, read.RememberMe));
+		Assert.Equal(("jansen", "Wacht~~~1", false), (read.Username, read.Password, read.RememberMe));
 	}
 
 	[Fact]

@@ -36,12 +36,15 @@ public class StartTests : AppTest
 	}
 
 	[Fact]
-	public void BackOnTheFirstPageLeavesTheApp()
+	public void BackReturnsToTheEarlierPageAndLeavesTheAppOnTheFirst()
 	{
-		Start();
+		StartOnDashboard();
 
 		AndroidHost.PressBack();
+		Assert.Contains("id='Password'", Page);
+		Assert.False(App.IsFinishing);
 
+		AndroidHost.PressBack();
 		Assert.True(App.IsFinishing);
 	}
 }

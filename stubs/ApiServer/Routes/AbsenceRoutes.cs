@@ -1,5 +1,5 @@
-// Part of the back-end stand-in: Absence/* (notes/api-routes.md rows 30-43) and the delete of an
-// absence request (row 25, table verlofaanvragen), on the data of Data/absence.json: allowance
+// Part of the back-end stand-in: Absence/* and the delete of an
+// absence request (table verlofaanvragen), on the data of Data/absence.json: allowance
 // rules, allowances per employee and year, requests (verlofaanvragen) and registered absences.
 // Hours come from the employee's work schedule unless a request holds its own hours for a day;
 // a balance is the allowance less the hours of the requests and absences booked on it.

@@ -1,4 +1,4 @@
-// Part of the back-end stand-in: Dashboard/GetDashboardItems (notes/api-routes.md 2.2 row 12).
+// Part of the back-end stand-in: Dashboard/GetDashboardItems.
 using Telrilor.MobileShared.Dashboard;
 
 namespace ApiServer.Routes

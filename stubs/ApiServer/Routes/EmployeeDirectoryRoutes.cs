@@ -1,4 +1,4 @@
-// Part of the back-end stand-in: the company directory (notes/api-routes.md rows 18-19): every
+// Part of the back-end stand-in: the company directory: every
 // employee of Data/seed.json, and one employee's contact card. Photos: Employees/GetEmployeePicture
 // (EmployeeRoutes.cs) and the card's foto/photograph read the same Photo of the seed.
 using LandaLia.Shared.EmployeeDirectory;

@@ -1,4 +1,4 @@
-// Part of the back-end stand-in: the user's own employee list (notes/api-routes.md 2.3 rows 16-17).
+// Part of the back-end stand-in: the user's own employee list.
 using Telrilor.MobileShared.Employees;
 
 namespace ApiServer.Routes

@@ -1,4 +1,4 @@
-// Part of the back-end stand-in: Expenses/* (notes/api-routes.md rows 46-57, 53 left out), the
+// Part of the back-end stand-in: Expenses/*, the
 // delete of claim lines (UserData/DeleteData, table declaratieregels), the rights on a claim
 // (Request/GetRequestSecurityPemissions, table declaraties) and the file route that serves a
 // receipt's bytes. Data: Data/expenses.json (types, statuses, claims, lines, receipts).

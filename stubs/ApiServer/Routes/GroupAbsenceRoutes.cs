@@ -1,4 +1,4 @@
-// Part of the back-end stand-in: GroupAbsence/* (notes/api-routes.md rows 44-45), on the absence
+// Part of the back-end stand-in: GroupAbsence/*, on the absence
 // groups and the booked requests and absences of Data/absence.json (see AbsenceRoutes).
 using Telrilor.MobileShared.GroupAbsence;
 

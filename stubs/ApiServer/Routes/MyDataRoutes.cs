@@ -1,5 +1,5 @@
-// Part of the back-end stand-in: my data (notes/api-routes.md 2.8 rows 73-74) and the own photo
-// (2.3 row 21). The personal data are the "persoonlijkegegevens" rows of the generic store
+// Part of the back-end stand-in: my data and the own photo.
+// The personal data are the "persoonlijkegegevens" rows of the generic store
 // (UserDataRoutes, Data/userdata.json): every change is a new dated row (UserData/InsertData), the
 // current one is the latest by start date, the others are the history. Data/mydata.json holds what
 // the rows do not: each employee's gender.

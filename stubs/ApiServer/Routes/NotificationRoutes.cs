@@ -1,4 +1,4 @@
-// Part of the back-end stand-in: Notifications/* (notes/api-routes.md rows 13-15). A manager's
+// Part of the back-end stand-in: Notifications/*. A manager's
 // notifications are made from the stored data: each module whose requests wait for approval
 // registers them with OnApproval; info and task notifications come from Data/notifications.json.
 using System.Globalization;

@@ -1,5 +1,5 @@
-// Part of the back-end stand-in: PageDefinition/GetPageDefinition (notes/api-routes.md row 29 and
-// section 3). The definitions of the dynamic pages are data: Data/pagedefinitions.json, keyed by
+// Part of the back-end stand-in: PageDefinition/GetPageDefinition.
+// The definitions of the dynamic pages are data: Data/pagedefinitions.json, keyed by
 // table and page kind ("overview", "detail"), each in the shape of the client's PageDefinition.
 using System.Text.Json;
 

@@ -1,23 +1,16 @@
-// Part of the back-end stand-in: Payslips/* (notes/api-routes.md rows 58-60 and section 4).
+// Part of the back-end stand-in: Payslips/*.
 // Data/payslips.json holds one payslip record per employee and year and the PDF files attached to
 // each. A file's bytes are a small PDF written from its title and amounts; GetEmployeePayslip hands
-// out an absolute URL with a download token, which the plain file route Payslips/Pdf/{token} serves
-// without a session or header (the app downloads it with WebClient).
+// out the absolute URL of the plain file route Payslips/Pdf/{rowguid}, which serves it without a
+// session or header (the app downloads it with WebClient).
 using System.Globalization;
-using System.Security.Cryptography;
 using System.Text;
-using System.Text.Json.Serialization;
 using Telrilor.MobileShared.PaySlip;
 
 namespace ApiServer.Routes
 {
     public static class PayslipRoutes
     {
-        const string FileRoute = "Payslips/Pdf/";
-
-        /// <summary>How long a download URL stays valid.</summary>
-        static readonly TimeSpan TokenLifetime = TimeSpan.FromMinutes(10);
-
         public static void Map(Api api)
         {
             // Query: UserSessionId, EmployeeId. The employee's payslip records, one per year.
@@ -41,37 +34,30 @@ namespace ApiServer.Routes
                 return files;
             });
 
-            // Query: UserSessionId, attachedFileRowGuid. The absolute URL of the PDF, on the
-            // server's own scheme, host and port, valid for a few minutes.
+            // Query: UserSessionId, attachedFileRowGuid. The absolute URL, on this server's own
+            // base, of the file route below.
             api.Get("Payslips/GetEmployeePayslip", c =>
             {
-                var rowguid = c.Required("attachedFileRowGuid");
-                var file = Data(c).Attachments.FirstOrDefault(a => string.Equals(a.attfile_rowguid, rowguid, StringComparison.OrdinalIgnoreCase))
-                    ?? throw new ApiError(404, "This payslip file does not exist.");
+                var file = FindFile(c, c.Required("attachedFileRowGuid"));
                 FindRecord(c, file.PayslipRecordId);
 
-                var data = Data(c);
-                var now = DateTime.Now;
-                foreach (var old in data.Downloads.Where(d => d.Value.Expires < now).Select(d => d.Key).ToList())
-                    data.Downloads.Remove(old);
-                var token = Convert.ToHexString(RandomNumberGenerator.GetBytes(16)).ToLowerInvariant();
-                data.Downloads[token] = new Download { File = file, Expires = now + TokenLifetime };
-
-                // The request's path ends in this route (in any case); what comes before is the base.
                 var request = c.Http.Request;
-                var path = request.PathBase.Value + request.Path.Value;
-                var basePath = path.Substring(0, path.Length - "Payslips/GetEmployeePayslip".Length);
-                return $"{request.Scheme}://{request.Host}{basePath}{FileRoute}{token}";
+                var path = (request.PathBase + request.Path).Value;
+                var basePath = path.Substring(0, path.LastIndexOf("Payslips/", StringComparison.OrdinalIgnoreCase));
+                return $"{request.Scheme}://{request.Host}{basePath}Payslips/Pdf/{file.attfile_rowguid}";
             });
 
-            // No session: the bytes of the PDF that a download token from GetEmployeePayslip names.
-            api.File(FileRoute + "{token}", c =>
+            // The PDF's bytes; no session: the row guid is the key.
+            api.File("Payslips/Pdf/{rowguid}", c =>
             {
-                var token = (string)c.Http.Request.RouteValues["token"] ?? "";
-                if (!Data(c).Downloads.TryGetValue(token, out var download) || download.Expires < DateTime.Now)
-                    throw new ApiError(404, "This download link is unknown or has expired.");
-                return (Pdf(c.Store, download.File), "application/pdf");
+                return (Pdf(c.Store, FindFile(c, c.Http.Request.RouteValues["rowguid"]?.ToString() ?? "")), "application/pdf");
             });
+        }
+
+        static Attachment FindFile(Call c, string rowguid)
+        {
+            return Data(c).Attachments.FirstOrDefault(a => string.Equals(a.attfile_rowguid, rowguid, StringComparison.OrdinalIgnoreCase))
+                ?? throw new ApiError(404, "This payslip file does not exist.");
         }
 
         /// <summary>A payslip record of an employee in the user's own list, else 404/403.</summary>
@@ -135,10 +121,6 @@ namespace ApiServer.Routes
         {
             public List<Record> Records { get; set; } = new List<Record>();
             public List<Attachment> Attachments { get; set; } = new List<Attachment>();
-
-            /// <summary>Download tokens handed out by GetEmployeePayslip (in memory only).</summary>
-            [JsonIgnore]
-            public Dictionary<string, Download> Downloads { get; } = new Dictionary<string, Download>(StringComparer.Ordinal);
         }
 
         /// <summary>A payslip record (the client's PaySlip) of one employee and year.</summary>
@@ -160,12 +142,6 @@ namespace ApiServer.Routes
             public string Title { get; set; }
             public string Gross { get; set; }
             public string Net { get; set; }
-        }
-
-        public class Download
-        {
-            public Attachment File { get; set; }
-            public DateTime Expires { get; set; }
         }
     }
 }

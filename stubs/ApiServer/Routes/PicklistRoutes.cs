@@ -1,4 +1,4 @@
-// Part of the back-end stand-in: Picklists/GetPicklistValues (notes/api-routes.md row 22).
+// Part of the back-end stand-in: Picklists/GetPicklistValues.
 namespace ApiServer.Routes
 {
     public static class PicklistRoutes

@@ -1,4 +1,4 @@
-// Part of the back-end stand-in: ProjectHours/* (notes/api-routes.md 2.7 rows 61-72) and the rights
+// Part of the back-end stand-in: ProjectHours/* and the rights
 // on week registrations ("weekregistratie", Request/GetRequestSecurityPemissions).
 // Data/projecthours.json: the week statuses and their transitions, contract hours, activities,
 // projects with sub-projects (who may book on them), and per employee the registered weeks (ISO

@@ -1,9 +1,9 @@
-// Part of the back-end stand-in: Request/GetRequestSecurityPemissions (notes/api-routes.md row 27),
+// Part of the back-end stand-in: Request/GetRequestSecurityPemissions,
 // shared by the modules whose records go through a workflow (expenses, overtime, project hours).
 // The workflows of request tables kept in the generic store (overtime, overurenaanvragen) are data:
 // Data/requests.json gives per table its statuses (rights, delete confirmation text) and
 // transitions; they answer Request/GetRequestStatuesValues and Request/GetRequestDeleteConfirmation
-// (rows 26 and 28) and check what UserData stores and deletes.
+// and check what UserData stores and deletes.
 using System.Globalization;
 using System.Text.Json.Nodes;
 

@@ -1,4 +1,4 @@
-// Part of the back-end stand-in: Security/* (notes/api-routes.md 2.1 rows 9-11).
+// Part of the back-end stand-in: Security/*.
 using LandaLia.Shared.Security;
 using Telrilor.MobileShared.Security;
 

@@ -1,4 +1,4 @@
-// Part of the back-end stand-in: Session/* (notes/api-routes.md 2.1 rows 1-4).
+// Part of the back-end stand-in: Session/*.
 using Telrilor.MobileShared.Session;
 
 namespace ApiServer.Routes
@@ -19,7 +19,7 @@ namespace ApiServer.Routes
                 if (user == null || user.Password != password)
                     throw new ApiError(401, "The user name or password is not correct.");
 
-                var session = c.Store.OpenSession(user, c.Query("DeviceId"), c.Query("DeviceName"));
+                var session = c.Store.OpenSession(user);
                 return UserInfoOf(c.Store, session);
             }, Access.Anonymous);
 

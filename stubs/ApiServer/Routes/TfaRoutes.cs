@@ -1,4 +1,4 @@
-// Part of the back-end stand-in: Tfa/* (notes/api-routes.md 2.1 rows 6-8). Status numbers are the
+// Part of the back-end stand-in: Tfa/*. Status numbers are the
 // client's ZALDAREXSrvTFAStatus; TokenIsValid means "no code needed" or "code accepted".
 namespace ApiServer.Routes
 {

@@ -1,4 +1,4 @@
-// Part of the back-end stand-in: UserData/* (notes/api-routes.md rows 23-25 and section 3 D1-D3).
+// Part of the back-end stand-in: UserData/*.
 // The generic store: rows per table (Data/userdata.json), keyed by the table's primary key field,
 // with new keys handed out on insert. Dynamic pages name its routes in their page definitions
 // (Data/pagedefinitions.json); other modules read their tables with UserDataRoutes.Table.

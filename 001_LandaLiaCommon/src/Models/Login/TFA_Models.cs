@@ -69,8 +69,8 @@ namespace LandaLia.Common.Models.Login
                 return result;
             }
         
-            // Without two-factor configured, the flow moves on to the password expiry check
-            // instead of asking for a code.
+            // A valid token (no code needed, or the right code entered) moves the flow on to the
+            // password expiry check instead of asking for a code.
             if (UserInformation.TFAStatus == (int)ZALDAREXSrvTFAStatus.TokenIsValid)
             {
                 result.IsPasswordItem = true;
