@@ -146,6 +146,17 @@ namespace ApiServer
             return Store.FindEmployee(employeeId) ?? throw new ApiError(404, $"Employee {employeeId} does not exist.");
         }
 
+        /// <summary>
+        /// The absolute URL of a route of this server (e.g. a file route), on the base that this
+        /// call came in on: its path less the two segments of its own "Controller/Action".
+        /// </summary>
+        public string Url(string route)
+        {
+            var request = Http.Request;
+            var path = (request.PathBase + request.Path).Value;
+            return $"{request.Scheme}://{request.Host}{path.Substring(0, path.LastIndexOf('/', path.LastIndexOf('/') - 1) + 1)}{route}";
+        }
+
         public Call(HttpContext http, Store store, string bodyText)
         {
             Http = http;

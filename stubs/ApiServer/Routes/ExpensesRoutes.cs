@@ -300,10 +300,7 @@ namespace ApiServer.Routes
             api.Get("Expenses/GetExpenseDocument", c =>
             {
                 var receipt = MyReceipt(c, c.Required("attachedFileRowGuid"));
-                var request = c.Http.Request;
-                var path = (request.PathBase + request.Path).Value;
-                var basePath = path.Substring(0, path.LastIndexOf("Expenses/", StringComparison.OrdinalIgnoreCase));
-                return $"{request.Scheme}://{request.Host}{basePath}Expenses/Document/{receipt.RowGuid}";
+                return c.Url($"Expenses/Document/{receipt.RowGuid}");
             });
 
             // The receipt's bytes; no session: the row guid is the key.

@@ -40,11 +40,7 @@ namespace ApiServer.Routes
             {
                 var file = FindFile(c, c.Required("attachedFileRowGuid"));
                 FindRecord(c, file.PayslipRecordId);
-
-                var request = c.Http.Request;
-                var path = (request.PathBase + request.Path).Value;
-                var basePath = path.Substring(0, path.LastIndexOf("Payslips/", StringComparison.OrdinalIgnoreCase));
-                return $"{request.Scheme}://{request.Host}{basePath}Payslips/Pdf/{file.attfile_rowguid}";
+                return c.Url($"Payslips/Pdf/{file.attfile_rowguid}");
             });
 
             // The PDF's bytes; no session: the row guid is the key.
