@@ -48,6 +48,8 @@ public class AppCollection : ICollectionFixture<BackEnd>
 public abstract class AppTest
 {
 	protected const string Manager = "jan.jansen", ManagerPassword = "Welkom01!";
+	/// <summary>Kees Visser: his password expires soon, he has a login message and is not in his own list.</summary>
+	protected const string ExpiringUser = "kees.visser", ExpiringPassword = "Planning7";
 
 	protected readonly BackEnd BackEnd;
 	protected MainActivity App;

@@ -65,9 +65,8 @@ public class ExpensesTests : AppTest
 	[Fact]
 	public void UserOutsideTheirOwnListGetsTheNotInListDialogWhoseOkReturnsToTheDashboard()
 	{
-		// Kees Visser is not in his own list (Data/seed.json).
 		Start();
-		Login("kees.visser", "Planning7");
+		Login(ExpiringUser, ExpiringPassword);
 		Tap("hybrid:Dashboard");
 		Dialog.Press("neutral");
 

@@ -9,7 +9,6 @@ public class LoginTests : AppTest
 {
 	const string TwoFactorUser = "piet.devries", TwoFactorPassword = "Wacht~~~1";
 	const string RenewUser = "anna.bakker", RenewPassword = "Start123";
-	const string ExpiringUser = "kees.visser", ExpiringPassword = "Planning7";
 
 	public LoginTests(BackEnd backEnd) : base(backEnd)
 	{
