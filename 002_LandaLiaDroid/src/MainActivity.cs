@@ -135,8 +135,9 @@ namespace LandaLia.Droid
                 // GoBack replays the last screen that registered itself in HistoryParameters,
                 // using the method and parameters stored then. The "method" key is removed first
                 // so the replayed parameters look like the originals. This also means a second
-                // GoBack finds no method and falls through to plain "GoBack" handling.
-                if (c.Equals("GoBack", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(HistoryParameters["method"]))
+                // GoBack finds no method and falls through to plain "GoBack" handling, as does a
+                // GoBack before any screen registered itself.
+                if (c.Equals("GoBack", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(HistoryParameters?["method"]))
                 {
                     c = HistoryParameters["method"];
                     HistoryParameters.Remove("method");
@@ -834,8 +835,8 @@ namespace LandaLia.Droid
         {
             base.OnActivityResult(requestCode, resultCode, data);
 
-            // Only a successful result is processed. If the user cancels, no upload happens and
-            // the pending ParametersForUpload stays as it was.
+            // Only a successful result is processed. If the user cancels, or the picture cannot be
+            // loaded, no upload happens and the pending ParametersForUpload stays as it was.
             if (resultCode == Result.Ok)
             {
                 switch (requestCode)
@@ -852,6 +853,7 @@ namespace LandaLia.Droid
                         }
                         catch (Java.IO.IOException)
                         {
+                            return;
                         }
                         break;
 
@@ -863,6 +865,7 @@ namespace LandaLia.Droid
                         }
                         catch (Java.IO.IOException)
                         {
+                            return;
                         }
                         break;
                 }
@@ -872,9 +875,7 @@ namespace LandaLia.Droid
                 // photo, and any other origin is encoded but never sent.
                 using (var stream = new System.IO.MemoryStream())
                 {
-                    // This uses the static bitmap, whatever the switch managed to load. If an
-                    // IOException was swallowed above, the bitmap may still be the one from an
-                    // earlier pick.
+                    // This uses the static bitmap that the switch has just loaded.
                     MainActivity.bitmap.Compress(Android.Graphics.Bitmap.CompressFormat.Jpeg, 80, stream);
                     byte[] array = stream.ToArray();
 

@@ -20,11 +20,12 @@ namespace LandaLia.Droid
             MessageResult NeutralButton = MessageResult.NONE,
             int IconAttribute = Android.Resource.Attribute.AlertDialogIcon)
         {
-                // The returned task completes only from a button handler, so a dialog closed
-                // without pressing a button leaves the awaiting caller waiting.
+                // The returned task completes from a button handler, or with CANCEL when a
+                // cancelable dialog is closed without a button.
                 var tcs = new TaskCompletionSource<MessageResult>();
                 Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(mcontext);
                 builder.SetIconAttribute(IconAttribute);
+                builder.SetTitle(Title);
                 builder.SetMessage(Message);
                 builder.SetInverseBackgroundForced(SetInverseBackgroundForced);
                 builder.SetCancelable(SetCancelable);
@@ -47,6 +48,7 @@ namespace LandaLia.Droid
             // Show returns at once; the choice arrives later through tcs.Task, on the UI thread
             // that runs the click handler.
             Android.App.AlertDialog Alert = builder.Create();
+            Alert.CancelEvent += (sender, args) => tcs.TrySetResult(MessageResult.CANCEL);
             Alert.Show();
             return tcs.Task;
 
@@ -57,13 +59,14 @@ namespace LandaLia.Droid
             string PostData,string javascriptString, Android.Webkit.WebView webView)
         {
             Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(mcontext);
+            builder.SetTitle(Title);
 
             // For this type the caller's Message is replaced by a confirmation text built from the
             // record in PostData.
             if (NotificationsType.Equals("delete_dynamic_request_screen", StringComparison.OrdinalIgnoreCase))
             {
-                // PostData is pipe-separated with the table name first; this branch reads the id
-                // from the third field, so it needs at least three fields or indexing throws.
+                // PostData is "table|id|status"; the confirmation depends on the status in the
+                // third field, so it needs at least three fields or indexing throws.
                 string[] arrPostData = PostData.Split('|');
                 string tableName = arrPostData[0];
                 var RecordID = Convert.ToInt32(arrPostData[2]);

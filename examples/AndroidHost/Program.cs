@@ -58,7 +58,7 @@ void Show()
 	else if (html == null && activity.webView.Url != null)
 		Console.WriteLine($"page: {activity.webView.Url}");
 	if (AndroidHost.OpenDialog is { } dialog)
-		Console.WriteLine($"dialog: {dialog.Message}   [{string.Join("] [", new[] { ("ok", dialog.PositiveText), ("cancel", dialog.NegativeText), ("neutral", dialog.NeutralText) }.Where(b => b.Item2 != null).Select(b => $"{b.Item1}: {b.Item2}"))}]");
+		Console.WriteLine($"dialog: {(string.IsNullOrEmpty(dialog.Title) ? "" : dialog.Title + ": ")}{dialog.Message}   [{string.Join("] [", new[] { ("ok", dialog.PositiveText), ("cancel", dialog.NegativeText), ("neutral", dialog.NeutralText) }.Where(b => b.Item2 != null).Select(b => $"{b.Item1}: {b.Item2}"))}]");
 	foreach (var toast in AndroidHost.Toasts)
 		Console.WriteLine($"toast: {toast}");
 	foreach (var intent in AndroidHost.StartedIntents)

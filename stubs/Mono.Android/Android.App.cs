@@ -92,12 +92,20 @@ namespace Android.App
     {
         readonly Dictionary<string, Button> buttons;
 
-        AlertDialog(string message, Dictionary<string, Button> buttons)
+        readonly bool cancelable;
+
+        AlertDialog(string title, string message, bool cancelable, Dictionary<string, Button> buttons)
         {
+            Title = title;
             Message = message;
+            this.cancelable = cancelable;
             this.buttons = buttons;
         }
 
+        /// <summary>Raised when the dialog is closed without a button (Back on a cancelable dialog).</summary>
+        public event EventHandler CancelEvent;
+
+        public string Title { get; }
         public string Message { get; }
         public string PositiveText => Text("ok");
         public string NegativeText => Text("cancel");
@@ -122,6 +130,15 @@ namespace Android.App
             button.Handler?.Invoke(this, new DialogClickEventArgs(button.Which));
         }
 
+        /// <summary>Back while the dialog shows: a cancelable dialog closes and raises CancelEvent.</summary>
+        internal void Cancel()
+        {
+            if (!cancelable)
+                return;
+            AndroidHost.OpenDialog = null;
+            CancelEvent?.Invoke(this, EventArgs.Empty);
+        }
+
         string Text(string which) => buttons.TryGetValue(which, out var button) ? button.Text : null;
 
         sealed class Button
@@ -134,13 +151,21 @@ namespace Android.App
         public class Builder : Java.Lang.Object
         {
             readonly Dictionary<string, Button> buttons = new Dictionary<string, Button>();
+            string title;
             string message;
+            bool cancelable = true;
 
             public Builder(Context context)
             {
             }
 
             public Builder SetIconAttribute(int attrId) => this;
+
+            public Builder SetTitle(string title)
+            {
+                this.title = title;
+                return this;
+            }
 
             public Builder SetMessage(string message)
             {
@@ -150,7 +175,11 @@ namespace Android.App
 
             public Builder SetInverseBackgroundForced(bool useInverseBackground) => this;
 
-            public Builder SetCancelable(bool cancelable) => this;
+            public Builder SetCancelable(bool cancelable)
+            {
+                this.cancelable = cancelable;
+                return this;
+            }
 
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) => SetButton("ok", text, handler, -1);
 
@@ -167,7 +196,7 @@ namespace Android.App
                     if (!string.IsNullOrEmpty(button.Value.Text))
                         shown.Add(button.Key, button.Value);
                 }
-                return new AlertDialog(message, shown);
+                return new AlertDialog(title, message, cancelable, shown);
             }
 
             Builder SetButton(string which, string text, EventHandler<DialogClickEventArgs> handler, int whichId)

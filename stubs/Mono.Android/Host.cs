@@ -63,11 +63,19 @@ namespace Android.App
             return activity;
         }
 
-        /// <summary>Presses the Back key on the current activity; returns whether the activity handled it.</summary>
+        /// <summary>
+        /// Presses the Back key: an open dialog takes it (a cancelable one closes), else the current
+        /// activity; returns whether it was handled.
+        /// </summary>
         public static bool PressBack()
         {
             if (Current == null)
                 throw new InvalidOperationException("No activity has been launched.");
+            if (OpenDialog != null)
+            {
+                OpenDialog.Cancel();
+                return true;
+            }
             return Current.OnKeyDown(Keycode.Back, new KeyEvent(KeyEventActions.Down, Keycode.Back));
         }
 

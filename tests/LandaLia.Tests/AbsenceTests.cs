@@ -106,7 +106,7 @@ public class AbsenceTests : AppTest
 
 		Send("Absence_Calendar", ("employeeid", 1001), ("year", 2026), ("employeename", Uri.EscapeDataString("Jan Jansen")), ("date", "2026-12-01"));
 		// The request of 18 December, 4 hours, in the colour of its leave type, and its legend.
-		const string url = "hybrid:Absence_Calendar?employeeid=1001&year=2026&employeeName=Jan Jansen&date=2026-12-01&originid=5005";
+		const string url = "hybrid:Absence_Calendar?employeeid%3D1001%26year%3D2026%26employeeName%3DJan%2520Jansen%26date%3D2026-12-01%26originid%3D5005";
 		Assert.Contains($"{{\"title\":\"4\",\"start\":\"2026-12-18\",\"end\":\"2026-12-18\",\"allDay\":false,\"color\":\"#2196F3\",\"url\":\"{url}\",\"className\":\"boldfont\"}}", Page);
 		Assert.Contains("Bovenwettelijk verlof", Page);
 
@@ -164,6 +164,16 @@ public class AbsenceTests : AppTest
 		Send("Absence_History", ("employeeid", 1001), ("year", 2026), ("employeename", "Jan Jansen"));
 		Assert.Contains($"data-recordid=\"{stored.Id}\"", Page);
 		Assert.Contains("<span>28-12-2026 - 31-12-2026</span><br />", Page);
+	}
+
+	[Fact]
+	public void RulesOfAnEmployeeOutsideTheListShowTheServersRefusalInPlaceOfTheList()
+	{
+		StartOnDashboard();
+		Send("Absence_requests_NewRequest", ("employeeid", 1001), ("year", 2026));
+
+		// The employee box's onchange puts what this returns in the rules' container.
+		Assert.Equal("Employee 1004 is not in your list.", Jq.RefreshAllowanceRuleDropDownList("AllowanceRules", "1004"));
 	}
 
 	[Fact]

@@ -203,6 +203,17 @@ public class ExpensesTests : AppTest
 	}
 
 	[Fact]
+	public void HistoryOfAnEmployeeOutsideTheListShowsTheServersRefusal()
+	{
+		OpenOwnClaim();
+
+		Send("Declaratie_module_History", ("employeeid", 1004));
+
+		Assert.Contains("Employee 1004 is not in your list.", Page);
+		Assert.DoesNotContain("id=\"ListViewId\"", Page);
+	}
+
+	[Fact]
 	public void ReceiptListShowsTheClaimsDocuments()
 	{
 		OpenReceipts();

@@ -108,6 +108,21 @@ public class MyDataTests : AppTest
 	}
 
 	[Fact]
+	public void PictureThatCannotBeLoadedIsNotSentInPlaceOfTheEarlierOne()
+	{
+		StartOnDashboard();
+		Tap("hybrid:My_data?");
+		Send("OpenGallery", ("origin", "mydata"), ("employeeid", 1001));
+		AndroidHost.ReturnPicture(Path.Combine(AndroidHost.AssetsFolder, "Images", "employee.png"));
+		AndroidHost.ClearRecords();
+
+		Send("OpenGallery", ("origin", "mydata"), ("employeeid", 1001));
+		AndroidHost.ReturnPicture(Path.Combine(AndroidHost.DataFolder, "removed.png"));
+
+		Assert.DoesNotContain("javascript:Refresh_MyData();", AndroidHost.JavascriptCalls);
+	}
+
+	[Fact]
 	public void AFileThatIsNoPictureIsRefusedWithTheServersMessage()
 	{
 		var before = BackEnd.Store.FindEmployee(1001).Photo;

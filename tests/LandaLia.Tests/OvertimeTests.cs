@@ -1,4 +1,6 @@
 using System.Net;
+using System.Text.Json;
+using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using Android.App;
 using ApiServer.Routes;
@@ -130,6 +132,26 @@ public class OvertimeTests : AppTest
 		Assert.Contains("<span>Storing betaalrun</span>", Page);
 		Assert.Contains("<span>1.50 uur</span>", Page);
 		Assert.Equal(("1002", "1", "2026-12-11", "1.5", "294"), (Stored(9, "werknemerid"), Stored(9, "customerid"), Stored(9, "aanvraagdatum"), Stored(9, "aantaluren"), Stored(9, "status")));
+	}
+
+	[Fact]
+	public void FormSectionInTwoColumnsShowsEachFieldOnceInWellFormedMarkup()
+	{
+		var pages = BackEnd.Store.Module<Dictionary<string, Dictionary<string, JsonElement>>>("pagedefinitions")["overurenaanvragen"];
+		var detail = JsonNode.Parse(pages["detail"].GetRawText());
+		var section = detail["Detail"]["Sections"][0];
+		section["NumberOfColumns"] = 2;
+		section["Elements"].AsArray().Single(e => (string)e["DataFieldName"] == "omschrijving")["ColIndex"] = 1;
+		pages["detail"] = JsonDocument.Parse(detail.ToJsonString()).RootElement;
+		OpenOvertime();
+
+		OpenRequest(1, 1001);
+
+		Assert.Contains("<div id=\"Overuren_1\" class=\"paddingbottom60\">", Page);
+		Assert.Single(Regex.Matches(Page, "id='Employees'"));
+		Assert.Single(Regex.Matches(Page, "id='dtDate_aanvraagdatum'"));
+		Assert.Single(Regex.Matches(Page, "id='dtString_omschrijving'"));
+		Assert.Equal(Regex.Matches(Page, "<div\\b").Count, Regex.Matches(Page, "</div>").Count);
 	}
 
 	[Fact]

@@ -70,6 +70,12 @@ public class PayslipsAndDirectoryTests : AppTest
 
 		Assert.Contains("Employee 1004 is not in your list", Page);
 		Assert.DoesNotContain("data-rowguid", Page);
+
+		// The year drop-down's choice of his 2026 payslip.
+		Send("Pay_slips", ("employeeid", 1004), ("payslipId", 7401));
+
+		Assert.Contains("Employee 1004 is not in your list", Page);
+		Assert.DoesNotContain("data-rowguid", Page);
 	}
 
 	[Fact]

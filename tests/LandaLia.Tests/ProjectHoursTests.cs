@@ -1,3 +1,4 @@
+using Android.App;
 using System.Text.RegularExpressions;
 using ApiServer.Routes;
 
@@ -70,6 +71,21 @@ public class ProjectHoursTests : AppTest
 	}
 
 	[Fact]
+	public void NotInListDialogOnTheWeekScreenGoesBackWithNoScreenRememberedSinceTheStart()
+	{
+		OpenProjectHours();
+		BackEnd.Store.FindUser(Manager).MyEmployees.Remove(1001);
+
+		Send("Week_registratie_module", ("employeeid", 1002), ("year", 2026), ("week", 50));
+		Dialog.Press("neutral");
+		// The week page's GoBack().
+		Assert.Contains("javascript:GoBack();", AndroidHost.JavascriptCalls);
+		Tap("hybrid:GoBack");
+
+		Assert.Contains("ProjectHoursId", Page);
+	}
+
+	[Fact]
 	public void CreateWeekEmptyAndAsCopyOfAnEarlierWeek()
 	{
 		OpenProjectHours();
@@ -106,6 +122,19 @@ public class ProjectHoursTests : AppTest
 		Assert.Equal(new[] { 6, 6, 4, 6, 7.5, 0, 0 }, StoredWeek(1001, 2026, 50).Lines[0].Values);
 		Assert.Contains("29.50", Page);
 		Assert.Contains("39.50", Page);
+	}
+
+	[Fact]
+	public void LineThatIsNoLongerOnTheWeekShowsTheServersMessageAndNoSave()
+	{
+		OpenProjectHours();
+		OpenLine(5506, 50, 501, 602, 703);
+		StoredWeek(1001, 2026, 50).Lines.RemoveAll(l => l.ActivityId == 703);
+
+		OpenLine(5506, 50, 501, 602, 703);
+
+		Assert.Contains("Week 50 of 2026 has no such line.", Page);
+		Assert.DoesNotContain("id='SaveProjectDetailsId'", Page);
 	}
 
 	[Fact]

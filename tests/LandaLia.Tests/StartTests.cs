@@ -1,4 +1,5 @@
 using Android.App;
+using LandaLia.Droid;
 
 namespace LandaLia.Tests;
 
@@ -46,5 +47,18 @@ public class StartTests : AppTest
 
 		AndroidHost.PressBack();
 		Assert.True(App.IsFinishing);
+	}
+
+	[Fact]
+	public void CancelableDialogClosedWithBackCompletesAsCancel()
+	{
+		Start();
+		var result = new Show_Dialog(App).ShowDialog("", "Geen toegang tot de camera.", true);
+
+		AndroidHost.PressBack();
+
+		Assert.Null(Dialog);
+		Assert.True(result.IsCompleted);
+		Assert.Equal(Show_Dialog.MessageResult.CANCEL, result.Result);
 	}
 }

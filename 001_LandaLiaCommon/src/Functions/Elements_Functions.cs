@@ -89,7 +89,7 @@ namespace LandaLia.Common.Functions
         /// </summary>
 		public static string MakeButton(ElementData elementData)
 		{
-			return "<button tabindex=\"" + Encode(elementData.TabIndex) + "\" type=\"button\" class=\"form-control\" name=\"" + Encode(elementData.Name) + "\" id=\"" + Encode(elementData.Id) + "\" placeholder=\"" + Encode(elementData.PlaceHolder) + "\"/>";
+			return "<button tabindex=\"" + Encode(elementData.TabIndex) + "\" type=\"button\" class=\"form-control\" name=\"" + Encode(elementData.Name) + "\" id=\"" + Encode(elementData.Id) + "\" placeholder=\"" + Encode(elementData.PlaceHolder) + "\">" + Encode(elementData.PlaceHolder) + "</button>";
 		}
     }
 }

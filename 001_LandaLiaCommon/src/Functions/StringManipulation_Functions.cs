@@ -46,11 +46,11 @@ namespace LandaLia.Common.Functions
 					var value = prop.GetValue(content);
 					if (count == 0)
 					{
-						queryString.Append(string.Format("?{0}={1}", prop.Name, value));
+						queryString.Append(string.Format("?{0}={1}", prop.Name, Uri.EscapeDataString(string.Format("{0}", value))));
 					}
 					else
 					{
-						queryString.Append(string.Format("&{0}={1}", prop.Name, value));
+						queryString.Append(string.Format("&{0}={1}", prop.Name, Uri.EscapeDataString(string.Format("{0}", value))));
 					}
 
 					count++;
@@ -77,7 +77,7 @@ namespace LandaLia.Common.Functions
 
         public static string ConvertToDoubleAsString(string content, string region)
         {
-            if (!string.IsNullOrEmpty(content) && float.Parse(content) == 0)
+            if (string.IsNullOrEmpty(content) || float.Parse(content) == 0)
                 return "0";
             else
             {

@@ -66,7 +66,7 @@ namespace LandaLia.Common.Helpers
             var value = "";
 
 
-            if (!string.IsNullOrEmpty(selectedvalue) && (lstItem.Any(p => p.EmployeeId.ToLower() == selectedvalue.ToLower())))
+            if (!string.IsNullOrEmpty(selectedvalue) && lstItem != null && (lstItem.Any(p => p.EmployeeId.ToLower() == selectedvalue.ToLower())))
             {
                 value = lstItem.FirstOrDefault(p => p.EmployeeId.ToLower() == selectedvalue.ToLower()).DisplayName;
             }
@@ -85,7 +85,7 @@ namespace LandaLia.Common.Helpers
                 lstItem = (List<Absence_DisplayYears_Item>)content;
             }
 
-            if (lstItem != null)
+            if (lstItem != null && lstItem.Any())
             {
                 int diffYears = lstItem.FirstOrDefault().EndYear - lstItem.FirstOrDefault().StartYear;
 
@@ -701,7 +701,10 @@ namespace LandaLia.Common.Helpers
 
         public static string RefreshAllowanceRuleDropDownList(string id, int employeeId)
         {
-            return MakeDropDownBoxList_PickListValues(new Absence_Request_Models().Get_AllowanceRules(employeeId) , "" ,id, "dropdownlistclass", "onchange='SelectDefaultValueBookingOrderPickList();'");
+            var allowanceRules = new Absence_Request_Models().Get_AllowanceRules(employeeId);
+            if (allowanceRules.GetType() == typeof(string))
+                return HtmlEncodeValue(allowanceRules);
+            return MakeDropDownBoxList_PickListValues(allowanceRules, "" ,id, "dropdownlistclass", "onchange='SelectDefaultValueBookingOrderPickList();'");
         }
 
         public static string MakeDropDownBoxList_AbsenceAllowanceStatus(object content, string selectedvalue, string id = "", string classes = "", string action = "")
@@ -1474,12 +1477,12 @@ namespace LandaLia.Common.Helpers
                         style = "paddingbottom60";
                     }
 
-                    sb.AppendLine("<div id=\"" + section.DisplayName + "_" + section.Id + "\" class=\"" + style + "\"");
+                    sb.AppendLine("<div id=\"" + section.DisplayName + "_" + section.Id + "\" class=\"" + style + "\">");
 
                     for(int counterA = 0; counterA < section.NumberOfColumns; counterA++)
                     {
                         sb.AppendLine($"<div style=\"width:{Math.Round((double)section.Columns.FirstOrDefault() / section.NumberOfColumns * 100.0 / 12)}%\">");
-                        if (dynamicPage.PageDefinition.PageAttributes.Any(p => p.AttributeName.Equals("RequestScreen", StringComparison.CurrentCultureIgnoreCase)))
+                        if (counterA == 0 && dynamicPage.PageDefinition.PageAttributes.Any(p => p.AttributeName.Equals("RequestScreen", StringComparison.CurrentCultureIgnoreCase)))
                         {
                             sb.AppendLine(MakeLabel("Employees", GetTranslation("Dynamic_Employee_Label") ?? ""));
                             sb.AppendLine(MakeInputTextBox_Employee(new BaseModel().Get_MyEmployees(), "Employees", string.Format("{0}", dynamicPage.EmployeeId), "employeeid", "dropdownlistclass width100per", "onchange='ReloadPage(this);'", "readonly='readonly'"));
@@ -1494,7 +1497,7 @@ namespace LandaLia.Common.Helpers
                             primaryKey = primayKeyField.Value == null ? 0 : (primayKeyField.Value.GetType() == typeof(string) ? Convert.ToInt64(primayKeyField.Value) : (long)primayKeyField.Value);
                         }
 
-                        foreach (var element in section.Elements)
+                        foreach (var element in section.Elements.Where(p => p.ColIndex == counterA))
                         {
                             if (!element.IsVisible && element.IsEnabled)
                             {
@@ -1549,7 +1552,7 @@ namespace LandaLia.Common.Helpers
                                             sb.AppendLine("<div style=\"float: left;\" class=\"labelforcheckboxclass\">");
                                             sb.AppendLine(MakeLabel($"{element.DataFieldType}_{element.DataFieldName}", element.DisplayName, requiredClass ?? ""));
                                             sb.AppendLine("</div>");
-                                            sb.AppendLine("<div style=\"clear: both;\">");
+                                            sb.AppendLine("<div style=\"clear: both;\"></div>");
                                         }
                                         else if (element.LabelPosition.Equals("bottom", StringComparison.CurrentCultureIgnoreCase))
                                         {
@@ -1568,7 +1571,7 @@ namespace LandaLia.Common.Helpers
                                             sb.AppendLine("<div style=\"float: right;\">");
                                             sb.AppendLine(MakeCheckbox($"{element.DataFieldType}_{element.DataFieldName}", element.Value != null ? Convert.ToBoolean(element.Value) : false, "checkboxclass " + requiredAttr));
                                             sb.AppendLine("</div>");
-                                            sb.AppendLine("<div style=\"clear: both;\">");
+                                            sb.AppendLine("<div style=\"clear: both;\"></div>");
                                         }
                                     }
                                     else
@@ -1638,14 +1641,15 @@ namespace LandaLia.Common.Helpers
                                     }
                                     else
                                     {
-                                        lstItem.RemoveAll(p => p.Id != 294);
-                                        sb.AppendLine(MakeButtonList_PicklistValues(lstItem, element.Value != null ? $"{element.Value}" : "294", $"{element.DataFieldType}_{element.DataFieldName}", $"dropdownlistclass width100per {requiredAttr} {disabled}", action ?? ""));
+                                        lstItem?.RemoveAll(p => p.Id != 294);
+                                        sb.AppendLine(MakeButtonList_PicklistValues(pickListValues, element.Value != null ? $"{element.Value}" : "294", $"{element.DataFieldType}_{element.DataFieldName}", $"dropdownlistclass width100per {requiredAttr} {disabled}", action ?? ""));
                                     }
                                 }
                                 sb.AppendLine("</div>");
                                 sb.AppendLine("</div>");
                             }
                         }
+                        sb.AppendLine("</div>");
                     }
 
                     sb.AppendLine("</div>");

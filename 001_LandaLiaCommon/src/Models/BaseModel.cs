@@ -95,7 +95,7 @@ namespace LandaLia.Common.Models
 
 		/// <summary>
 		/// A logged-in employee id above zero wins over the list. Otherwise the first entry is
-		/// used, and an empty list throws on FirstOrDefault().EmployeeId.
+		/// used, and an empty list gives 0.
 		/// </summary>
 		internal long Get_SelectedEmployeeId(List<Employee_Item> emplData)
 		{
@@ -104,7 +104,7 @@ namespace LandaLia.Common.Models
 				return UserEmployeeId;
 			}
 
-			return Convert.ToInt64(emplData.FirstOrDefault().EmployeeId);
+			return Convert.ToInt64(emplData.FirstOrDefault()?.EmployeeId);
 		}
 	}
 }

@@ -117,9 +117,9 @@ namespace LandaLia.Common.Models
             }
             else
             {
-                // Empty input means no value for every type except string, which keeps the empty
-                // string.
-                if (string.IsNullOrEmpty(source.ToString()) && dest != typeof(string))
+                // Empty or missing input means no value for every type except string, which keeps
+                // the empty string.
+                if (string.IsNullOrEmpty(source?.ToString()) && dest != typeof(string))
                     return null;
 
                 // Floating values go through the app's own double-to-string formatting before the

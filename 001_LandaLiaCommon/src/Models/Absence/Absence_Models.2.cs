@@ -112,11 +112,10 @@ namespace LandaLia.Common.Models.Absence
 				//success retrieving data
 				var listAbsenceDisplayYears = (List<Absence_DisplayYears_Item>)response;
 				int currentYear = DateTime.Now.Year;
-				// The current year is used when it lies inside the first returned range; otherwise
-				// the range's EndYear is used. Example: range 2019 to 2022 with current year 2024
-				// gives Year 2022. An empty list makes FirstOrDefault return null, so this line
-				// throws NullReferenceException.
-				if (currentYear <= listAbsenceDisplayYears.FirstOrDefault().EndYear && currentYear >= listAbsenceDisplayYears.FirstOrDefault().StartYear)
+				// The current year is used when it lies inside the first returned range or no range
+				// is returned; otherwise the range's EndYear is used. Example: range 2019 to 2022
+				// with current year 2024 gives Year 2022.
+				if (!listAbsenceDisplayYears.Any() || (currentYear <= listAbsenceDisplayYears.FirstOrDefault().EndYear && currentYear >= listAbsenceDisplayYears.FirstOrDefault().StartYear))
 				{
 					Year = currentYear;
 				}

@@ -157,8 +157,9 @@ public class Absence_Calendar_Models : BaseModel
                     if (item.IsRequest)
                     {
                         // Only request cells link back, so tapping one reopens this calendar with
-                        // originid set to its record id.
-                        absence.url = $"hybrid:Absence_Calendar?employeeid={HttpUtility.HtmlEncode(EmployeeId.ToString())}&year={HttpUtility.HtmlEncode(Year.ToString())}&employeeName={HttpUtility.HtmlEncode(EmployeeName)}&date={HttpUtility.HtmlEncode(Date)}&originid={item.RecordId}";
+                        // originid set to its record id. The query is encoded as the pages send
+                        // theirs: the name on its own, then the whole.
+                        absence.url = "hybrid:Absence_Calendar?" + Uri.EscapeDataString($"employeeid={EmployeeId}&year={Year}&employeeName={Uri.EscapeDataString(EmployeeName ?? "")}&date={Date}&originid={item.RecordId}");
                     }
                     absence.className = "boldfont";
                     // The colour is looked up by the legend Index field, not by list position. A

@@ -258,17 +258,17 @@ namespace LandaLia.Common.Models.Absence
 
         /// <summary>
         /// Sets EmployeeId and returns the employee's allowance rules as pick list entries with the
-        /// rule id as Id and the name as Value.
+        /// rule id as Id and the name as Value, or the error text of the API call.
         /// </summary>
-        public List<PickListValues> Get_AllowanceRules(int employeeId)
+        public Object Get_AllowanceRules(int employeeId)
         {
             this.EmployeeId = employeeId;
-            // This cast only holds when the call succeeds; on an API error the string that comes
-            // back makes the cast throw.
-            var contents = (List<AllowanceRules_Item>)Get_AllowanceRules();
+            var contents = Get_AllowanceRules();
+            if (contents.GetType() == typeof(String))
+                return contents;
 
             var returnValue = new List<PickListValues>();
-            foreach (AllowanceRules_Item item in contents)
+            foreach (AllowanceRules_Item item in (List<AllowanceRules_Item>)contents)
             {
                 PickListValues add = new PickListValues();
                 add.Value = item.Name;

@@ -65,9 +65,8 @@ namespace LandaLia.Common.Models.EmployeeDirectory
                 {
                     GroupName = items.Key.ToString()
                 };
-                // Members are taken again from the unsorted list, so the groups come out in name
-                // order but the items within each group keep the backend order.
-                group.GroupItems = employeelist.Where(p => p.Name[0].ToString().ToUpper() == items.Key.ToString()).ToList();
+                // Members keep the name order of the sorted list.
+                group.GroupItems = items.ToList();
                 GroupedListItems.Add(group);
             }
             return;

@@ -34,13 +34,16 @@ namespace LandaLia.Common.Models.Expenses
             // it throw.
             List<Employee_Item> myemployees = (List<Employee_Item>)Get_MyEmployees();
 
-            // FirstOrDefault yields null when the id is not among the employee's own list, and
-            // reading DisplayName then throws.
+            // An id that is not among the employee's own list leaves the name empty.
             if (myemployees.Count > 0 && EmployeeId > 0)
-                EmployeeName = myemployees.FirstOrDefault(p => p.EmployeeId == EmployeeId.ToString()).DisplayName;
+                EmployeeName = myemployees.FirstOrDefault(p => p.EmployeeId == EmployeeId.ToString())?.DisplayName;
 
-            // On a service error this cast throws, because the method then returns a string.
-            ExpenseEmployeeItem = (List<Expenses_Employee_Item>)Get_EmployeeDeclaraties(EmployeeId);
+            // On a service error the method returns the error text, which the page shows.
+            var expenses = Get_EmployeeDeclaraties(EmployeeId);
+            if (expenses.GetType() == typeof(string))
+                ErrorMessage = expenses.ToString();
+            else
+                ExpenseEmployeeItem = (List<Expenses_Employee_Item>)expenses;
         }
 
 

@@ -55,7 +55,7 @@ namespace LandaLia.Common.Models.MyContacts
 			var x = new Dynamic_Params { UserSessionId = UserSessionId, PageModel = "detail", TableName = "relatiegegevens" };
 
 			var results = new Dynamic_Models().GetPageDefinition(x);
-			if (results.GetType() == typeof(string))
+			if (results?.GetType() == typeof(string))
 			{
 				ErrorMessage = results.ToString();
 			}
@@ -78,7 +78,7 @@ namespace LandaLia.Common.Models.MyContacts
 			var controller = DynamicPage.PageDefinition.DataControllers.FirstOrDefault(p => p.Name.Equals("DefaultData", StringComparison.OrdinalIgnoreCase));
 
 			var results = new Dynamic_Models().GetPageDefaultData(controller.Controller, controller.Action, x);
-			if (results.GetType() == typeof(string))
+			if (results?.GetType() == typeof(string))
 			{
 				ErrorMessage = results.ToString();
 			}
@@ -114,7 +114,7 @@ namespace LandaLia.Common.Models.MyContacts
 			var controller = DynamicPage.PageDefinition.DataControllers.FirstOrDefault(p => p.Name.Equals("GetSingleRecord", StringComparison.OrdinalIgnoreCase));
 
 			var results = new Dynamic_Models().GetPageSingleRecordData(controller.Controller, controller.Action, x);
-			if (results.GetType() == typeof(string))
+			if (results?.GetType() == typeof(string))
 			{
 				ErrorMessage = results.ToString();
 			}

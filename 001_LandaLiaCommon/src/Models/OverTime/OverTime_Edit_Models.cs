@@ -83,7 +83,7 @@ namespace LandaLia.Common.Models.OverTime
             var pageDefinition = new Dynamic_Models().GetPageDefinition(parameters);
             // The service returns a string on failure; the error is kept and the layout stays
             // null.
-            if (pageDefinition.GetType() == typeof(string)) { ErrorMessage = pageDefinition.ToString(); return; }
+            if (pageDefinition?.GetType() == typeof(string)) { ErrorMessage = pageDefinition.ToString(); return; }
 
             if (pageDefinition != null) { DynamicPage.PageDefinition = (PageDefinition)pageDefinition; }
 
@@ -101,7 +101,7 @@ namespace LandaLia.Common.Models.OverTime
 
             var defaultDataController = DynamicPage.PageDefinition.DataControllers.FirstOrDefault(p => p.Name.Equals("DefaultData", StringComparison.OrdinalIgnoreCase));
             var defaultData = new Dynamic_Models().GetPageDefaultData(defaultDataController.Controller, defaultDataController.Action, parameters);
-            if (defaultData.GetType() == typeof(string)) { ErrorMessage = defaultData.ToString(); return; }
+            if (defaultData?.GetType() == typeof(string)) { ErrorMessage = defaultData.ToString(); return; }
 
             if (defaultData != null)
             {
@@ -140,7 +140,7 @@ namespace LandaLia.Common.Models.OverTime
 
             var singleRecordController = DynamicPage.PageDefinition.DataControllers.FirstOrDefault(p => p.Name.Equals("GetSingleRecord", StringComparison.OrdinalIgnoreCase));
             var singleRecordData = new Dynamic_Models().GetPageSingleRecordData(singleRecordController.Controller, singleRecordController.Action, parameters);
-            if (singleRecordData.GetType() == typeof(string)) { ErrorMessage = singleRecordData.ToString(); return; }
+            if (singleRecordData?.GetType() == typeof(string)) { ErrorMessage = singleRecordData.ToString(); return; }
 
             if (singleRecordData != null)
             {

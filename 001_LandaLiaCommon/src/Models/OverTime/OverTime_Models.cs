@@ -83,9 +83,8 @@ namespace LandaLia.Common.Models.OverTime
 
             var getDataController = DynamicPage.PageDefinition.DataControllers.FirstOrDefault(c => c.Name.Equals("GetData", StringComparison.OrdinalIgnoreCase));
             var res = new Dynamic_Models().GetPageData(getDataController.Controller, getDataController.Action, p);
-            // A string result is the error text; checked before the null test, so a null result
-            // would throw here rather than be skipped.
-            if (res.GetType() == typeof(string))
+            // A string result is the error text; a null result is skipped below.
+            if (res?.GetType() == typeof(string))
             {
                 base.ErrorMessage = res.ToString();
                 return;

@@ -58,7 +58,11 @@ namespace LandaLia.Common.Models.Payslips
             PayslipId = Convert.ToInt64(payslipId);
             if (PayslipId != 0)
             {
-                Listing = (List<PayslipsPDF_Item>)Get_PaySlipsAttachments(PayslipId);
+                var result = Get_PaySlipsAttachments(PayslipId);
+                if (result.GetType() == typeof(string))
+                    ErrorMessage = result.ToString();
+                else
+                    Listing = (List<PayslipsPDF_Item>)result;
             }
             else
             {
@@ -177,7 +181,8 @@ public object Get_DisplayYears()
             {
                 return result.Item1.ErrorMessage;
             }
-            PaySlipsPDF payslippdf = (PaySlipsPDF)result.Item1.T;
+            // No data gives an empty list.
+            PaySlipsPDF payslippdf = (PaySlipsPDF)result.Item1.T ?? new PaySlipsPDF();
 
             var attlist = new List<PayslipsPDF_Item>();
             foreach (var item in (List<Telrilor.MobileShared.PaySlip.PaySlipPDF>)payslippdf)

@@ -72,9 +72,12 @@ namespace LandaLia.Common.Models.ProjectHours
 				IsNew = true;
 			}
 
-			Get_AvailableLines();
+			var lines = Get_AvailableLines();
 
-			Get_AvailableDayLines();
+			var dayLines = Get_AvailableDayLines();
+
+			// A failed call leaves stale or no lists, so its error is shown instead of the line.
+			ErrorMessage = lines as string ?? dayLines as string;
 
 			if (!isEditable)
 			{
@@ -84,8 +87,8 @@ namespace LandaLia.Common.Models.ProjectHours
 		}
 
 		/// <summary>
-		/// On an error the static list keeps its old value, which may be null, and Get_Project and
-		/// the other pick lists would then throw.
+		/// Returns either the error string or the lines. On an error the static list keeps its old
+		/// value, so the constructor keeps the error for the page to show.
 		/// </summary>
 		private object Get_AvailableLines()
 		{

@@ -290,9 +290,10 @@ namespace LandaLia.Common.Models.ProjectHours
             EmployeeIdTemp = EmployeeId;
             if (WeekLinesOverviewList != null)
             {
-                // Only updates the status if the overview contains this record. Otherwise
-                // CurrentStatus and StatusValue keep their previous values.
-                if (EmployeeExistingOverviewRecordsList.Years.Any(p => p.ProjectWeeks.Any(x => x.ProjectHourId == WeekLinesOverviewList.ProjectHourId)))
+                // Only updates the status if the overview contains this record. Otherwise, or
+                // when no overview was loaded, CurrentStatus and StatusValue keep their previous
+                // values.
+                if (EmployeeExistingOverviewRecordsList != null && EmployeeExistingOverviewRecordsList.Years.Any(p => p.ProjectWeeks.Any(x => x.ProjectHourId == WeekLinesOverviewList.ProjectHourId)))
                 {
                     CurrentStatus = EmployeeExistingOverviewRecordsList.Years.FirstOrDefault(p => p.Year == Year).ProjectWeeks.Where(p => p.ProjectHourId == WeekLinesOverviewList.ProjectHourId).FirstOrDefault().CurrentStatus.ValueSeq;
                     StatusValue = EmployeeExistingOverviewRecordsList.Years.FirstOrDefault(p => p.Year == Year).ProjectWeeks.Where(p => p.ProjectHourId == WeekLinesOverviewList.ProjectHourId).FirstOrDefault().CurrentStatus.DisplayValue;

@@ -47,7 +47,7 @@ namespace LandaLia.Common.Views.Absence
                 WriteLiteral(">\r\n                        <center>\r\n");
                 WriteLiteral("                            ");
                 Write(Model.ErrorMessage);
-                WriteLiteral(";\r\n                        </center>\r\n                    </div>\r\n");
+                WriteLiteral("\r\n                        </center>\r\n                    </div>\r\n");
             }
             else
             {

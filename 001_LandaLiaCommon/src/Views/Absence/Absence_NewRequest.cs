@@ -45,10 +45,10 @@ namespace LandaLia.Common.Views.Absence
             for (var i = 0; i < elms.length; i++) {
                 if (elms[i].type !== 'checkbox') {
                     if (checkBox.checked) {
-                        qs += ""&"" + elms[i].id + ""="" + elms[i].value;
+                        qs += ""&"" + elms[i].id + ""="" + encodeURIComponent(elms[i].value);
                     } else {
                         if (elms[i].id.indexOf(""DeviateId_"") < 0)
-                            qs += ""&"" + elms[i].id + ""="" + elms[i].value;
+                            qs += ""&"" + elms[i].id + ""="" + encodeURIComponent(elms[i].value);
                     }
                 }
             }

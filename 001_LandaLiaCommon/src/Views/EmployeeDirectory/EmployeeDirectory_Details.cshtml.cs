@@ -68,7 +68,7 @@ WriteLiteral("\r\n                <div><h4>");
 
             
             #line 34 "..\..\..\ApployedMobile.Common\Views\EmployeeDirectory\EmployeeDirectory_Details.cshtml"
-                    Write(Model.FullName);
+                    Write(Model?.FullName);
 
             
             #line default

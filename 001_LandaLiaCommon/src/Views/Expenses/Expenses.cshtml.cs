@@ -98,7 +98,7 @@ WriteLiteral(">\r\n\r\n        // This javascript method calls C# by setting the
 "OwnReference\').val();\r\n            var Notes = $(\'#Notes\').val();\r\n            va" +
 "r originid = $(\'#ExpenseId\').data(\'originid\');\r\n            var expenseid = $(\'#" +
 "ExpenseId\').data(\'expenseid\');\r\n\r\n            var qs = \"employeeid=\" + employee" +
-"id + \"&status=\" + Status + \"&ownreference=\" + OwnReference + \"&notes=\" + Notes " +
+"id + \"&status=\" + Status + \"&ownreference=\" + encodeURIComponent(OwnReference) + \"&notes=\" + encodeURIComponent(Notes) " +
 "+ \"&originid=\" + originid + \"&expenseid=\" + expenseid;\r\n            LandaLia" +
 ".NavigateUri(\"hybrid:Declaratie_module_Save?\" + encodeURIComponent(qs));\r\n  " +
 "      }\r\n\r\n        function SetStatusFromButton(picklistvalueseq) {\r\n           " +
@@ -232,7 +232,7 @@ WriteLiteral("                            ");
             
             #line default
             #line hidden
-WriteLiteral(";\r\n                        </center>\r\n                    </div>\r\n");
+WriteLiteral("\r\n                        </center>\r\n                    </div>\r\n");
 
             
             #line 221 "..\..\..\ApployedMobile.Common\Views\Expenses\Expenses.cshtml"

@@ -37,7 +37,7 @@ WriteLiteral(">\r\n\r\n        // This javascript method calls C# by setting the
 "are sent to C# as part of the querystring\r\n\r\n        function SendFormValues(" +
 "elm) {\r\n            var qs = \"\";\r\n            var elms = document.getElementByI" +
 "d(\"form_Submit\").elements;\r\n\r\n            for (var i = 0; i < elms.length; i+" +
-"+) {\r\n                qs += \"&\" + elms[i].id + \"=\" + elms[i].value;\r\n            }\r" +
+"+) {\r\n                qs += \"&\" + elms[i].id + \"=\" + encodeURIComponent(elms[i].value);\r\n            }\r" +
 "\n\r\n            //Add the same for ExpenseRuleId\r\n            if ($(\'#ExpenseId\')" +
 ".data(\'expenseid\') != \"\")\r\n                qs += \"&ExpenseId=\" + $(\'#ExpenseId\')." +
 "data(\'expenseid\');\r\n            if ($(\'#ExpenseId\').data(\'expenseruleid\') != \"\")" +

@@ -49,7 +49,7 @@ namespace LandaLia.Common.Views.Expenses
                 WriteLiteral(">\r\n                        <center>\r\n");
                 WriteLiteral("                            ");
                 Write(Model.ErrorMessage);
-                WriteLiteral(";\r\n                        </center>\r\n                    </div>\r\n");
+                WriteLiteral("\r\n                        </center>\r\n                    </div>\r\n");
             }
             else
             {

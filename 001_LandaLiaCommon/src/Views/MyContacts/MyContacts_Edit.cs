@@ -57,7 +57,7 @@ WriteLiteral(">\r\n\r\n        // This javascript method calls C# by setting the
 "          if (elms[i].id != \"\" && elms[i].id !== \'My_Contacts_Save\' && elms" +
 "[i].id !== \'My_Contacts_Delete\' && elms[i].id.indexOf(\"startdatumCombined\") " +
 "== -1) {\r\n                        if (elms[i].type !== \'checkbox\')\r\n        " +
-"                    qs += \"&\" + elms[i].id + \"=\" + elms[i].value;\r\n         " +
+"                    qs += \"&\" + elms[i].id + \"=\" + encodeURIComponent(elms[i].value);\r\n         " +
 "               else {\r\n                            if (elms[i].type === \'ch" +
 "eckbox\' && elms[i].checked)\r\n                                qs += \"&\" + el" +
 "ms[i].id + \"=true\";\r\n                            else\r\n                 " +

@@ -143,7 +143,7 @@ WriteLiteral("                            ");
 #line default
 #line hidden
 
-WriteLiteral(";\r\n                        </center>\r\n                    </div>\r\n");
+WriteLiteral("\r\n                        </center>\r\n                    </div>\r\n");
 
 #line 64 "../../Views/MyData/MyData.cshtml"
                 }

@@ -112,7 +112,7 @@ Write(Include(PortableRazor.Plugin.UrlMapPlugin.ScriptUrl("customjs.txt")));
 
                 for (var i = 0; i < elms.length; i++) {
                     if (elms[i].id != """" && elms[i].id != ""startdatumText"")
-                        qs += ""&"" + elms[i].id + ""="" + elms[i].value;
+                        qs += ""&"" + elms[i].id + ""="" + encodeURIComponent(elms[i].value);
                 }
 
                 if (elms.length > 0)

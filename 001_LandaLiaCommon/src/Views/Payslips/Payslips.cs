@@ -155,7 +155,7 @@ WriteLiteral("                                ");
 #line default
 #line hidden
 
-WriteLiteral(";\r\n                            </center>\r\n                        </div>\r\n");
+WriteLiteral("\r\n                            </center>\r\n                        </div>\r\n");
 
 #line 78 "..\..\..\ApployedMobile.Common\Views\Payslips\Payslips.cshtml"
                     }

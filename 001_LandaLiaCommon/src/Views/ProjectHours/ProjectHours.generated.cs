@@ -91,7 +91,7 @@ WriteLiteral(">\r\n\r\n        // This javascript method calls C# by setting the
 "cument.getElementById(\'Status\').value;\r\n            var notes = document.getEl" +
 "ementById(\'Notes\').value;\r\n\r\n            var qs = \"employeeid=\" + employeeid + \"&" +
 "year=\" + year + \"&week=\" + week + \"&recordId=\" + recordId + \"&newStatus=\" + newStat" +
-"us + \"&notes=\" + notes;\r\n\r\n            LandaLia.NavigateUri(\"hybrid:Proj" +
+"us + \"&notes=\" + encodeURIComponent(notes);\r\n\r\n            LandaLia.NavigateUri(\"hybrid:Proj" +
 "ectHours_SaveProject?\" + encodeURIComponent(qs));\r\n        }\r\n\r\n\r\n        fu" +
 "nction SetStatusFromButton(picklistvalueseq) {\r\n            $(\'#Status\').val(pick" +
 "listvalueseq);\r\n            ProjectHours_Save(SaveProjectId);\r\n        }\r\n\r\n\r\n    " +
