@@ -203,14 +203,24 @@ public class ExpensesTests : AppTest
 	}
 
 	[Fact]
-	public void HistoryOfAnEmployeeOutsideTheListShowsTheServersRefusal()
+	public void HistoryThatCannotBeLoadedShowsWhy()
 	{
 		OpenOwnClaim();
 
 		Send("Declaratie_module_History", ("employeeid", 1004));
-
 		Assert.Contains("Employee 1004 is not in your list.", Page);
 		Assert.DoesNotContain("id=\"ListViewId\"", Page);
+
+		BackEnd.Stop();
+		try
+		{
+			Send("Declaratie_module_History", ("employeeid", 1001));
+		}
+		finally
+		{
+			BackEnd.Start();
+		}
+		Assert.Contains(Translation_Functions.GetTranslation("Geneal_Error_Cant_Connect_To_Server"), Page);
 	}
 
 	[Fact]

@@ -30,9 +30,9 @@ namespace LandaLia.Common.Models.Expenses
             // long.
             EmployeeId = Convert.ToInt32(employeeid);
 
-            // The cast assumes Get_MyEmployees returned a list; an error string there would make
-            // it throw.
-            List<Employee_Item> myemployees = (List<Employee_Item>)Get_MyEmployees();
+            // An error string from Get_MyEmployees gives no list; the history call below reports
+            // the error.
+            List<Employee_Item> myemployees = Get_MyEmployees() as List<Employee_Item> ?? new List<Employee_Item>();
 
             // An id that is not among the employee's own list leaves the name empty.
             if (myemployees.Count > 0 && EmployeeId > 0)
