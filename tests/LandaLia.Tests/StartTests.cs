@@ -50,7 +50,7 @@ public class StartTests : AppTest
 	}
 
 	[Fact]
-	public void CancelableDialogClosedWithBackCompletesAsCancel()
+	public async Task CancelableDialogClosedWithBackCompletesAsCancel()
 	{
 		Start();
 		var result = new Show_Dialog(App).ShowDialog("", "Geen toegang tot de camera.", true);
@@ -59,6 +59,6 @@ public class StartTests : AppTest
 
 		Assert.Null(Dialog);
 		Assert.True(result.IsCompleted);
-		Assert.Equal(Show_Dialog.MessageResult.CANCEL, result.Result);
+		Assert.Equal(Show_Dialog.MessageResult.CANCEL, await result);
 	}
 }
