@@ -1,457 +1,342 @@
+using LandaLia.Common.Functions;
+using LandaLia.Common.Helpers;
+using LandaLia.Common.Models;
+using LandaLia.Common.Models.Employee;
+using LandaLia.Shared.Absence;
+using apiCaller = LandaLia.Common.ApiCaller;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Telrilor.MobileShared.Absence;
-using LandaLia.Common.Functions;
-using Newtonsoft.Json;
-using LandaLia.Shared.Absence;
-using PortableRazor.Web;
-using ResultObject = LandaLia.Common.ResultObject;
 
 namespace LandaLia.Common.Models.Absence
 {
-public class Absence_Calendar_Models : BaseModel
-{
-    // Constructor
-    public Absence_Calendar_Models() { }
-    /// <summary>
-    /// Constructing with arguments calls the server right away. Note the argument order differs
-    /// from Get_Data: date comes second there.
-    /// </summary>
-    public Absence_Calendar_Models(string employeeid, string year, string employeeName, string date)
-    {
-        Get_Data(employeeid, date, year, employeeName);
-    }
-    
-    // Get Table Data
-    public void Get_Data(string employeeid, string date, string year,string employeeName)
-    {
-        // Convert.ToInt32 throws on text that is not a number. A null string gives 0.
-        EmployeeId = Convert.ToInt32(employeeid);
-        Year = Convert.ToInt32(year);
-        EmployeeName = employeeName; 
-
-
-
-        // An empty date falls back to today, formatted the same way the query dates are formatted.
-        Date = String.IsNullOrEmpty(date) ? DateTime.Now.ToString("yyyy-MM-dd") : date;
-
-        // calculate startdate and end date
-        DateTime date_ = Convert.ToDateTime(Date);
-        // The window spans three whole months: from the first day of the month before the given
-        // date to the last day of the month after it. E.g. 2024-03-15 gives 2024-02-01 to
-        // 2024-04-30.
-        DateTime Month1 = new DateTime(date_.Year, date_.Month, 1);
-        DateTime BeginDate = Month1.AddMonths(-1);
-        DateTime EndDate = BeginDate.AddMonths(3).AddDays(-1);
-
-
-        var param = new Absence_Calendar_Param
-        {
-            UserSessionId = UserSessionId,
-            EmployeeId = EmployeeId.ToString(),
-            StartDate = $"{BeginDate.Year}-{BeginDate.Month.ToString("d2")}-{BeginDate.Day.ToString("d2")}",
-            EndDate = $"{EndDate.Year}-{EndDate.Month.ToString("d2")}-{EndDate.Day.ToString("d2")}"
-        };
-
-        var stuff = apiCaller.Get<AbsenceCalenderView>(MakeProperApiCallUrl("Absence/GetEmployeeAbsencesCalendarView"), param);
-        // It starts empty so conversion still runs after an error, leaving ErrorMessage set.
-        AbsenceCalendarDisplay = new AbsenceCalenderView();
-        if (!String.IsNullOrEmpty(stuff.Item1.ErrorMessage))
-        {
-            ErrorMessage = stuff.Item1.ErrorMessage;
-        }
-        else
-        {
-            AbsenceCalendarDisplay = (AbsenceCalenderView)stuff.Item1.T;
-        }
-
-        // Pass it to the Calendar Items class
-        ConvertToCalendarViewClass(AbsenceCalendarDisplay);
-
-    }
-
-    public AbsenceCalenderView AbsenceCalendarDisplay { get; set; }
-
-    /// <summary>
-    /// These lists are static, so every instance shares them and the last Get_Data call overwrites
-    /// them.
-    /// </summary>
-    public static List<Absence_Calendar_Legend_Item> AbsenceLegendCalendarDisplay { get; set; }
-
-    public static List<Absence_Calendar_Item> AbsenceCalendar { get; set; }
-
-    public static List<Absence_Calendar_Item> AbsenceCalendarBackgroundColorOnly { get; set; }
-
-    public string Get_AbsenceCalendarJsonData()
-    {
-        // Null properties are left out of the JSON, so unset calendar fields are simply not
-        // emitted.
-        return JsonConvert.SerializeObject(AbsenceCalendar, Formatting.None,
-            new JsonSerializerSettings
-            {
-                NullValueHandling = NullValueHandling.Ignore
-            });
-    }
-
-    public string Get_AbsenceCalendarBgColorOnlyJsonData()
-    {
-        return JsonConvert.SerializeObject(AbsenceCalendarBackgroundColorOnly, Formatting.None,
-            new JsonSerializerSettings
-            {
-                NullValueHandling = NullValueHandling.Ignore
-            });
-    }
-
-    public Object Get_AbsenceLegendCalendarDisplayHtml()
-    {
-        return AbsenceLegendCalendarDisplay;
-    }
-
-    // Convert to Display Class
-    private void ConvertToCalendarViewClass(AbsenceCalenderView absenceCalenderView)
-    {
-        AbsenceCalendar = new List<Absence_Calendar_Item>();
-        AbsenceCalendarBackgroundColorOnly = new List<Absence_Calendar_Item>();
-        AbsenceLegendCalendarDisplay = new List<Absence_Calendar_Legend_Item>();
-        // Cell Offset counts days from this start date, e.g. offset 3 from 2024-02-01 is
-        // 2024-02-04.
-        var startDate = absenceCalenderView.StartDate;
-
-        // Absence Legend Calendar Data
-        foreach (var item in absenceCalenderView.Legend)
-        {
-            var legend = new Absence_Calendar_Legend_Item
-            {
-                Name = item.Name,
-                Color = item.Color
-            };
-            AbsenceLegendCalendarDisplay.Add(legend);
-        }
-
-        // Absence Calendar Data
-        foreach (var item in absenceCalenderView.ViewCells)
-        {
-            // A cell with LegendIndex -1 has no legend colour and produces no entry.
-            if (item.LegendIndex != -1)
-            {
-                //Only show the ones with a legend color 
-
-                var absence = new Absence_Calendar_Item
-                {
-
-                };
-
-                var absenceBgColorOnly = new Absence_Calendar_Item
-                {
-
-                };
-
-                if (item.ShowDuration)
-                {
-                    // The duration is converted to an int before display, so a fractional value
-                    // like 7.5 shows as a whole number.
-                    absence.title = Convert.ToInt32(item.Duration).ToString();
-                    absence.allDay = false;
-
-                    if (item.IsRequest)
-                    {
-                        // Only request cells link back, so tapping one reopens this calendar with
-                        // originid set to its record id. The query is encoded as the pages send
-                        // theirs: the name on its own, then the whole.
-                        absence.url = "hybrid:Absence_Calendar?" + Uri.EscapeDataString($"employeeid={EmployeeId}&year={Year}&employeeName={Uri.EscapeDataString(EmployeeName ?? "")}&date={Date}&originid={item.RecordId}");
-                    }
-                    absence.className = "boldfont";
-                    // The colour is looked up by the legend Index field, not by list position. A
-                    // missing match gives a null colour, which the JSON then leaves out.
-                    absenceBgColorOnly.color = absenceCalenderView.Legend?.FirstOrDefault(p => p.Index == item.LegendIndex)?.Color;
-                    absenceBgColorOnly.start = startDate.AddDays(item.Offset).ToString("yyyy-MM-dd");
-                    absenceBgColorOnly.rendering = "background";
-                }
-                else
-                {
-                    // Cells without a duration show only as a background fill.
-                    absence.rendering = "background";
-                }
-
-                absence.start = startDate.AddDays(item.Offset).ToString("yyyy-MM-dd");
-                absence.end = startDate.AddDays(item.Offset).ToString("yyyy-MM-dd");
-                absence.color = absenceCalenderView.Legend?.FirstOrDefault(p => p.Index == item.LegendIndex)?.Color;
-                AbsenceCalendar.Add(absence);
-                // A companion entry is added for every coloured cell; when no duration is shown it
-                // stays empty apart from null fields.
-                AbsenceCalendarBackgroundColorOnly.Add(absenceBgColorOnly);
-            }
-        }
-    }
-
-    public long EmployeeId { get; set; }
-
-    public int Year { get; set; }
-
-    public string Date { get; set; }
-
-    public string EmployeeName { get; set; }
-
-}
-
-public class Absence_ListView_Models : BaseModel
-{
-    // Construct
-    public Absence_ListView_Models() { }
-    public Absence_ListView_Models(string employeeid, string year, string employeeName)
-    {
-        // Unlike the calendar model, the employee id is parsed through ConvertEmployeeId here.
-        EmployeeId = StringManipulation_Functions.ConvertEmployeeId(employeeid);
-        Year = Convert.ToInt32(year);
-        EmployeeName = employeeName;
-        Get_Data();
-    }
-
-    // Get Data
-    public void Get_Data()
-    {
-        var param = new Absence_ListView_Param
-        {
-            UserSessionId = UserSessionId,
-            EmployeeId = EmployeeId.ToString(),
-            Year = Year.ToString()
-        };
-
-        var request = apiCaller.Get<List<AbsenceListViewItem>>(MakeProperApiCallUrl("Absence/GetEmployeeAbsencesForListview"), param);
-        if (!String.IsNullOrEmpty(request.Item1.ErrorMessage))
-        {
-            ErrorMessage = request.Item1.ErrorMessage;
-            // On error AbsenceListViewDisplay is not set, so it may still be null.
-            return;
-        }
-        var resultList = (List<AbsenceListViewItem>)request.Item1.T;
-
-        AbsenceListViewDisplay = new List<AbsenceListView_Item>();
-        foreach (var item in resultList)
-        {
-            var absence = new AbsenceListView_Item
-            {
-                AbsenceUnits = item.vr_verlofunits,
-                AllowanceRuleId = item.verlofregelingid,
-                EndDate = String.IsNullOrEmpty(item.einddatum) ? "" : Convert.ToDateTime(item.einddatum).ToString("dd-MM-yyyy"),
-                Howlong = StringManipulation_Functions.ConvertDoubleAsString(item.duur, Language),
-                IsRequest = item.IsRequest,
-                Name = item.naam,
-                Recordid = item.recordid,
-                StartDate = Convert.ToDateTime(item.startdatum).ToString("dd-MM-yyyy"),
-                Status_Value = item.status,
-                Status_Name = item.status_picklistvalue,
-                ImageURL = ImageFileRootUrl + "right-arrow.png"
-            };
-            AbsenceListViewDisplay.Add(absence);
-        }
-    }
-
-    public long EmployeeId { get; set; }
-
-    public int Year { get; set; }
-
-    public string EmployeeName { get; set; }
-
-    public List<AbsenceListView_Item> AbsenceListViewDisplay { get; set; }
-}
-
-/*
-* Absence Calendar Parameters
-*/
-
-public class Absence_Calendar_Param
-{
-    public string UserSessionId { get; set; }
-
-    public string EmployeeId { get; set; }
-
-    public string StartDate { get; set; }
-
-    public string EndDate { get; set; }
-}
-
-/*
-* Absence Calendar items
-*/
-
-public class Absence_Calendar_Item
-{
-    public string id { get; set; }
-
-    public string title { get; set; }
-
-    public string start { get; set; }
-
-    public string end { get; set; }
-
-    public Boolean? allDay { get; set; }
-
-    public string rendering { get; set; }
-
-    public string color { get; set; }
-
-    public string url { get; set; }
-
-    public string className { get; set; }
-}
-
-public class Absence_Calendar_Legend_Item
-{
-    public string Name { get; set; }
-
-    public string Color { get; set; }
-}
-
-/*
-* Absence Calendar Parameters
-*/
-
-public class Absence_ListView_Param
-{
-    public string UserSessionId { get; set; }
-
-    public string EmployeeId { get; set; }
-
-    public string Year { get; set; }
-}
-
-public class AbsenceListView_Item
-{
-    public string Recordid { get; set; }
-
-    public string AllowanceRuleId { get; set; }
-
-    public string Name { get; set; }
-
-    public string StartDate { get; set; }
-
-    public string EndDate { get; set; }
-
-    public string Howlong { get; set; }
-
-    public string Status_Value { get; set; }
-
-    public string Status_Name { get; set; }
-
-    public string AbsenceUnits { get; set; }
-
-    public string IsRequest { get; set; }
-
-    public string ImageURL { get; set; }
-}
-
-// Absence Request By ID
-public class Absence_RequestById_Param
-{
-    public string UserSessionId { get; set; }
-    public string RecordId { get; set; }
-    public Boolean IsRequest { get; set; }
-}
-
-// AbsenceDurationPerDayItem
-public class Absence_ExistingDurationPerDay_Param
-{
-    public string UserSessionId { get; set; }
-
-    public string AbsenceRequestId { get; set; }
-}
-
-public class Absence_DefaultDurationPerDay_Param
-{
-    public string UserSessionId { get; set; }
-
-    public string EmployeeId { get; set; }
-
-    public string AllowanceRuleId { get; set; }
-
-    public string StartDate { get; set; }
-
-    public string EndDate { get; set; }
-}
-
-public class Absence_RequestByDate_Param
-{
-    public string UserSessionId { get; set; }
-    public string employeeId { get; set; }
-    public string requestDate { get; set; }
-}
-
-/*
-* Absence New Post
-*/
-
-public class Absence_NewRequest_Item
-{
-    public string EmployeeId { get; set; }
-
-    public string AllowanceRuleId { get; set; }
-
-    public string StartDate { get; set; }
-
-    public string EndDate { get; set; }
-
-    public string ReasonId { get; set; }
-
-    public string Notes { get; set; }
-    public string BookingOrderId { get; set; }
-
-    public List<Absence_NewRequest_Deviate_Item> RequestHours { get; set; }
-}
-
-// Absence Update Put
-
-public class Absence_UpdateRequest_Item
-{
-    public string EmployeeId { get; set; }
-
-    public string AbsenceRequestId { get; set; }
-
-    public string AllowanceRuleId { get; set; }
-
-    public string StartDate { get; set; }
-
-    public string EndDate { get; set; }
-
-    /// <summary>
-    /// ReasonId is an int here but a string in Absence_NewRequest_Item.
-    /// </summary>
-    public int ReasonId { get; set; }
-
-    public string Notes { get; set; }
-    public string BookingOrderId { get; set; }
-
-    public List<Absence_NewRequest_Deviate_Item> RequestHours { get; set; }
-
-    public int Status { get; set; }
-
-    public string StatusValue { get; set; }
-}
-
-public class Absence_UpdateRequestStatus_Item
-{
-    public int AbsenceRequestId { get; set; }
-
-    public int Status { get; set; }
-
-    public string Notes { get; set; }
-}
-
-public class Absence_NewRequest_Deviate_Item
-{
-    public DateTime Date { get; set; }
-
-    public string Hours { get; set; }
-}
-
-/*
-* AbsenceAllowstatus_Item
-*/
-public class AbsenceAllowanceStatus_Item
-{
-    public string PicklistValueSeq { get; set; }
-    public string PicklistValue { get; set; }
-    public string DisplayValue { get; set; }
-}
+	#region models
+	#region main classes
+	/// <summary>
+	/// Loads an employee's leave allowances for one year, and optionally the per-year details of
+	/// one allowance. Each Get_ method returns either a string holding the server's error message
+	/// or a typed list, so callers test the runtime type before casting.
+	/// </summary>
+	public class Absence_Models : BaseModel
+	{
+		#region list
+		public List<AbsenceAllowances_Item> Listing { get; set; }
+		public List<AbsenceAllowancesDetails_Item> AbsenceAllowancesDetailsList { get; set; }
+		#endregion
+		#region select
+		private long fEmployeeId;
+		public long EmployeeId
+		{
+			get
+			{
+				return fEmployeeId;
+			}
+			set
+			{
+				fEmployeeId = value;
+			}
+		}
+		public string EmployeeName { get; set; }
+		public int Year { get; set; }
+		#endregion
+
+		#region ctor
+		public Absence_Models()
+		{
+			#region first load
+			// Parameterless construction picks the employee and the default year itself before
+			// loading the listing.
+			LoadOrRefreshModelData(true);
+			#endregion
+		}
+		public Absence_Models(string employeeid, string year)
+		{
+			// Year is parsed with Convert.ToInt32, so a null year becomes 0 and a non-numeric one
+			// throws FormatException.
+			EmployeeId = StringManipulation_Functions.ConvertEmployeeId(employeeid);
+			Year = Convert.ToInt32(year);
+			LoadOrRefreshModelData(false);
+		}
+		public Absence_Models(string employeeid, string year, string employeeName, string absenceAllowanceid)
+		{
+			EmployeeId = StringManipulation_Functions.ConvertEmployeeId(employeeid);
+			Year = Convert.ToInt32(year);
+			EmployeeName = employeeName;
+			#region selected absence allowance
+			// Only the details list is loaded here; Listing stays null on this path.
+			object response = Get_AbsenceAllowancesDetails(employeeid, year, absenceAllowanceid);
+			//error in retrieving data
+			if (response.GetType() == typeof(string))
+			{
+				ErrorMessage = response.ToString();
+				return;
+			}
+			//success retrieving data
+			AbsenceAllowancesDetailsList = (List<AbsenceAllowancesDetails_Item>)response;
+			#endregion
+		}
+		#endregion
+		#region methods
+		/// <summary>
+		/// Use this to Get fresh data (if previous data is passed)
+		/// </summary>
+		private void LoadOrRefreshModelData(bool IsFirst)
+		{
+			// Steps run in order: the employee call fills fEmployeeId through its out parameter,
+			// then the year range is fetched, and only then can the listing use EmployeeId and
+			// Year.
+			if (IsFirst)
+			{
+				#region employee list
+				object response = Get_Data();
+				var listEmployee = new List<Employee_Item>();
+				//error in retrieving data
+				if (response.GetType() == typeof(string))
+				{
+					ErrorMessage = response.ToString();
+					// An early return leaves Listing null and Year unchanged, with ErrorMessage
+					// set.
+					return;
+				}
+				//success retrieving data
+				listEmployee = (List<Employee_Item>)response;
+				#endregion
+				#region years
+				response = Get_DisplayYears();
+				//error in retrieving data
+				if (response.GetType() == typeof(string))
+				{
+					ErrorMessage = response.ToString();
+					return;
+				}
+				//success retrieving data
+				var listAbsenceDisplayYears = (List<Absence_DisplayYears_Item>)response;
+				int currentYear = DateTime.Now.Year;
+				// The current year is used when it lies inside the first returned range or no range
+				// is returned; otherwise the range's EndYear is used. Example: range 2019 to 2022
+				// with current year 2024 gives Year 2022.
+				if (!listAbsenceDisplayYears.Any() || (currentYear <= listAbsenceDisplayYears.FirstOrDefault().EndYear && currentYear >= listAbsenceDisplayYears.FirstOrDefault().StartYear))
+				{
+					Year = currentYear;
+				}
+				else
+				{
+					Year = listAbsenceDisplayYears.FirstOrDefault().EndYear;
+				}
+				#endregion
+			}
+			#region listing
+			// Reached on both paths; on the non-first path EmployeeId and Year come from the
+			// constructor arguments.
+			object resp = Get_EmployeeAbsenceAllowances(EmployeeId, Year);
+			//error in retrieving data
+			if (resp.GetType() == typeof(string))
+			{
+				ErrorMessage = resp.ToString();
+				return;
+			}
+			//success retrieving data
+			Listing = (List<AbsenceAllowances_Item>)resp;
+			#endregion
+		}
+		/// <summary>
+		/// Use this to get needed data.
+		/// </summary>
+		public object Get_Data()
+		{
+			BaseModel bm = new BaseModel();
+			// The out argument writes straight into the backing field, so EmployeeId changes as a
+			// side effect of this call.
+			return bm.Get_MyEmployees(out fEmployeeId);
+		}
+		public object Get_DisplayYears()
+		{
+			Absence_Param param = new Absence_Param { UserSessionId = UserSessionId };
+			var response = apiCaller.Get<List<LandaLia.Shared.Absence.AbsenceDisplayYears>>(MakeProperApiCallUrl(ApiCall_Helper.GetAbsenceDisplayYears), param);
+			//error in retrieving data
+			if (!string.IsNullOrEmpty(response.Item1.ErrorMessage))
+			{
+				// A non-empty error message takes priority over any payload.
+				return response.Item1.ErrorMessage;
+			}
+			//success retrieving data
+			List<AbsenceDisplayYears> list = (List<AbsenceDisplayYears>)response.Item1.T;
+			List<Absence_DisplayYears_Item> listToCheck = new List<Absence_DisplayYears_Item>();
+			foreach (var i in list)
+			{
+				Absence_DisplayYears_Item a = new Absence_DisplayYears_Item();
+				// Maps the back end's field names onto the item properties.
+				a.StartYear = i.Startjaar;
+				a.EndYear = i.Eindjaar;
+				listToCheck.Add(a);
+			}
+			return listToCheck;
+		}
+		public object Get_AllowanceRules()
+		{
+			AllowanceRules_Param param = new AllowanceRules_Param { UserSessionId = UserSessionId, EmployeeId = EmployeeId.ToString() };
+			var response = apiCaller.Get<List<LandaLia.Shared.Absence.AbsenceAllowanceRules>>(MakeProperApiCallUrl(ApiCall_Helper.GetAllowanceRules), param);
+			//error in retrieving data
+			if (!string.IsNullOrEmpty(response.Item1.ErrorMessage))
+			{
+				return response.Item1.ErrorMessage;
+			}
+			//success retrieving data
+			List<AbsenceAllowanceRules> list = (List<AbsenceAllowanceRules>)response.Item1.T;
+			List<AllowanceRules_Item> listToCheck = new List<AllowanceRules_Item>();
+			foreach (var i in list)
+			{
+				AllowanceRules_Item a = new AllowanceRules_Item();
+				a.AbsenceRuleId = i.Verlofregelingid;
+				a.AbsenceUnit_Name = i.Verlofunits_picklistvalue;
+				a.AbsenceUnit = i.Verlofunits;
+				a.Color = i.Color;
+				a.Name = i.Name;
+				a.Bookingorder = i.Bookingorder;
+				a.Bookingorder_Name = i.Bookingorder_picklistvalue;
+				listToCheck.Add(a);
+			}
+			return listToCheck;
+		}
+		public object Get_EmployeeAbsenceAllowances(long employeeId, int year)
+		{
+			AbsenceAllowances_Param param = new AbsenceAllowances_Param
+			{
+				UserSessionId = UserSessionId,
+				EmployeeId = employeeId,
+				Year = year
+			};
+			var response = apiCaller.Get<List<LandaLia.Shared.Absence.AbsenceAllowances>>(MakeProperApiCallUrl(ApiCall_Helper.GetEmployeeAbsenceAllowances), param);
+			//error in retrieving data
+			if (!string.IsNullOrEmpty(response.Item1.ErrorMessage))
+			{
+				return response.Item1.ErrorMessage;
+			}
+			//success retrieving data
+			List<AbsenceAllowances> list = (List<AbsenceAllowances>)response.Item1.T;
+			List<AbsenceAllowances_Item> listToCheck = new List<AbsenceAllowances_Item>();
+			foreach (var i in list)
+			{
+				AbsenceAllowances_Item a = new AbsenceAllowances_Item();
+				a.AbsenceAllowanceId = i.Toegestaanverlofid;
+				a.AbsenceUnits = i.Verlofunits_picklistvalue;
+				a.Color = i.Color;
+				a.Name = i.Name;
+				// The balance is formatted as a string using the current Language, so it is
+				// display text and not a number to calculate with.
+				a.Saldo = StringManipulation_Functions.ConvertDoubleAsString(i.Saldo, Language);
+				listToCheck.Add(a);
+			}
+			return listToCheck;
+		}
+		public object Get_AbsenceAllowancesDetails(string employeeId, string year, string absenceAllowanceid)
+		{
+			// This call sends a raw query string instead of a parameter object. The employeeId and
+			// year arguments are not sent, so only the session and allowance id select the data.
+			var response = apiCaller.Get<List<LandaLia.Shared.Absence.AbsenceAllowancesDetails>>(MakeProperApiCallUrl(ApiCall_Helper.GetAbsenceAllowanceDetails), "userSessionId=" + UserSessionId + "&allowanceId=" + absenceAllowanceid, true);
+			//error in retrieving data
+			if (!string.IsNullOrEmpty(response.Item1.ErrorMessage))
+			{
+				return response.Item1.ErrorMessage;
+			}
+			//success retrieving data
+			List<AbsenceAllowancesDetails> list = (List<AbsenceAllowancesDetails>)response.Item1.T;
+			List<AbsenceAllowancesDetails_Item> listToCheck = new List<AbsenceAllowancesDetails_Item>();
+			foreach (var i in list)
+			{
+				AbsenceAllowancesDetails_Item a = new AbsenceAllowancesDetails_Item();
+				a.AbsenceAllowanceId = i.Toegestaanverlofid;
+				a.Enddate = i.Einddatum;
+				// Every numeric amount is converted to display text with the same Language-based
+				// formatting as the balance.
+				a.Lost = StringManipulation_Functions.ConvertDoubleAsString(i.Overgenomenverloren, Language);
+				a.Name = i.Name;
+				a.Saldo = StringManipulation_Functions.ConvertDoubleAsString(i.Saldo, Language);
+				a.Mutation = StringManipulation_Functions.ConvertDoubleAsString(i.Mutaties, Language);
+				a.Startdate = i.Startdatum;
+				a.TakenFromLastYear = StringManipulation_Functions.ConvertDoubleAsString(i.Overgenomen, Language);
+				a.TotalAmount = StringManipulation_Functions.ConvertDoubleAsString(i.Toegestaan, Language);
+				a.Used = StringManipulation_Functions.ConvertDoubleAsString(i.Gebruikt, Language);
+				listToCheck.Add(a);
+			}
+			return listToCheck;
+		}
+		#endregion
+	}
+	#endregion
+	#region params
+	/// <summary>
+	/// Parameter objects whose property names are passed to the API caller.
+	/// </summary>
+	public class Absence_Param
+	{
+		public string UserSessionId { get; set; }
+	}
+	public class AbsenceAllowances_Param
+	{
+		public string UserSessionId { get; set; }
+		public long EmployeeId { get; set; }
+		public int Year { get; set; }
+	}
+	public class AllowanceRules_Param
+	{
+		public string UserSessionId { get; set; }
+		public string EmployeeId { get; set; }
+	}
+	#endregion
+	#region list items
+	public class Absence_Item
+	{
+		public String Id { get; set; }
+		public String Title { get; set; }
+		public String Message { get; set; }
+		public String Person { get; set; }
+		public Absence_Enum ItemEnum { get; set; }
+		public String ColorClass { get; set; }
+		public String UniqueId { get; set; }
+		public Boolean IsApproveAndDetails { get; set; }
+	}
+	public class AllowanceRules_Item
+	{
+		public string AbsenceRuleId { get; set; }
+		public string Name { get; set; }
+		public string Color { get; set; }
+		public string Bookingorder { get; set; }
+		public string Bookingorder_Name { get; set; }
+		public string AbsenceUnit { get; set; }
+		public string AbsenceUnit_Name { get; set; }
+	}
+	/// <summary>
+	/// Inclusive range of years the back end allows for display.
+	/// </summary>
+	public class Absence_DisplayYears_Item
+	{
+		public int StartYear { get; set; }
+		public int EndYear { get; set; }
+	}
+	public class AbsenceAllowances_Item
+	{
+		public string AbsenceAllowanceId { get; set; }
+		public string Name { get; set; }
+		public string Saldo { get; set; }
+		public string Color { get; set; }
+		public string AbsenceUnits { get; set; }
+	}
+	public class AbsenceAllowancesDetails_Item
+	{
+		public string AbsenceAllowanceId { get; set; }
+		public string Name { get; set; }
+		public string Startdate { get; set; }
+		public string Enddate { get; set; }
+		public string TotalAmount { get; set; }
+		public string Used { get; set; }
+		public string Mutation { get; set; }
+		public string TakenFromLastYear { get; set; }
+		public string Lost { get; set; }
+		public string Saldo { get; set; }
+
+
+	}
+	#endregion
+	#endregion
 }
