@@ -183,29 +183,29 @@ namespace LandaLia.Common.Models
         {
             if (elementDataType >= 0)
             {
-                if (elementDataType == 11)
+                if (elementDataType == (int)DataTypes.dtLong)
                     return typeof(long);
-                else if (elementDataType == 1)
+                else if (elementDataType == (int)DataTypes.dtString)
                     return typeof(string);
-                else if (elementDataType == 8)
+                else if (elementDataType == (int)DataTypes.dtBoolean)
                     return typeof(bool);
-                else if (elementDataType == 4)
+                else if (elementDataType == (int)DataTypes.dtDate)
                     return typeof(DateTime);
-                else if (elementDataType == 9)
+                else if (elementDataType == (int)DataTypes.dtBlob)
                     return typeof(Guid);
-                else if (elementDataType == 10)
+                else if (elementDataType == (int)DataTypes.dtBlobAsHex)
                     return typeof(string);
-                else if (elementDataType == 7)
+                else if (elementDataType == (int)DataTypes.dtCurrency)
                     return typeof(double);
-                else if (elementDataType == 5)
+                else if (elementDataType == (int)DataTypes.dtDateTime)
                     return typeof(DateTime);
-                else if (elementDataType == 3)
+                else if (elementDataType == (int)DataTypes.dtFloat)
                     return typeof(float);
-                else if (elementDataType == 2)
+                else if (elementDataType == (int)DataTypes.dtInteger)
                     return typeof(Int32);
-                else if (elementDataType == 6)
+                else if (elementDataType == (int)DataTypes.dtTime)
                     return typeof(DateTime);
-                else if (elementDataType == 0)
+                else if (elementDataType == (int)DataTypes.dtNull)
                     return typeof(Nullable);
             }
 

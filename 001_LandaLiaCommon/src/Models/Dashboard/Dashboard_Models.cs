@@ -45,73 +45,73 @@ public class Dashboard_Models : BaseModel
             var dash = new Dashboard_Item();
             // Each server item id maps to one tile and icon. An id not listed still adds a tile,
             // left with the default enum value and a null ImageUrl.
-            if (item.ItemId == 100)
+            if (item.ItemId == (int)Dashboard_Enum.Notifications)
             {
                 dash.ItemEnum = Dashboard_Enum.Notifications;
                 dash.ImageUrl = ImageFileRootUrl + "notification.png";
             }
-            else if (item.ItemId == 200)
+            else if (item.ItemId == (int)Dashboard_Enum.Employee_directory)
             {
                 dash.ItemEnum = Dashboard_Enum.Employee_directory;
                 dash.ImageUrl = ImageFileRootUrl + "employee.png";
             }
-            else if (item.ItemId == 1000)
+            else if (item.ItemId == (int)Dashboard_Enum.Week_registratie_module)
             {
                 dash.ItemEnum = Dashboard_Enum.Week_registratie_module;
                 dash.ImageUrl = ImageFileRootUrl + "clock_go.png";
             }
-            else if (item.ItemId == 1010)
+            else if (item.ItemId == (int)Dashboard_Enum.Declaratie_module)
             {
                 dash.ItemEnum = Dashboard_Enum.Declaratie_module;
                 dash.ImageUrl = ImageFileRootUrl + "declaration.png";
             }
-            else if (item.ItemId == 1020)
+            else if (item.ItemId == (int)Dashboard_Enum.Gesprekscyclus_module)
             {
                 dash.ItemEnum = Dashboard_Enum.Gesprekscyclus_module;
                 // Several modules reuse notification.png, so an icon does not identify its module.
                 dash.ImageUrl = ImageFileRootUrl + "notification.png";
             }
-            else if (item.ItemId == 2000)
+            else if (item.ItemId == (int)Dashboard_Enum.Library)
             {
                 dash.ItemEnum = Dashboard_Enum.Library;
                 dash.ImageUrl = ImageFileRootUrl + "notification.png";
             }
-            else if (item.ItemId == 2010)
+            else if (item.ItemId == (int)Dashboard_Enum.Absence_requests)
             {
                 dash.ItemEnum = Dashboard_Enum.Absence_requests;
                 dash.ImageUrl = ImageFileRootUrl + "absence.png";
             }
-            else if (item.ItemId == 2020)
+            else if (item.ItemId == (int)Dashboard_Enum.My_data)
             {
                 dash.ItemEnum = Dashboard_Enum.My_data;
                 dash.ImageUrl = ImageFileRootUrl + "data.png";
             }
-            else if (item.ItemId == 2030)
+            else if (item.ItemId == (int)Dashboard_Enum.Pay_slips)
             {
                 dash.ItemEnum = Dashboard_Enum.Pay_slips;
                 dash.ImageUrl = ImageFileRootUrl + "paysplip.png";
             }
-            else if (item.ItemId == 2040)
+            else if (item.ItemId == (int)Dashboard_Enum.My_contacts)
             {
                 dash.ItemEnum = Dashboard_Enum.My_contacts;
                 dash.ImageUrl = ImageFileRootUrl + "relation.png";
             }
-            else if (item.ItemId == 2050)
+            else if (item.ItemId == (int)Dashboard_Enum.Absence_group_viewer)
             {
                 dash.ItemEnum = Dashboard_Enum.Absence_group_viewer;
                 dash.ImageUrl = ImageFileRootUrl + "group.png";
             }
-            else if (item.ItemId == 2060)
+            else if (item.ItemId == (int)Dashboard_Enum.Overtime_requests)
             {
                 dash.ItemEnum = Dashboard_Enum.Overtime_requests;
                 dash.ImageUrl = ImageFileRootUrl + "extratime.png";
             }
-            else if (item.ItemId == 2070)
+            else if (item.ItemId == (int)Dashboard_Enum.Salary_records)
             {
                 dash.ItemEnum = Dashboard_Enum.Salary_records;
                 dash.ImageUrl = ImageFileRootUrl + "notification.png";
             }
-            else if (item.ItemId == 2080)
+            else if (item.ItemId == (int)Dashboard_Enum.My_Picture)
             {
                 dash.ItemEnum = Dashboard_Enum.My_Picture;
                 dash.ImageUrl = ImageFileRootUrl + "notification.png";

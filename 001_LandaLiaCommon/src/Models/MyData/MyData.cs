@@ -25,11 +25,11 @@ namespace LandaLia.Common.Models.MyData
         public string Partner_Infix { get; set; }
         public int Gender { get; set; }
         /// <summary>
-        /// Derived from Gender and never stored: true only when Gender equals 34, so the default 0
+        /// Derived from Gender and never stored: true only when Gender equals GenderType.Female (34), so the default 0
         /// or any other code gives false. Newtonsoft.Json writes it out when serializing but
         /// ignores it on input, since it has no setter.
         /// </summary>
-        public bool IsWoman { get { return Gender == 34; } }
+        public bool IsWoman { get { return Gender == (int)GenderType.Female; } }
         public string ImageUrl { get; set; }
     }
 
