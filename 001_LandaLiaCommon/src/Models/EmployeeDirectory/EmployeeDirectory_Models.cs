@@ -44,7 +44,7 @@ namespace LandaLia.Common.Models.EmployeeDirectory
             
             // Convert from viewmodel to display model
             var employeelist = new List<EmployeeDirectory_Item>();
-            foreach (var item in (List<Telrilor.MobileShared.Employees.Employee>)employees)
+            foreach (var item in employees)
             {
                 var newitem = new EmployeeDirectory_Item()
                 {

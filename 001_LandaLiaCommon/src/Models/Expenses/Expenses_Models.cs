@@ -209,9 +209,9 @@ namespace LandaLia.Common.Models.Expenses
                     ExpenseRulesId = item.declaratieregelsid,
                     ExpenseDefinitionId = item.declaratiedefinitieid,
                     Type = item.soort,
-                    Value = item.waarde.HasValue ? ((double)item.waarde.Value).ConvertDoubleAsString(Models.BaseModel.Language) : new Double().ConvertDoubleAsString(Models.BaseModel.Language),
-                    RealValue = item.geldwaarde.HasValue ? ((double)item.geldwaarde.Value).ConvertDoubleAsString(Models.BaseModel.Language) : new Double().ConvertDoubleAsString(Models.BaseModel.Language),
-                    VATamount = item.btwbedrag.HasValue ? ((double)item.btwbedrag.Value).ConvertDoubleAsString(Models.BaseModel.Language) : new Double().ConvertDoubleAsString(Models.BaseModel.Language),
+                    Value = item.waarde.HasValue ? item.waarde.Value.ConvertDoubleAsString(Models.BaseModel.Language) : new Double().ConvertDoubleAsString(Models.BaseModel.Language),
+                    RealValue = item.geldwaarde.HasValue ? item.geldwaarde.Value.ConvertDoubleAsString(Models.BaseModel.Language) : new Double().ConvertDoubleAsString(Models.BaseModel.Language),
+                    VATamount = item.btwbedrag.HasValue ? item.btwbedrag.Value.ConvertDoubleAsString(Models.BaseModel.Language) : new Double().ConvertDoubleAsString(Models.BaseModel.Language),
                     ImageURL = BaseModel.ImageFileRootUrl + "right-arrow.png"
                 };
                 ExpenseLinesList.Add(dataitem);

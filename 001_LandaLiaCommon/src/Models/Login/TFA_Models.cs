@@ -180,7 +180,7 @@ namespace LandaLia.Common.Models.Login
             {
                 return res.Item1.ErrorMessage;
             }
-            return (bool)true;
+            return true;
         }
     }
 }

@@ -145,7 +145,7 @@ public object Get_DisplayYears()
                 PaySlips payslips = (PaySlips)result.Item1.T;
                 var yearList = new List<Payslips_Item>();
 
-                foreach (var item in (List<Telrilor.MobileShared.PaySlip.PaySlip>)payslips)
+                foreach (var item in payslips)
                 {
                     Payslips_Item yearItem = new Payslips_Item();
                     yearItem.Rowguid = item.rowguid;
@@ -185,7 +185,7 @@ public object Get_DisplayYears()
             PaySlipsPDF payslippdf = (PaySlipsPDF)result.Item1.T ?? new PaySlipsPDF();
 
             var attlist = new List<PayslipsPDF_Item>();
-            foreach (var item in (List<Telrilor.MobileShared.PaySlip.PaySlipPDF>)payslippdf)
+            foreach (var item in payslippdf)
             {
                 PayslipsPDF_Item payslipPDFItem = new PayslipsPDF_Item();
                 payslipPDFItem.Rowguid = item.attfile_rowguid;
