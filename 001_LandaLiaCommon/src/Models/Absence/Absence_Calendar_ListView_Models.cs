@@ -6,7 +6,6 @@ using LandaLia.Common.Functions;
 using Newtonsoft.Json;
 using LandaLia.Shared.Absence;
 using PortableRazor.Web;
-using ResultObject = LandaLia.Common.ResultObject;
 
 namespace LandaLia.Common.Models.Absence
 {

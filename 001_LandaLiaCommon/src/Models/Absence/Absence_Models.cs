@@ -3,7 +3,6 @@ using LandaLia.Common.Helpers;
 using LandaLia.Common.Models;
 using LandaLia.Common.Models.Employee;
 using LandaLia.Shared.Absence;
-using apiCaller = LandaLia.Common.ApiCaller;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,7 +6,6 @@ using LandaLia.Common.Functions;
 using LandaLia.Common.Models.BaseModel_Param;
 using LandaLia.Common.Models.Dynamic;
 using PortableRazor;
-using DayLineValue = Telrilor.MobileLib.ProjectHours.DayLineValue;
 
 namespace LandaLia.Common.Models.ProjectHours
 {
