@@ -88,7 +88,6 @@ namespace LandaLia.Common.Models.Absence
 			{
 				#region employee list
 				object response = Get_Data();
-				var listEmployee = new List<Employee_Item>();
 				//error in retrieving data
 				if (response.GetType() == typeof(string))
 				{
@@ -97,8 +96,6 @@ namespace LandaLia.Common.Models.Absence
 					// set.
 					return;
 				}
-				//success retrieving data
-				listEmployee = (List<Employee_Item>)response;
 				#endregion
 				#region years
 				response = Get_DisplayYears();

@@ -68,7 +68,6 @@ namespace LandaLia.Common.Models.Expenses
                 // Besides returning the list, this writes fEmployeeId through the out argument, so
                 // it must run before step 2 reads EmployeeId.
                 var employee_items = Get_Data();
-                var EmployeeItems = new List<Employee.Employee_Item>();
                 // The loaders return either an error string or a typed list; the runtime type
                 // check tells them apart. The employee list itself is only checked here and then
                 // discarded.
@@ -76,10 +75,6 @@ namespace LandaLia.Common.Models.Expenses
                 {
                     ErrorMessage = employee_items.ToString();
                     return;
-                }
-                else
-                {
-                    EmployeeItems = (List<Employee.Employee_Item>)employee_items;
                 }
             }
 

@@ -126,7 +126,7 @@ namespace LandaLia.Common.Models.GroupAbsence
                 obj.title = group.EmployeeName;
                 AbsenceGroupCalendarResourcesItems.Add(obj);
 
-                string employeeId = group.EmployeeId.ToString(); ;
+                string employeeId = group.EmployeeId.ToString();
                 foreach (Telrilor.MobileShared.Shared.AbsenceCalenderCell item in group.Absences)
                 {
                     GroupAbsenceCalendarEvent_Item row = new GroupAbsenceCalendarEvent_Item();

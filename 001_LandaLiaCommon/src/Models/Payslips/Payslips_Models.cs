@@ -29,7 +29,6 @@ namespace LandaLia.Common.Models.Payslips
             if (MustLoadData)
             {
                 result = Get_Data(out fEmployeeId);
-                var listEmp = new List<LandaLia.Common.Models.Employee.Employee_Item>();
 
 
                 // A string result is an error message from the employee lookup.
@@ -38,8 +37,6 @@ namespace LandaLia.Common.Models.Payslips
                     ErrorMessage = result.ToString();
                     return;
                 }
-                List<LandaLia.Common.Models.Employee.Employee_Item> empList = (List<LandaLia.Common.Models.Employee.Employee_Item>)result;
-
                 Get_PaySlipsYearItem();
             }
         }

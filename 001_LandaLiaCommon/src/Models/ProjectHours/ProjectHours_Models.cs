@@ -188,7 +188,6 @@ namespace LandaLia.Common.Models.ProjectHours
         {
 
             Get_Data();
-            var listEmp = new List<LandaLia.Common.Models.Employee.Employee_Item>();
             Year = 0;
         }
 
