@@ -36,12 +36,12 @@ public class Absence_Calendar_Models : BaseModel
         Date = String.IsNullOrEmpty(date) ? DateTime.Now.ToString("yyyy-MM-dd") : date;
 
         // calculate startdate and end date
-        DateTime date_ = Convert.ToDateTime(Date);
+        DateTime selectedDate = Convert.ToDateTime(Date);
         // The window spans three whole months: from the first day of the month before the given
         // date to the last day of the month after it. E.g. 2024-03-15 gives 2024-02-01 to
         // 2024-04-30.
-        DateTime Month1 = new DateTime(date_.Year, date_.Month, 1);
-        DateTime BeginDate = Month1.AddMonths(-1);
+        DateTime firstOfMonth = new DateTime(selectedDate.Year, selectedDate.Month, 1);
+        DateTime BeginDate = firstOfMonth.AddMonths(-1);
         DateTime EndDate = BeginDate.AddMonths(3).AddDays(-1);
 
 
@@ -53,16 +53,16 @@ public class Absence_Calendar_Models : BaseModel
             EndDate = $"{EndDate.Year}-{EndDate.Month.ToString("d2")}-{EndDate.Day.ToString("d2")}"
         };
 
-        var stuff = apiCaller.Get<AbsenceCalenderView>(MakeProperApiCallUrl("Absence/GetEmployeeAbsencesCalendarView"), param);
+        var result = apiCaller.Get<AbsenceCalenderView>(MakeProperApiCallUrl("Absence/GetEmployeeAbsencesCalendarView"), param);
         // It starts empty so conversion still runs after an error, leaving ErrorMessage set.
         AbsenceCalendarDisplay = new AbsenceCalenderView();
-        if (!String.IsNullOrEmpty(stuff.Item1.ErrorMessage))
+        if (!String.IsNullOrEmpty(result.Item1.ErrorMessage))
         {
-            ErrorMessage = stuff.Item1.ErrorMessage;
+            ErrorMessage = result.Item1.ErrorMessage;
         }
         else
         {
-            AbsenceCalendarDisplay = (AbsenceCalenderView)stuff.Item1.T;
+            AbsenceCalendarDisplay = (AbsenceCalenderView)result.Item1.T;
         }
 
         // Pass it to the Calendar Items class

@@ -158,13 +158,13 @@ namespace LandaLia.Common.Models.Absence
 			//success retrieving data
 			List<AbsenceDisplayYears> list = (List<AbsenceDisplayYears>)response.Item1.T;
 			List<Absence_DisplayYears_Item> listToCheck = new List<Absence_DisplayYears_Item>();
-			foreach (var i in list)
+			foreach (var year in list)
 			{
-				Absence_DisplayYears_Item a = new Absence_DisplayYears_Item();
+				Absence_DisplayYears_Item displayYear = new Absence_DisplayYears_Item();
 				// Maps the back end's field names onto the item properties.
-				a.StartYear = i.Startjaar;
-				a.EndYear = i.Eindjaar;
-				listToCheck.Add(a);
+				displayYear.StartYear = year.Startjaar;
+				displayYear.EndYear = year.Eindjaar;
+				listToCheck.Add(displayYear);
 			}
 			return listToCheck;
 		}
@@ -180,17 +180,17 @@ namespace LandaLia.Common.Models.Absence
 			//success retrieving data
 			List<AbsenceAllowanceRules> list = (List<AbsenceAllowanceRules>)response.Item1.T;
 			List<AllowanceRules_Item> listToCheck = new List<AllowanceRules_Item>();
-			foreach (var i in list)
+			foreach (var rule in list)
 			{
-				AllowanceRules_Item a = new AllowanceRules_Item();
-				a.AbsenceRuleId = i.Verlofregelingid;
-				a.AbsenceUnit_Name = i.Verlofunits_picklistvalue;
-				a.AbsenceUnit = i.Verlofunits;
-				a.Color = i.Color;
-				a.Name = i.Name;
-				a.Bookingorder = i.Bookingorder;
-				a.Bookingorder_Name = i.Bookingorder_picklistvalue;
-				listToCheck.Add(a);
+				AllowanceRules_Item allowanceRule = new AllowanceRules_Item();
+				allowanceRule.AbsenceRuleId = rule.Verlofregelingid;
+				allowanceRule.AbsenceUnit_Name = rule.Verlofunits_picklistvalue;
+				allowanceRule.AbsenceUnit = rule.Verlofunits;
+				allowanceRule.Color = rule.Color;
+				allowanceRule.Name = rule.Name;
+				allowanceRule.Bookingorder = rule.Bookingorder;
+				allowanceRule.Bookingorder_Name = rule.Bookingorder_picklistvalue;
+				listToCheck.Add(allowanceRule);
 			}
 			return listToCheck;
 		}
@@ -211,17 +211,17 @@ namespace LandaLia.Common.Models.Absence
 			//success retrieving data
 			List<AbsenceAllowances> list = (List<AbsenceAllowances>)response.Item1.T;
 			List<AbsenceAllowances_Item> listToCheck = new List<AbsenceAllowances_Item>();
-			foreach (var i in list)
+			foreach (var item in list)
 			{
-				AbsenceAllowances_Item a = new AbsenceAllowances_Item();
-				a.AbsenceAllowanceId = i.Toegestaanverlofid;
-				a.AbsenceUnits = i.Verlofunits_picklistvalue;
-				a.Color = i.Color;
-				a.Name = i.Name;
+				AbsenceAllowances_Item allowance = new AbsenceAllowances_Item();
+				allowance.AbsenceAllowanceId = item.Toegestaanverlofid;
+				allowance.AbsenceUnits = item.Verlofunits_picklistvalue;
+				allowance.Color = item.Color;
+				allowance.Name = item.Name;
 				// The balance is formatted as a string using the current Language, so it is
 				// display text and not a number to calculate with.
-				a.Saldo = StringManipulation_Functions.ConvertDoubleAsString(i.Saldo, Language);
-				listToCheck.Add(a);
+				allowance.Saldo = StringManipulation_Functions.ConvertDoubleAsString(item.Saldo, Language);
+				listToCheck.Add(allowance);
 			}
 			return listToCheck;
 		}
@@ -238,22 +238,22 @@ namespace LandaLia.Common.Models.Absence
 			//success retrieving data
 			List<AbsenceAllowancesDetails> list = (List<AbsenceAllowancesDetails>)response.Item1.T;
 			List<AbsenceAllowancesDetails_Item> listToCheck = new List<AbsenceAllowancesDetails_Item>();
-			foreach (var i in list)
+			foreach (var item in list)
 			{
-				AbsenceAllowancesDetails_Item a = new AbsenceAllowancesDetails_Item();
-				a.AbsenceAllowanceId = i.Toegestaanverlofid;
-				a.Enddate = i.Einddatum;
+				AbsenceAllowancesDetails_Item detail = new AbsenceAllowancesDetails_Item();
+				detail.AbsenceAllowanceId = item.Toegestaanverlofid;
+				detail.Enddate = item.Einddatum;
 				// Every numeric amount is converted to display text with the same Language-based
 				// formatting as the balance.
-				a.Lost = StringManipulation_Functions.ConvertDoubleAsString(i.Overgenomenverloren, Language);
-				a.Name = i.Name;
-				a.Saldo = StringManipulation_Functions.ConvertDoubleAsString(i.Saldo, Language);
-				a.Mutation = StringManipulation_Functions.ConvertDoubleAsString(i.Mutaties, Language);
-				a.Startdate = i.Startdatum;
-				a.TakenFromLastYear = StringManipulation_Functions.ConvertDoubleAsString(i.Overgenomen, Language);
-				a.TotalAmount = StringManipulation_Functions.ConvertDoubleAsString(i.Toegestaan, Language);
-				a.Used = StringManipulation_Functions.ConvertDoubleAsString(i.Gebruikt, Language);
-				listToCheck.Add(a);
+				detail.Lost = StringManipulation_Functions.ConvertDoubleAsString(item.Overgenomenverloren, Language);
+				detail.Name = item.Name;
+				detail.Saldo = StringManipulation_Functions.ConvertDoubleAsString(item.Saldo, Language);
+				detail.Mutation = StringManipulation_Functions.ConvertDoubleAsString(item.Mutaties, Language);
+				detail.Startdate = item.Startdatum;
+				detail.TakenFromLastYear = StringManipulation_Functions.ConvertDoubleAsString(item.Overgenomen, Language);
+				detail.TotalAmount = StringManipulation_Functions.ConvertDoubleAsString(item.Toegestaan, Language);
+				detail.Used = StringManipulation_Functions.ConvertDoubleAsString(item.Gebruikt, Language);
+				listToCheck.Add(detail);
 			}
 			return listToCheck;
 		}

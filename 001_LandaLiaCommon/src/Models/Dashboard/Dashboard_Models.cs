@@ -19,15 +19,15 @@ public class Dashboard_Models : BaseModel
             UserSessionId = UserSessionId
         };
 
-        var stuff = apiCaller.Get<DashboardItems>(MakeProperApiCallUrl("Dashboard/GetDashboardItems"), param);
+        var result = apiCaller.Get<DashboardItems>(MakeProperApiCallUrl("Dashboard/GetDashboardItems"), param);
         // Failure is returned as the error text instead of a list, so callers must check the
         // runtime type of the result.
-        if (!string.IsNullOrEmpty(stuff.Item1.ErrorMessage))
+        if (!string.IsNullOrEmpty(result.Item1.ErrorMessage))
         {
-            return stuff.Item1.ErrorMessage;
+            return result.Item1.ErrorMessage;
         }
         // The cast assumes T holds DashboardItems whenever ErrorMessage is empty.
-        var listResult = (DashboardItems) stuff.Item1.T;
+        var listResult = (DashboardItems) result.Item1.T;
 
         // Convert Dashboard_Class to Dashboard_Display_Class for display
         return ConvertToDisplayClass(listResult, Language);
@@ -37,7 +37,7 @@ public class Dashboard_Models : BaseModel
 // ReSharper disable once RedundantNameQualifier
     private List<Dashboard_Item> ConvertToDisplayClass(DashboardItems dashboardItems, String region)
     {
-        var temp = new List<Dashboard_Item>();
+        var items = new List<Dashboard_Item>();
         // Hidden items are dropped here, so the tile order follows the server order of the visible
         // items only.
         foreach (var item in dashboardItems.Where(p => p.Visible))
@@ -117,9 +117,9 @@ public class Dashboard_Models : BaseModel
                 dash.ImageUrl = ImageFileRootUrl + "notification.png";
             }
             // Every visible item is added, including those whose id matched no branch.
-            temp.Add(dash);
+            items.Add(dash);
         }
-        return temp;
+        return items;
     }
 }
 

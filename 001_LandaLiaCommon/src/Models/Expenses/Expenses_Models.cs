@@ -161,8 +161,8 @@ namespace LandaLia.Common.Models.Expenses
         /// </summary>
         public void Get_RequestSecurityPermissions()
         {
-            var s = Status != null ? Status.ToString() : "";
-            var securitystatus = new Dynamic_Models().Get_RequestSecurityPermissions("declaraties", EmployeeId.ToString(), !string.IsNullOrEmpty(s) ? s : "-1");
+            var statusId = Status != null ? Status.ToString() : "";
+            var securitystatus = new Dynamic_Models().Get_RequestSecurityPermissions("declaraties", EmployeeId.ToString(), !string.IsNullOrEmpty(statusId) ? statusId : "-1");
             if(securitystatus.GetType() == typeof(string))
             {
                 SecurityStatuses = new DynamicSecurityPermissions_Item();

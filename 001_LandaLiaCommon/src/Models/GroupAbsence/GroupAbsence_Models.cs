@@ -28,11 +28,11 @@ namespace LandaLia.Common.Models.GroupAbsence
         }
         public object Get_GroupAbsences()
         {
-            GroupAbsence_Param p = new GroupAbsence_Param()
+            GroupAbsence_Param param = new GroupAbsence_Param()
             {
                 UserSessionId = UserSessionId,
             };
-            var res = apiCaller.Get<AbsenceGroups>(MakeProperApiCallUrl("GroupAbsence/GetAbsenceGroups"), p, false);
+            var res = apiCaller.Get<AbsenceGroups>(MakeProperApiCallUrl("GroupAbsence/GetAbsenceGroups"), param, false);
             if (!string.IsNullOrEmpty(res.Item1.ErrorMessage))
             {
                 return res.Item1.ErrorMessage;
@@ -45,18 +45,18 @@ namespace LandaLia.Common.Models.GroupAbsence
         public void Get_Data(int groupId,string date)
         {
             // Parsing uses the current culture, so the input format must match it.
-            DateTime cm = Convert.ToDateTime(date);
-            DateTime firstDay = new DateTime(cm.Year, cm.Month, 1);
+            DateTime monthDate = Convert.ToDateTime(date);
+            DateTime firstDay = new DateTime(monthDate.Year, monthDate.Month, 1);
             DateTime lastDay = firstDay.AddMonths(1).AddDays(-1);
 
-            GroupAbsenceCalendar_Param p = new GroupAbsenceCalendar_Param()
+            GroupAbsenceCalendar_Param param = new GroupAbsenceCalendar_Param()
             {
                 UserSessionId = UserSessionId,
                 groupId = groupId,
                 startDate =firstDay.Year+"-"+ firstDay.Month.ToString("d2")+"-"+firstDay.Day.ToString("d2"),
                 endDate = lastDay.Year + "-" + lastDay.Month.ToString("d2") + "-" + lastDay.Day.ToString("d2"),
             };
-            var res=  apiCaller.Get<GroupAbsenceView>(MakeProperApiCallUrl("GroupAbsence/GetAbsencesForGroupViewer"), p, false);
+            var res=  apiCaller.Get<GroupAbsenceView>(MakeProperApiCallUrl("GroupAbsence/GetAbsencesForGroupViewer"), param, false);
             GroupAbsenceView cell = new GroupAbsenceView();
             // On error an empty view is converted, so the previous calendar data is still
             // replaced.
@@ -121,10 +121,10 @@ namespace LandaLia.Common.Models.GroupAbsence
             //Make ur absence resources;
             foreach (GroupAbsenceViewCell group in absenceCalenderView.GroupAbsenceData)
             {
-                GroupAbsenceCalendarResource_Item obj = new GroupAbsenceCalendarResource_Item();
-                obj.id = group.EmployeeId.ToString();
-                obj.title = group.EmployeeName;
-                AbsenceGroupCalendarResourcesItems.Add(obj);
+                GroupAbsenceCalendarResource_Item resource = new GroupAbsenceCalendarResource_Item();
+                resource.id = group.EmployeeId.ToString();
+                resource.title = group.EmployeeName;
+                AbsenceGroupCalendarResourcesItems.Add(resource);
 
                 string employeeId = group.EmployeeId.ToString();
                 foreach (Telrilor.MobileShared.Shared.AbsenceCalenderCell item in group.Absences)

@@ -44,12 +44,12 @@ namespace LandaLia.Common.Models.Login
                 return;
             }
 
-            var r = (PasswordPolicy)res.Item1.T;
-            Policy_Item.LowerCase = r.LowerCase;
-            Policy_Item.UpperCase = r.UpperCase;
-            Policy_Item.Digits = r.Digits;
-            Policy_Item.Symbols = r.Symbols;
-            Policy_Item.MinimumLength = r.MinimumLength;
+            var policy = (PasswordPolicy)res.Item1.T;
+            Policy_Item.LowerCase = policy.LowerCase;
+            Policy_Item.UpperCase = policy.UpperCase;
+            Policy_Item.Digits = policy.Digits;
+            Policy_Item.Symbols = policy.Symbols;
+            Policy_Item.MinimumLength = policy.MinimumLength;
         }
 
        /// <summary>
@@ -70,9 +70,9 @@ namespace LandaLia.Common.Models.Login
                 return;
             }
 
-            var r = (Telrilor.MobileShared.Security.RenewPasswordInfo)res.Item1.T;
-            UserInformation.PasswordDaysLeft = r.DaysLeft;
-            UserInformation.PasswordExpireStatus = r.ExpireStatus;
+            var renewInfo = (Telrilor.MobileShared.Security.RenewPasswordInfo)res.Item1.T;
+            UserInformation.PasswordDaysLeft = renewInfo.DaysLeft;
+            UserInformation.PasswordExpireStatus = renewInfo.ExpireStatus;
         }
         /// <summary>
         /// Returns the error string on failure, otherwise the bool result, so callers must check

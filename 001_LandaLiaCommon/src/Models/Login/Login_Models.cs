@@ -37,16 +37,16 @@ namespace LandaLia.Common.Models.Login
                         // Every value is Base64 so separators inside a password cannot break the
                         // query string; unknown keys are ignored.
                         byte[] data = Convert.FromBase64String(item.Value.Replace(' ', '+'));
-                        string v = Encoding.UTF8.GetString(data, 0, data.Length);
+                        string value = Encoding.UTF8.GetString(data, 0, data.Length);
 
                         if (item.Key.Equals("user", StringComparison.OrdinalIgnoreCase) == true)
-                            Username = v;
+                            Username = value;
                         else if (item.Key.Equals("pass", StringComparison.OrdinalIgnoreCase) == true)
-                            Password = v;
+                            Password = value;
                         else if (item.Key.Equals("lang", StringComparison.OrdinalIgnoreCase) == true)
-                            Language = v;
+                            Language = value;
                         else if (item.Key.Equals("rememberme", StringComparison.OrdinalIgnoreCase) == true)
-                            RememberMe =Convert.ToBoolean(v);
+                            RememberMe =Convert.ToBoolean(value);
 
                     }
                     return true;

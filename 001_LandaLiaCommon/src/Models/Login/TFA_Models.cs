@@ -110,10 +110,10 @@ namespace LandaLia.Common.Models.Login
         /// </summary>
         private void CheckPasswordExpiration(Password_Item passwordItem)
         {
-            ChangePassword_Models p = new ChangePassword_Models();
+            ChangePassword_Models changePassword = new ChangePassword_Models();
             // A fresh model is used only to refresh UserInformation; its own ErrorMessage is not
             // carried back.
-            p.CheckRenewPasswordNecessary();
+            changePassword.CheckRenewPasswordNecessary();
             switch ((ZALDAREXSrvPasswordExpireOptions)UserInformation.PasswordExpireStatus)
             {
                 case ZALDAREXSrvPasswordExpireOptions.None:

@@ -52,9 +52,9 @@ namespace LandaLia.Common.Models.MyContacts
 		#region HttpConnections
 		public void Get_PageDefinition()
 		{
-			var x = new Dynamic_Params { UserSessionId = UserSessionId, PageModel = "detail", TableName = "relatiegegevens" };
+			var param = new Dynamic_Params { UserSessionId = UserSessionId, PageModel = "detail", TableName = "relatiegegevens" };
 
-			var results = new Dynamic_Models().GetPageDefinition(x);
+			var results = new Dynamic_Models().GetPageDefinition(param);
 			if (results?.GetType() == typeof(string))
 			{
 				ErrorMessage = results.ToString();
@@ -67,7 +67,7 @@ namespace LandaLia.Common.Models.MyContacts
 
 		public void Get_DefaultData()
 		{
-			var x = new DynamicDefaultData_Params
+			var param = new DynamicDefaultData_Params
 			{
 				UserSessionId = UserSessionId,
 				TableName = DynamicPage.PageDefinition.TableName,
@@ -77,7 +77,7 @@ namespace LandaLia.Common.Models.MyContacts
 
 			var controller = DynamicPage.PageDefinition.DataControllers.FirstOrDefault(p => p.Name.Equals("DefaultData", StringComparison.OrdinalIgnoreCase));
 
-			var results = new Dynamic_Models().GetPageDefaultData(controller.Controller, controller.Action, x);
+			var results = new Dynamic_Models().GetPageDefaultData(controller.Controller, controller.Action, param);
 			if (results?.GetType() == typeof(string))
 			{
 				ErrorMessage = results.ToString();
@@ -104,7 +104,7 @@ namespace LandaLia.Common.Models.MyContacts
 
 		public void Get_GetSingleRecord()
 		{
-			var x = new DynamicSingleRecordData_Params
+			var param = new DynamicSingleRecordData_Params
 			{
 				UserSessionId = UserSessionId,
 				TableName = DynamicPage.PageDefinition.TableName,
@@ -113,7 +113,7 @@ namespace LandaLia.Common.Models.MyContacts
 
 			var controller = DynamicPage.PageDefinition.DataControllers.FirstOrDefault(p => p.Name.Equals("GetSingleRecord", StringComparison.OrdinalIgnoreCase));
 
-			var results = new Dynamic_Models().GetPageSingleRecordData(controller.Controller, controller.Action, x);
+			var results = new Dynamic_Models().GetPageSingleRecordData(controller.Controller, controller.Action, param);
 			if (results?.GetType() == typeof(string))
 			{
 				ErrorMessage = results.ToString();
@@ -151,7 +151,7 @@ namespace LandaLia.Common.Models.MyContacts
 		#region Post
 		public object Post_InsertOrUpdate(List<KeyValuePair<string, string>> parametersList)
 		{
-			var x = new Dynamic_ApiCall_Param
+			var queryParam = new Dynamic_ApiCall_Param
 			{
 				UserSessionId = UserSessionId
 			};
@@ -174,7 +174,7 @@ namespace LandaLia.Common.Models.MyContacts
 			{
 				url = new Uri(MakeProperApiCallUrl("UserData/InsertData"));
 			}
-			StringManipulation_Functions.AddContentAsQueryString(ref url, x);
+			StringManipulation_Functions.AddContentAsQueryString(ref url, queryParam);
 
 			object parameterToSend = null;
 			if (IdentifierId < 0)
@@ -283,8 +283,8 @@ namespace LandaLia.Common.Models.MyContacts
 				var value = item.Value;
 				if (string.IsNullOrEmpty(value))
 				{
-					var x = item.Key.ToLower().Split('_').FirstOrDefault();
-					if (x != DataTypes.dtString.ToString().ToLower())
+					var dataTypeName = item.Key.ToLower().Split('_').FirstOrDefault();
+					if (dataTypeName != DataTypes.dtString.ToString().ToLower())
 					{
 						value = null;
 					}

@@ -33,12 +33,12 @@ namespace LandaLia.Common.Models.MyContacts
 
         public void Get_PageDefinition()
         {
-            Dynamic_Params x = new Dynamic_Params();
-            x.UserSessionId = BaseModel.UserSessionId;
-            x.PageModel = "overview";
-            x.TableName = "relatiegegevens";
+            Dynamic_Params param = new Dynamic_Params();
+            param.UserSessionId = BaseModel.UserSessionId;
+            param.PageModel = "overview";
+            param.TableName = "relatiegegevens";
             Dynamic_Models dynamic_models = new Dynamic_Models();
-            var _res = dynamic_models.GetPageDefinition(x);
+            var _res = dynamic_models.GetPageDefinition(param);
             // A string result is a server error message rather than a definition; it is kept and
             // the definition stays null.
             if (_res.GetType() == typeof(string))
@@ -91,16 +91,16 @@ namespace LandaLia.Common.Models.MyContacts
                         tc.SortIndex = col.SortIndex;
                         // A field absent from the record gives null here, and that column's Value
                         // is left unset.
-                        JToken x = jToken[col.FieldName];
+                        JToken fieldValue = jToken[col.FieldName];
  
-                        if (x is JValue)
+                        if (fieldValue is JValue)
                         {
-                            tc.Value = Dynamic_Models.Cast(x, Dynamic_Models.GetDataTypes(col.DataType),false);
+                            tc.Value = Dynamic_Models.Cast(fieldValue, Dynamic_Models.GetDataTypes(col.DataType),false);
                         }
-                        else if (x is JArray)
+                        else if (fieldValue is JArray)
                         {
                             // For an array field only the first element is shown, as a string.
-                            tc.Value = (string)((JArray)x).First;
+                            tc.Value = (string)((JArray)fieldValue).First;
                         }
                         tCols.Add(tc);
                     }

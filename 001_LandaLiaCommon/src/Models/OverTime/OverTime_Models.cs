@@ -99,16 +99,16 @@ namespace LandaLia.Common.Models.OverTime
                 DynamicPage.PageOverviewData = new List<List<TableColumn>>();
                 foreach (var item in pageData)
                 {
-                    List<TableColumn> obj = new List<TableColumn>();
+                    List<TableColumn> row = new List<TableColumn>();
                     foreach (var field in distinctColumnsOnly)
                     {
-                        TableColumn objField = new TableColumn();
-                        objField.ColumnWidth = field.ColumnWidth;
-                        objField.DisplayName = field.DisplayName;
-                        objField.FieldName = field.FieldName;
-                        objField.IsVisble = field.IsVisble;
-                        objField.SortIndex = field.SortIndex;
-                        objField.DataType = field.DataType;
+                        TableColumn column = new TableColumn();
+                        column.ColumnWidth = field.ColumnWidth;
+                        column.DisplayName = field.DisplayName;
+                        column.FieldName = field.FieldName;
+                        column.IsVisble = field.IsVisble;
+                        column.SortIndex = field.SortIndex;
+                        column.DataType = field.DataType;
 
 
                         //This can be a JValue and JArray
@@ -117,19 +117,19 @@ namespace LandaLia.Common.Models.OverTime
                         //This is a single value
                         if (columnValue is JValue)
                         {
-                            objField.Value = Dynamic_Models.Cast(columnValue, Dynamic_Models.GetDataTypes(field.DataType), false);
+                            column.Value = Dynamic_Models.Cast(columnValue, Dynamic_Models.GetDataTypes(field.DataType), false);
                         }
                         //This is an array, only the first value is taken
                         else if (columnValue is JArray)
                         {
                             // Only the first array element is kept; an empty array gives null.
-                            objField.Value = (string)(columnValue as JArray).First;
+                            column.Value = (string)(columnValue as JArray).First;
                         }
 
-                        obj.Add(objField);
+                        row.Add(column);
                     }
 
-                    DynamicPage.PageOverviewData.Add(obj);
+                    DynamicPage.PageOverviewData.Add(row);
                 }
 
             }

@@ -362,24 +362,24 @@ namespace LandaLia.Common.Models.ProjectHours
 			var Url = new Uri(MakeProperApiCallUrl("UserData/InsertData"));
 			StringManipulation_Functions.AddContentAsQueryString(ref Url, param);
 
-			var p = new PostInsert_UserData_Item();
-			p.TableName = "dagregistratie";
-			p.Data = new List<Insert_Data_Item>();
+			var insertItem = new PostInsert_UserData_Item();
+			insertItem.TableName = "dagregistratie";
+			insertItem.Data = new List<Insert_Data_Item>();
 
-			p.Data.Add(new Insert_Data_Item() {
+			insertItem.Data.Add(new Insert_Data_Item() {
 				FieldName = "dagregistratieid",
 				FieldValue = -1,
 				FieldDataType = DataTypes.dtLong
 			});
 
-			p.Data.Add(new Insert_Data_Item()
+			insertItem.Data.Add(new Insert_Data_Item()
 			{
 				FieldName = "rowguid",
 				FieldValue = Guid.NewGuid(),
 				FieldDataType = DataTypes.dtString
 			});
 
-			p.Data.Add(new Insert_Data_Item() {
+			insertItem.Data.Add(new Insert_Data_Item() {
 				FieldName = "waarde",
 				FieldValue = 0,
 				FieldDataType = DataTypes.dtFloat
@@ -412,10 +412,10 @@ namespace LandaLia.Common.Models.ProjectHours
 					Dynamic_Models.GetDataTypes(fieldDataType.FieldDataType.ToString()), true);
 				modifiedData.FieldDataType = fieldDataType.FieldDataType;
 
-				p.Data.Add(modifiedData);
+				insertItem.Data.Add(modifiedData);
 			}
 
-			var result = apiCaller.Post<bool>(Url.ToString(), p);
+			var result = apiCaller.Post<bool>(Url.ToString(), insertItem);
 
 			// When result is null the check is skipped, and the return line then throws.
 			if (result != null && !string.IsNullOrEmpty(result.Item1.ErrorMessage))
@@ -428,32 +428,32 @@ namespace LandaLia.Common.Models.ProjectHours
 
 		private List<ProperDataTypeClass> GetProperDataType()
 		{
-			var p = new List<ProperDataTypeClass>();
-			p.Add(new ProperDataTypeClass() {
+			var dataTypes = new List<ProperDataTypeClass>();
+			dataTypes.Add(new ProperDataTypeClass() {
 				FieldName = "werknemerid",
 				FieldDataType = DataTypes.dtLong
 			});
-			p.Add(new ProperDataTypeClass()
+			dataTypes.Add(new ProperDataTypeClass()
 			{
 				FieldName = "activiteitenid",
 				FieldDataType = DataTypes.dtLong
 			});
-			p.Add(new ProperDataTypeClass()
+			dataTypes.Add(new ProperDataTypeClass()
 			{
 				FieldName = "deelprojectenid",
 				FieldDataType = DataTypes.dtLong
 			});
-			p.Add(new ProperDataTypeClass()
+			dataTypes.Add(new ProperDataTypeClass()
 			{
 				FieldName = "projectenid",
 				FieldDataType = DataTypes.dtLong
 			});
-			p.Add(new ProperDataTypeClass()
+			dataTypes.Add(new ProperDataTypeClass()
 			{
 				FieldName = "weekregistratieid",
 				FieldDataType = DataTypes.dtLong
 			});
-			return p;
+			return dataTypes;
 		}
 
 		public class ProperDataTypeClass
