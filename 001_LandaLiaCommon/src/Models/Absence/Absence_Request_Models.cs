@@ -207,28 +207,28 @@ namespace LandaLia.Common.Models.Absence
             // records the model is left unchanged.
             if (items.Count == 1)
             {
-                var firstOrDefault = items.FirstOrDefault();
+                var record = items.FirstOrDefault();
 
                 // Convert.ToInt32 limits the id to the int range even though EmployeeId is Int64.
-                this.EmployeeId = Convert.ToInt32(firstOrDefault.werknemerid);
-                this.Year = Convert.ToDateTime(firstOrDefault.startdatum).Year;
-                this.AbsenceId = firstOrDefault.recordid;
-                this.ReviewedBy = firstOrDefault.behandelddoor;
-                this.AllowanceRuleId = firstOrDefault.verlofregelingid;
-                this.BookingOrderId = firstOrDefault.opnamevolgorde;
-                this.StartDate = Convert.ToDateTime(firstOrDefault.startdatum).ToString("yyyy-MM-dd");
-                this.EndDate = Convert.ToDateTime(firstOrDefault.einddatum).ToString("yyyy-MM-dd");
-                this.Notes = firstOrDefault.notes;
-                this.ReasonId = firstOrDefault.reden;
-                this.Status = firstOrDefault.status;
-                this.StatusValue = firstOrDefault.status_picklistvalue;
+                this.EmployeeId = Convert.ToInt32(record.werknemerid);
+                this.Year = Convert.ToDateTime(record.startdatum).Year;
+                this.AbsenceId = record.recordid;
+                this.ReviewedBy = record.behandelddoor;
+                this.AllowanceRuleId = record.verlofregelingid;
+                this.BookingOrderId = record.opnamevolgorde;
+                this.StartDate = Convert.ToDateTime(record.startdatum).ToString("yyyy-MM-dd");
+                this.EndDate = Convert.ToDateTime(record.einddatum).ToString("yyyy-MM-dd");
+                this.Notes = record.notes;
+                this.ReasonId = record.reden;
+                this.Status = record.status;
+                this.StatusValue = record.status_picklistvalue;
                 // OldStatus starts equal to Status so a later update can tell whether the status
                 // changed.
-                this.OldStatus = firstOrDefault.status;
-                this.Deviate = Convert.ToBoolean(firstOrDefault.afwijkend);
+                this.OldStatus = record.status;
+                this.Deviate = Convert.ToBoolean(record.afwijkend);
                 // IsRequest is false only when the field is present and parses to 0; a null or
                 // empty value counts as a request.
-                this.IsRequest = !String.IsNullOrEmpty(firstOrDefault.IsRequest) && Convert.ToInt16(firstOrDefault.IsRequest) == 0 ? false : true;
+                this.IsRequest = !String.IsNullOrEmpty(record.IsRequest) && Convert.ToInt16(record.IsRequest) == 0 ? false : true;
             }
         }
 
@@ -236,23 +236,23 @@ namespace LandaLia.Common.Models.Absence
         {
             if (items.Count == 1)
             {
-                var firstOrDefault = items.FirstOrDefault();
+                var record = items.FirstOrDefault();
 
-                this.EmployeeId = Convert.ToInt32(firstOrDefault.werknemerid);
-                this.Year = Convert.ToDateTime(firstOrDefault.startdatum).Year;
-                this.AbsenceId = firstOrDefault.recordid;
-                this.ReviewedBy = firstOrDefault.behandelddoor;
-                this.AllowanceRuleId = firstOrDefault.verlofregelingid;
-                this.BookingOrderId = firstOrDefault.opnamevolgorde;
-                this.StartDate = Convert.ToDateTime(firstOrDefault.startdatum).ToString("yyyy-MM-dd");
-                this.EndDate = Convert.ToDateTime(firstOrDefault.einddatum).ToString("yyyy-MM-dd");
-                this.Notes = firstOrDefault.notes;
-                this.ReasonId = firstOrDefault.reden;
-                this.Status = firstOrDefault.status;
-                this.StatusValue = firstOrDefault.status_picklistvalue;
-                this.OldStatus = firstOrDefault.status;
-                this.Deviate = Convert.ToBoolean(firstOrDefault.afwijkend);
-                this.IsRequest = !String.IsNullOrEmpty(firstOrDefault.IsRequest) && Convert.ToInt16(firstOrDefault.IsRequest) == 0 ? false : true;
+                this.EmployeeId = Convert.ToInt32(record.werknemerid);
+                this.Year = Convert.ToDateTime(record.startdatum).Year;
+                this.AbsenceId = record.recordid;
+                this.ReviewedBy = record.behandelddoor;
+                this.AllowanceRuleId = record.verlofregelingid;
+                this.BookingOrderId = record.opnamevolgorde;
+                this.StartDate = Convert.ToDateTime(record.startdatum).ToString("yyyy-MM-dd");
+                this.EndDate = Convert.ToDateTime(record.einddatum).ToString("yyyy-MM-dd");
+                this.Notes = record.notes;
+                this.ReasonId = record.reden;
+                this.Status = record.status;
+                this.StatusValue = record.status_picklistvalue;
+                this.OldStatus = record.status;
+                this.Deviate = Convert.ToBoolean(record.afwijkend);
+                this.IsRequest = !String.IsNullOrEmpty(record.IsRequest) && Convert.ToInt16(record.IsRequest) == 0 ? false : true;
             }
         }
 
@@ -493,16 +493,16 @@ namespace LandaLia.Common.Models.Absence
                 var oldStatus = querystring.FirstOrDefault(p => p.Key.ToLower() == "oldstatus").Value;
                 if (oldStatus != status)
                 {
-                    var insertResult = Post_UpdateAbsenceRequestStatus(parameters);
+                    var statusResult = Post_UpdateAbsenceRequestStatus(parameters);
                     // The status call returns either a bool or an error message string, and both
                     // are passed on as they are.
-                    if (insertResult.GetType() == typeof(bool))
+                    if (statusResult.GetType() == typeof(bool))
                     {
-                        return (bool)insertResult;
+                        return (bool)statusResult;
                     }
                     else
                     {
-                        return insertResult;
+                        return statusResult;
                     }
                 }
                 else

@@ -21,11 +21,11 @@ namespace LandaLia.Common.Models.EmployeeDirectory
 
         public void Get_Data()
         {
-            var permiss = new EmployeeDirectory_Param()
+            var parameter = new EmployeeDirectory_Param()
             {
                 UserSessionId = UserSessionId
             };
-            var result = apiCaller.Get<Telrilor.MobileShared.Employees.Employees>(Models.BaseModel.MakeProperApiCallUrl("Employees/GetEmployeeList"), permiss);
+            var result = apiCaller.Get<Telrilor.MobileShared.Employees.Employees>(Models.BaseModel.MakeProperApiCallUrl("Employees/GetEmployeeList"), parameter);
 
             if (!string.IsNullOrEmpty(result.Item1.ErrorMessage))
             {
@@ -58,8 +58,8 @@ namespace LandaLia.Common.Models.EmployeeDirectory
 
             var orderedlist = employeelist.OrderBy(p => p.Name);
             // An empty or null Name throws here, because its first character is indexed.
-            var orderbynaam = orderedlist.GroupBy(x => x.Name.ToUpper()[0]);
-            foreach (var items in orderbynaam)
+            var groupsByInitial = orderedlist.GroupBy(x => x.Name.ToUpper()[0]);
+            foreach (var items in groupsByInitial)
             {
                 var group = new EmployeeDirectoryGroup_Item()
                 {

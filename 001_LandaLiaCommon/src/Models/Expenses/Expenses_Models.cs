@@ -113,8 +113,8 @@ namespace LandaLia.Common.Models.Expenses
         /// </summary>
         public object Get_Data()
         {
-            var permiss = new BaseModel();
-            return permiss.Get_MyEmployees(out fEmployeeId);
+            var baseModel = new BaseModel();
+            return baseModel.Get_MyEmployees(out fEmployeeId);
         }
 
         /// <summary>
@@ -162,14 +162,14 @@ namespace LandaLia.Common.Models.Expenses
         public void Get_RequestSecurityPermissions()
         {
             var statusId = Status != null ? Status.ToString() : "";
-            var securitystatus = new Dynamic_Models().Get_RequestSecurityPermissions("declaraties", EmployeeId.ToString(), !string.IsNullOrEmpty(statusId) ? statusId : "-1");
-            if(securitystatus.GetType() == typeof(string))
+            var permissions = new Dynamic_Models().Get_RequestSecurityPermissions("declaraties", EmployeeId.ToString(), !string.IsNullOrEmpty(statusId) ? statusId : "-1");
+            if(permissions.GetType() == typeof(string))
             {
                 SecurityStatuses = new DynamicSecurityPermissions_Item();
             }
             else
             {
-                SecurityStatuses = (DynamicSecurityPermissions_Item)securitystatus;
+                SecurityStatuses = (DynamicSecurityPermissions_Item)permissions;
             }
         }
 
@@ -268,7 +268,7 @@ namespace LandaLia.Common.Models.Expenses
             var uri = new Uri(Models.BaseModel.MakeProperApiCallUrl("Expenses/UpdateExpense"));
             StringManipulation_Functions.AddContentAsQueryString(ref uri, getparameter);
 
-            var returndata = new ExpensePostData()
+            var postData = new ExpensePostData()
             {
                 Reference = collection.FirstOrDefault(p => p.Key.ToLower() == "ownreference").Value,
                 Notes = collection.FirstOrDefault(p => p.Key.ToLower() == "notes").Value,
@@ -277,7 +277,7 @@ namespace LandaLia.Common.Models.Expenses
 
             // The claim id and session travel in the URL query, while the edited fields travel in
             // the body.
-            var result = apiCaller.Post<bool>(uri.ToString(), returndata);
+            var result = apiCaller.Post<bool>(uri.ToString(), postData);
 
             if (!string.IsNullOrEmpty(result.Item1.ErrorMessage))
             {

@@ -57,7 +57,7 @@ namespace LandaLia.Common.Models.GroupAbsence
                 endDate = lastDay.Year + "-" + lastDay.Month.ToString("d2") + "-" + lastDay.Day.ToString("d2"),
             };
             var res=  apiCaller.Get<GroupAbsenceView>(MakeProperApiCallUrl("GroupAbsence/GetAbsencesForGroupViewer"), param, false);
-            GroupAbsenceView cell = new GroupAbsenceView();
+            GroupAbsenceView view = new GroupAbsenceView();
             // On error an empty view is converted, so the previous calendar data is still
             // replaced.
             if (!string.IsNullOrEmpty(res.Item1.ErrorMessage))
@@ -65,9 +65,9 @@ namespace LandaLia.Common.Models.GroupAbsence
                 ErrorMessage = res.Item1.ErrorMessage;
             }
             else
-                cell = (GroupAbsenceView)res.Item1.T;
+                view = (GroupAbsenceView)res.Item1.T;
 
-            ConvertToCalendarViewClass(cell);
+            ConvertToCalendarViewClass(view);
         }
         public string Get_AbsenceGroupCalendarResourcesJsonData()
         {

@@ -32,11 +32,11 @@ namespace LandaLia.Common.Models.MyData
             }
             // A failure returns the error string; success returns a list, empty when the server
             // sends none.
-            var myDataCurrentItem = (List<MyDataHistoryItem>)resultObject.Item1.T;
+            var historyItems = (List<MyDataHistoryItem>)resultObject.Item1.T;
             List<MyDataHistory_Item> result = new List<MyDataHistory_Item>();
-            if (myDataCurrentItem != null && myDataCurrentItem.Count > 0)
+            if (historyItems != null && historyItems.Count > 0)
             {
-                foreach (var item in myDataCurrentItem)
+                foreach (var item in historyItems)
                 {
                     result.Add(new MyDataHistory_Item()
                     {

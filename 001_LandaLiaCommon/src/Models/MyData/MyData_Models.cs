@@ -136,8 +136,8 @@ namespace LandaLia.Common.Models.MyData
         /// </summary>
         private string Getbase64photo(string rawphoto)
         {
-            var item = Convert.FromBase64String(rawphoto);
-            return Convert.ToBase64String(item, 0, item.Length);
+            var bytes = Convert.FromBase64String(rawphoto);
+            return Convert.ToBase64String(bytes, 0, bytes.Length);
         }
     }
 

@@ -30,14 +30,14 @@ namespace LandaLia.Common.Models.Notifications
 
         public void Get_Data()
         {
-            Notifications_Param Notifications_Param = new Notifications_Param()
+            Notifications_Param param = new Notifications_Param()
             {
                 UserSessionId = UserSessionId
             };
 
             // The result's ErrorMessage and T are checked separately, so an error and a list can
             // both be set; the list is still converted when an error is reported.
-            var resultObject = apiCaller.Get<List<NotificationsItem>>(MakeProperApiCallUrl("Notifications/GetActiveNotifications"), Notifications_Param, false);
+            var resultObject = apiCaller.Get<List<NotificationsItem>>(MakeProperApiCallUrl("Notifications/GetActiveNotifications"), param, false);
             if (!string.IsNullOrEmpty(resultObject.Item1.ErrorMessage))
             {
                 ErrorMessage = resultObject.Item1.ErrorMessage;
@@ -56,14 +56,14 @@ namespace LandaLia.Common.Models.Notifications
         /// <param name="parameters">jsonList</param>
         public object Post_CloseNotification(string parameters)
         {
-            Notifications_Param Notifications_Param = new Notifications_Param()
+            Notifications_Param param = new Notifications_Param()
             {
                 UserSessionId = UserSessionId
             };
             var url = new Uri(MakeProperApiCallUrl("Notifications/CloseNotification"));
             // The session id travels in the query string while the caller's payload is the request
             // body, so both must be present for the call.
-            StringManipulation_Functions.AddContentAsQueryString(ref url, Notifications_Param);
+            StringManipulation_Functions.AddContentAsQueryString(ref url, param);
 
             // A null payload is sent as an empty string rather than passed through as null.
             var resultObject = apiCaller.Post<bool>(url.ToString(), parameters ?? "");
@@ -78,12 +78,12 @@ namespace LandaLia.Common.Models.Notifications
 
         public object Post_ApproveFromNotification(string parameters)
         {
-            Notifications_Param Notifications_Param = new Notifications_Param()
+            Notifications_Param param = new Notifications_Param()
             {
                 UserSessionId = UserSessionId
             };
             var url = new Uri(MakeProperApiCallUrl("Notifications/ApproveFromNotification"));
-            StringManipulation_Functions.AddContentAsQueryString(ref url, Notifications_Param);
+            StringManipulation_Functions.AddContentAsQueryString(ref url, param);
 
             var resultObject = apiCaller.Post<bool>(url.ToString(), parameters ?? "");
             if (!string.IsNullOrEmpty(resultObject.Item1.ErrorMessage))

@@ -111,18 +111,18 @@ namespace LandaLia.Common.Models.OverTime
 
                 foreach (var res in jResults)
                 {
-                    var FieldData = new FieldData();
+                    var fieldData = new FieldData();
 
                     JToken fieldName = res["FieldName"];
                     JToken fieldValue = res["FieldValue"];
                     JToken fieldType = res["FieldDataType"];
 
-                    FieldData.FieldName = fieldName.ToString();
+                    fieldData.FieldName = fieldName.ToString();
                     // Each value is cast to the type named by its numeric FieldDataType.
-                    FieldData.FieldValue = Dynamic_Models.Cast(fieldValue, Dynamic_Models.GetDataTypes((int)fieldType), false);
-                    FieldData.FieldDataType = (int)fieldType;
+                    fieldData.FieldValue = Dynamic_Models.Cast(fieldValue, Dynamic_Models.GetDataTypes((int)fieldType), false);
+                    fieldData.FieldDataType = (int)fieldType;
 
-                    DynamicPage.PageDetailsData.Add(FieldData);
+                    DynamicPage.PageDetailsData.Add(fieldData);
 
                 }
 
@@ -197,7 +197,7 @@ namespace LandaLia.Common.Models.OverTime
 
         public object Post_InsertOrUpdate(List<KeyValuePair<string, string>> parametersList)
         {
-            var endPoint = new Dynamic_ApiCall_Param() { UserSessionId = UserSessionId };
+            var queryParam = new Dynamic_ApiCall_Param() { UserSessionId = UserSessionId };
 
             parametersList = CheckAndRemoveDateInputTextFromParamList(parametersList);
 
@@ -221,7 +221,7 @@ namespace LandaLia.Common.Models.OverTime
                 endPointUrl = new Uri(MakeProperApiCallUrl("UserData/InsertData"));
             }
 
-            StringManipulation_Functions.AddContentAsQueryString(ref endPointUrl, endPoint);
+            StringManipulation_Functions.AddContentAsQueryString(ref endPointUrl, queryParam);
 
             object parameterToSend = null;
 
@@ -324,9 +324,9 @@ namespace LandaLia.Common.Models.OverTime
 
             // OriginalData is static, so the stored values come from the most recently constructed
             // model, not necessarily this instance.
-            var orginalDataElements = OriginalData.PageDefinition.Detail.Sections.FirstOrDefault().Elements;
+            var originalDataElements = OriginalData.PageDefinition.Detail.Sections.FirstOrDefault().Elements;
             var originalValues = new Dictionary<string, string>();
-            foreach (var item in orginalDataElements)
+            foreach (var item in originalDataElements)
             {
                 // Dictionary.Add throws if two elements share a DataFieldName ignoring case.
                 originalValues.Add(item.DataFieldName.ToLower(), Convert.ToString(item.Value));

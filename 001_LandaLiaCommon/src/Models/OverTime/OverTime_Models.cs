@@ -94,13 +94,13 @@ namespace LandaLia.Common.Models.OverTime
             {
                 // Each row gets fresh copies of the column metadata so every cell carries its own
                 // Value without changing the shared definition.
-                var distinctColumnsOnly = DynamicPage.PageDefinition.Table.TableColumns.ToList();
+                var tableColumns = DynamicPage.PageDefinition.Table.TableColumns.ToList();
                 var pageData = JArray.Parse(res.ToString());
                 DynamicPage.PageOverviewData = new List<List<TableColumn>>();
                 foreach (var item in pageData)
                 {
                     List<TableColumn> row = new List<TableColumn>();
-                    foreach (var field in distinctColumnsOnly)
+                    foreach (var field in tableColumns)
                     {
                         TableColumn column = new TableColumn();
                         column.ColumnWidth = field.ColumnWidth;

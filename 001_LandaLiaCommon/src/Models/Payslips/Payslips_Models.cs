@@ -166,13 +166,13 @@ public object Get_DisplayYears()
         {
 
 
-            PayslipsAttachment_Param attYearParam = new PayslipsAttachment_Param()
+            PayslipsAttachment_Param attachmentParam = new PayslipsAttachment_Param()
             {
                 UserSessionId = UserSessionId,
                 payslipRecordId = payslipRecordId
             };
 
-            var result = apiCaller.Get<PaySlipsPDF>(MakeProperApiCallUrl("Payslips/GetEmployeePayslipAttachments"), attYearParam);
+            var result = apiCaller.Get<PaySlipsPDF>(MakeProperApiCallUrl("Payslips/GetEmployeePayslipAttachments"), attachmentParam);
 
             if (!string.IsNullOrEmpty(result.Item1.ErrorMessage))
             {
@@ -202,13 +202,13 @@ public object Get_DisplayYears()
         /// </summary>
         public string Get_PdfUrl(string fileRowGuid)
         {
-            PayslipsPDF_Param  pdfYearParam= new PayslipsPDF_Param()
+            PayslipsPDF_Param  pdfParam= new PayslipsPDF_Param()
             {
                 UserSessionId = UserSessionId,
                 attachedFileRowGuid = fileRowGuid
             };
 
-            var result = apiCaller.Get <string>(MakeProperApiCallUrl("Payslips/GetEmployeePayslip"), pdfYearParam);
+            var result = apiCaller.Get <string>(MakeProperApiCallUrl("Payslips/GetEmployeePayslip"), pdfParam);
 
             if (!string.IsNullOrEmpty(result.Item1.ErrorMessage))
             {

@@ -153,10 +153,10 @@ namespace LandaLia.Common.Models.ProjectHours
 		/// </summary>
 		public object Get_Project()
 		{
-			var readOnly = ProjectHours_AvailableLines_ItemList.GroupBy(p => p.ProjectenId).ToList();
+			var projectGroups = ProjectHours_AvailableLines_ItemList.GroupBy(p => p.ProjectenId).ToList();
 
 			ProjectDdl = new Dictionary<string, string>();
-			foreach (var group in readOnly)
+			foreach (var group in projectGroups)
 			{
 				var item = group.FirstOrDefault();
 				if (item != null)
@@ -181,21 +181,21 @@ namespace LandaLia.Common.Models.ProjectHours
 				longProjectId = Convert.ToInt64(projectId);
 			}
 
-			var readOnly = ProjectHours_AvailableLines_ItemList.Where(p => p.ProjectenId == longProjectId).
+			var subProjectGroups = ProjectHours_AvailableLines_ItemList.Where(p => p.ProjectenId == longProjectId).
 				GroupBy(p => p.DeelProjectenId).ToList();
 
-			Dictionary<string, string> ProjectDdl = new Dictionary<string, string>();
-			foreach (var group in readOnly)
+			Dictionary<string, string> subProjectDdl = new Dictionary<string, string>();
+			foreach (var group in subProjectGroups)
 			{
 				var item = group.FirstOrDefault();
 				if (item != null)
 				{
-					ProjectDdl.Add(item.DeelProjectNaam == null ? "" : item.DeelProjectNaam,
+					subProjectDdl.Add(item.DeelProjectNaam == null ? "" : item.DeelProjectNaam,
 						item.DeelProjectenId.HasValue ? item.DeelProjectenId.ToString() : "");
 				}
 			}
 
-			return ProjectDdl;
+			return subProjectDdl;
 		}
 
 		/// <summary>
@@ -215,21 +215,21 @@ namespace LandaLia.Common.Models.ProjectHours
 				longSubProjectId = Convert.ToInt64(subProjectId);
 			}
 
-			var readOnly = ProjectHours_AvailableLines_ItemList.Where(p => p.ProjectenId == longProjectId && p.DeelProjectenId == longSubProjectId).
+			var activityGroups = ProjectHours_AvailableLines_ItemList.Where(p => p.ProjectenId == longProjectId && p.DeelProjectenId == longSubProjectId).
 				GroupBy(p => p.ActiviteitenId).ToList();
 
-			Dictionary<string, string> ProjectDdl = new Dictionary<string, string>();
-			foreach (var group in readOnly)
+			Dictionary<string, string> activityDdl = new Dictionary<string, string>();
+			foreach (var group in activityGroups)
 			{
 				var item = group.FirstOrDefault();
 				if (item != null)
 				{
-					ProjectDdl.Add(item.ActiviteitenNaam == null ? "" : item.ActiviteitenNaam,
+					activityDdl.Add(item.ActiviteitenNaam == null ? "" : item.ActiviteitenNaam,
 						item.ActiviteitenId.HasValue ? item.ActiviteitenId.ToString() : "");
 				}
 			}
 
-			return ProjectDdl;
+			return activityDdl;
 		}
 
 		private DateTime CalculateFirstDayofTheWeek(int year, int week)
@@ -260,18 +260,18 @@ namespace LandaLia.Common.Models.ProjectHours
 		/// </summary>
 		public object SaveDayLine(string data)
 		{
-			var split = data.Split('|');
-			foreach (var item in split)
+			var entries = data.Split('|');
+			foreach (var item in entries)
 			{
-				var spaceSplit = item.Split('_');
-				var recordId = Convert.ToInt64(spaceSplit.Skip(1).First());
+				var fields = item.Split('_');
+				var recordId = Convert.ToInt64(fields.Skip(1).First());
 				if (recordId == -1)
 				{
 					continue;
 				}
 
 				//parse value
-				var value = ParseDoubleValue(spaceSplit.Skip(1).Last());
+				var value = ParseDoubleValue(fields.Skip(1).Last());
 
 				// ToList forces the Select, so the assignment really runs; without it nothing
 				// would change.
@@ -314,15 +314,15 @@ namespace LandaLia.Common.Models.ProjectHours
 			return (bool)result.Item1.T;
 		}
 		
-		private long ParseValue(List<KeyValuePair<string, string>> parametersList, string value)
+		private long ParseValue(List<KeyValuePair<string, string>> parametersList, string key)
 		{
 			long toReturn = -1;
-			value = value.ToLower();
-			if (parametersList != null && parametersList.Any(p => p.Key.ToLower() == value))
+			key = key.ToLower();
+			if (parametersList != null && parametersList.Any(p => p.Key.ToLower() == key))
 			{
-				if (!string.IsNullOrEmpty(parametersList.FirstOrDefault(p => p.Key.ToLower() == value).Value))
+				if (!string.IsNullOrEmpty(parametersList.FirstOrDefault(p => p.Key.ToLower() == key).Value))
 				{
-					toReturn = Convert.ToInt64(parametersList.FirstOrDefault(p => p.Key.ToLower() == value).Value);
+					toReturn = Convert.ToInt64(parametersList.FirstOrDefault(p => p.Key.ToLower() == key).Value);
 				}
 			}
 			return toReturn;

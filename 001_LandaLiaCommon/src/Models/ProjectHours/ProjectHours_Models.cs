@@ -106,12 +106,12 @@ namespace LandaLia.Common.Models.ProjectHours
         /// Opens the week that contains projectHourId, as when arriving from a notification. If no
         /// year holds that id, Year stays 0 as reset by LoadOrRefreshModelData.
         /// </summary>
-        public ProjectHours_Models(string employeId, string projectHourId)
+        public ProjectHours_Models(string employeeId, string projectHourId)
         {
             // Must run before EmployeeId is assigned, because Get_Data writes the default employee
             // into fEmployeeId, which is then overwritten.
             LoadOrRefreshModelData();
-            EmployeeId = StringManipulation_Functions.ConvertEmployeeId(employeId);
+            EmployeeId = StringManipulation_Functions.ConvertEmployeeId(employeeId);
             EmployeeIdTemp = EmployeeId;
             // An empty id becomes 0 and matches only a week whose ProjectHourId is 0. A
             // non-numeric id throws.
@@ -317,15 +317,15 @@ namespace LandaLia.Common.Models.ProjectHours
             {
                 statusId = currentStatus.ToString();
             }
-            object baseModel = new Dynamic_Models().Get_RequestSecurityPermissions("weekregistratie", EmployeeId.ToString(), (!string.IsNullOrEmpty(statusId) ? statusId : "-1"));
+            object permissions = new Dynamic_Models().Get_RequestSecurityPermissions("weekregistratie", EmployeeId.ToString(), (!string.IsNullOrEmpty(statusId) ? statusId : "-1"));
 
-            if (baseModel.GetType() == typeof(string))
+            if (permissions.GetType() == typeof(string))
             {
                 SecurityStatuses = new DynamicSecurityPermissions_Item();
             }
             else
             {
-                SecurityStatuses =(DynamicSecurityPermissions_Item)baseModel;
+                SecurityStatuses =(DynamicSecurityPermissions_Item)permissions;
             }
         }
         /// <summary>

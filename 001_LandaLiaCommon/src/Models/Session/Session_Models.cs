@@ -73,9 +73,9 @@ namespace LandaLia.Common.Models.Session
 			// refused and the new session is closed.
 			if (string.IsNullOrEmpty(userType) || (!userType.Equals("0") && !userType.Equals("1") && !userType.Equals("2") ))
 			{
-				string ErrorMessage = Translation_Functions.GetTranslation("General_Error_Onvoldoende_Rechten");
+				string message = Translation_Functions.GetTranslation("General_Error_Onvoldoende_Rechten");
 				LogoffUser();
-				return ErrorMessage;
+				return message;
 			}
 			// Set only after the type check passes, so a refused login never changes the selected
 			// employee.
