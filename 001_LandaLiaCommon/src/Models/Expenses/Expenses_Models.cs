@@ -382,7 +382,7 @@ namespace LandaLia.Common.Models.Expenses
         public long ExpenseId { get; set; }
     }
 
-    public class ExpensesTicketImagine_Param : Expenses_Param
+    public class ExpensesTicketImage_Param : Expenses_Param
     {
         public string attachedFileRowGuid { get; set; }
     }

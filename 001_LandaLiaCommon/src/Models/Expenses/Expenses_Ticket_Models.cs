@@ -131,7 +131,7 @@ namespace LandaLia.Common.Models.Expenses
         /// <returns></returns>
         public string Get_ImageUrl(string fileRowGuid)
         {
-            ExpensesTicketImagine_Param urlparams = new ExpensesTicketImagine_Param
+            ExpensesTicketImage_Param urlparams = new ExpensesTicketImage_Param
             {
                 UserSessionId = UserSessionId,
                 attachedFileRowGuid = fileRowGuid
