@@ -53,41 +53,41 @@ namespace LandaLia.Common
         {
             try
             {
-                using (var HttpClient = LandaLia.Common.Helpers.HttpClient_Helper.GetClient())
+                using (var client = LandaLia.Common.Helpers.HttpClient_Helper.GetClient())
                 {
-                    var _Url = new Uri(Url);
+                    var uri = new Uri(Url);
 
                     if (!IsString)
                     {
-                        LandaLia.Common.Functions.StringManipulation_Functions.AddContentAsQueryString(ref _Url, parameters);
+                        LandaLia.Common.Functions.StringManipulation_Functions.AddContentAsQueryString(ref uri, parameters);
                     }
                     else
                     {
                         Url += LandaLia.Common.Functions.StringManipulation_Functions.StringContentAsQueryString((string)parameters);
-                        _Url = new Uri(Url);
+                        uri = new Uri(Url);
                     }
 
                     // Reading .Result blocks until the call finishes and wraps failures in an
                     // AggregateException, so the catch inspects InnerException.
-                    var Call = HttpClient.GetAsync(_Url, _CancellationTokenSource.Token);
-                    var Result = Call.Result.Content.ReadAsStringAsync();
+                    var call = client.GetAsync(uri, _CancellationTokenSource.Token);
+                    var content = call.Result.Content.ReadAsStringAsync();
 
-                    if (Call.Result.IsSuccessStatusCode)
+                    if (call.Result.IsSuccessStatusCode)
                     {
 
                         // A successful call with an empty body counts as true when T is bool,
                         // because deserializing empty text gives no value.
-                        if (typeof(T) == typeof(bool) && string.IsNullOrEmpty(Result.Result))
+                        if (typeof(T) == typeof(bool) && string.IsNullOrEmpty(content.Result))
                             return new Tuple<ResultObject>(new ResultObject() { T = true, ErrorMessage = "" });
 
-                        var Get_T = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(Result.Result);
-                        return new Tuple<ResultObject>(new ResultObject() { T = Get_T, ErrorMessage = "" });
+                        var value = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(content.Result);
+                        return new Tuple<ResultObject>(new ResultObject() { T = value, ErrorMessage = "" });
                     }
                     else
                     {
                         // On a non-success status, the response body becomes the error text and T
                         // is left at default.
-                        return new Tuple<ResultObject>(new ResultObject() { T = default(T), ErrorMessage = Result.Result });
+                        return new Tuple<ResultObject>(new ResultObject() { T = default(T), ErrorMessage = content.Result });
                     }
                 }
             }
@@ -124,31 +124,31 @@ namespace LandaLia.Common
         {
             try
             {
-                using (var HttpClient = LandaLia.Common.Helpers.HttpClient_Helper.GetClient())
+                using (var client = LandaLia.Common.Helpers.HttpClient_Helper.GetClient())
                 {
                     // The client is disposed after each call, so this header is added to a fresh
                     // client every time and does not pile up.
-                    HttpClient.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
+                    client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/json"));
 
-                    var Call = HttpClient.PostAsync(new Uri(Url),
+                    var call = client.PostAsync(new Uri(Url),
                         new System.Net.Http.StringContent(parameters, Encoding.UTF8,
                         "application/json"),
                         _CancellationTokenSource.Token);
 
-                    if (Call.Result.IsSuccessStatusCode)
+                    if (call.Result.IsSuccessStatusCode)
                     {
-                        var Result = Call.Result.Content.ReadAsStringAsync();
+                        var content = call.Result.Content.ReadAsStringAsync();
 
-                        if (typeof(T) == typeof(bool) && string.IsNullOrEmpty(Result.Result))
+                        if (typeof(T) == typeof(bool) && string.IsNullOrEmpty(content.Result))
                             return new Tuple<ResultObject>(new ResultObject() { T = true, ErrorMessage = "" });
 
-                        var Get_T = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(Result.Result);
-                        return new Tuple<ResultObject>(new ResultObject() { T = Get_T, ErrorMessage = "" });
+                        var value = Newtonsoft.Json.JsonConvert.DeserializeObject<T>(content.Result);
+                        return new Tuple<ResultObject>(new ResultObject() { T = value, ErrorMessage = "" });
                     }
                     else
                     {
-                        var Result = Call.Result.Content.ReadAsStringAsync();
-                        return new Tuple<ResultObject>(new ResultObject() { T = default(T), ErrorMessage = Result.Result });
+                        var content = call.Result.Content.ReadAsStringAsync();
+                        return new Tuple<ResultObject>(new ResultObject() { T = default(T), ErrorMessage = content.Result });
                     }
                 }
 
