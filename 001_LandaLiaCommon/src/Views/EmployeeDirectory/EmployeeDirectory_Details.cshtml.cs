@@ -3,11 +3,10 @@ using System;
 namespace LandaLia.Common.Views.EmployeeDirectory
 {
     using System;
-    using RazorView = PortableRazor.ViewBase;
     using System.CodeDom.Compiler;
     
     [GeneratedCodeAttribute("RazorTemplatePreprocessor", "4.8.0.760")]
-    public class EmployeeDirectory_Details : RazorView
+    public class EmployeeDirectory_Details : PortableRazor.ViewBase
     {
         public LandaLia.Common.Models.EmployeeDirectory.EmployeeDirectory_Details_Item Model { get; set; }
 

@@ -3,11 +3,10 @@ using System;
 namespace LandaLia.Common.Views.Expenses
 {
     using System;
-    using RazorView = PortableRazor.ViewBase;
     using System.CodeDom.Compiler;
     
     [GeneratedCodeAttribute("RazorTemplatePreprocessor", "16.4.0.309")]
-    public class Expenses : RazorView
+    public class Expenses : PortableRazor.ViewBase
     {
         public LandaLia.Common.Models.Expenses.Expenses_Models Model { get; set; }
 

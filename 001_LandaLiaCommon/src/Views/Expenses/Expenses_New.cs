@@ -6,7 +6,7 @@ namespace LandaLia.Common.Views.Expenses
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorTemplatePreprocessor", "16.8.0.260")]
     public class Expenses_New : PortableRazor.ViewBase
     {
-        public LandaLia.Common.Models.Expenses.Expenses_New_Models @Model { get; set; }
+        public LandaLia.Common.Models.Expenses.Expenses_New_Models Model { get; set; }
 
         public override void Execute()
         {
