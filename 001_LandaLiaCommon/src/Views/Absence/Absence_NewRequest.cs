@@ -445,7 +445,7 @@ namespace LandaLia.Common.Views.Absence
         
         #line 435 "..\..\Common\Views\Absence\Absence_NewRequest.cshtml"
                                 
-                                    string editreviewedDate = Model.ReviewedBy;
+                                    string reviewedBy = Model.ReviewedBy;
                         
         
         #line default
@@ -453,7 +453,7 @@ namespace LandaLia.Common.Views.Absence
         WriteLiteral("                                ");
         
         #line 437 "..\..\Common\Views\Absence\Absence_NewRequest.cshtml"
-                           Write(Html.Raw(Html_Helpers.MakeInputTextBox("ReviewedBy", editreviewedDate, "inputTextPass width100per", "", "readonly='readonly'", "", "")));
+                           Write(Html.Raw(Html_Helpers.MakeInputTextBox("ReviewedBy", reviewedBy, "inputTextPass width100per", "", "readonly='readonly'", "", "")));
 
         
         #line default

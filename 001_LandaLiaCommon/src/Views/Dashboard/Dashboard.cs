@@ -209,7 +209,7 @@ WriteLiteral(" id=\"dashbaordItemContainer\"");
 WriteLiteral(">\r\n");
 
 #line 127 "..\..\..\ApployedMobile.Common\Views\Dashboard\Dashboard.cshtml"
-                     foreach (var x in Model)
+                     foreach (var item in Model)
                     {
                         
 
@@ -218,7 +218,7 @@ WriteLiteral(">\r\n");
 
 WriteLiteral("                        <div");
 
-WriteAttribute("id", " id=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", x.ItemEnum, false)});
+WriteAttribute("id", " id=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", item.ItemEnum, false)});
 
 WriteLiteral(" class=\"dashboardItem\"");
 
@@ -226,9 +226,9 @@ WriteLiteral(" onclick=\"InvokeCSharpWithFormValues(this)\"");
 
 WriteLiteral(">\r\n                            <img");
 
-WriteAttribute("src", " src=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", x.ImageUrl, false)});
+WriteAttribute("src", " src=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", item.ImageUrl, false)});
 
-WriteAttribute("alt", " alt=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", x.ImageUrl, false)});
+WriteAttribute("alt", " alt=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", item.ImageUrl, false)});
 
 WriteLiteral(">\r\n                            <br>\r\n                            <span");
 
@@ -237,7 +237,7 @@ WriteLiteral(" style=\"font-weight: bold;\"");
 WriteLiteral(">");
 
 #line 132 "..\..\..\ApployedMobile.Common\Views\Dashboard\Dashboard.cshtml"
-                                                             Write(x.ItemName);
+                                                             Write(item.ItemName);
 
 #line default
 #line hidden

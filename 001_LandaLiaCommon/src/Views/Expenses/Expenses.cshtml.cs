@@ -553,7 +553,7 @@ WriteLiteral(">\r\n");
             #line 279 "..\..\..\ApployedMobile.Common\Views\Expenses\Expenses.cshtml"
                                              if (Model.ExpenseLinesList != null && Model.ExpenseLinesList.Count > 0)
                                             {
-                                                foreach (var item2 in Model.ExpenseLinesList)
+                                                foreach (var expenseLine in Model.ExpenseLinesList)
                                                 {
 
             
@@ -565,7 +565,7 @@ WriteLiteral(" class=\"smallerfont\"");
 
 WriteAttribute("onclick", " onclick=\"", "\"", new Tuple<string, object, bool>[] {
 Tuple.Create<string, object, bool>("", "Declaratie_module_NewOrEdit(\'", true),
-Tuple.Create<string, object, bool>("", item2.ExpenseRulesId, false),
+Tuple.Create<string, object, bool>("", expenseLine.ExpenseRulesId, false),
 Tuple.Create<string, object, bool>("", "\')", true) });
 
 WriteLiteral(">\r\n                                                        <div");
@@ -576,7 +576,7 @@ WriteLiteral(">\r\n                                                            <
 
             
             #line 286 "..\..\..\ApployedMobile.Common\Views\Expenses\Expenses.cshtml"
-                                                                             Write(item2.Date);
+                                                                             Write(expenseLine.Date);
 
             
             #line default
@@ -585,7 +585,7 @@ WriteLiteral(" : ");
 
             
             #line 286 "..\..\..\ApployedMobile.Common\Views\Expenses\Expenses.cshtml"
-                                                                                            Write(item2.Type);
+                                                                                            Write(expenseLine.Type);
 
             
             #line default
@@ -598,7 +598,7 @@ WriteLiteral(" style=\"float: right; padding-right: 10px;\"");
 WriteLiteral(">\r\n                                                            <img");
 
 WriteAttribute("src", " src=\"", "\"", new Tuple<string, object, bool>[] {
-Tuple.Create<string, object, bool>("", item2.ImageURL, false) });
+Tuple.Create<string, object, bool>("", expenseLine.ImageURL, false) });
 
 WriteLiteral(" width=\"20\"");
 
@@ -614,7 +614,7 @@ WriteLiteral(">\r\n                                                            <
 
             
             #line 291 "..\..\..\ApployedMobile.Common\Views\Expenses\Expenses.cshtml"
-                                                                                Write(item2.RealValue);
+                                                                                Write(expenseLine.RealValue);
 
             
             #line default

@@ -64,7 +64,7 @@ namespace LandaLia.Common.Views.Expenses
                 WriteLiteral(">\r\n");
                 if (Model.ExpenseEmployeeItem != null && Model.ExpenseEmployeeItem.Count > 0)
                 {
-                    foreach (LandaLia.Common.Models.Expenses.Expenses_Employee_Item x in Model.ExpenseEmployeeItem)
+                    foreach (LandaLia.Common.Models.Expenses.Expenses_Employee_Item expense in Model.ExpenseEmployeeItem)
                     {
                         List<string> states = new List<string>();
                         states.Add("24");
@@ -74,7 +74,7 @@ namespace LandaLia.Common.Views.Expenses
 
                         string statusboldfont = "";
 
-                        if (states.Contains(x.Status.ToString()))
+                        if (states.Contains(expense.Status.ToString()))
                         {
                             statusboldfont = "boldfont";
                         }
@@ -82,24 +82,24 @@ namespace LandaLia.Common.Views.Expenses
                         WriteAttribute("class", " class=\"", "\"", new Tuple<string, Object, bool>[] { Tuple.Create<string, Object, bool>("", "smallerfont", true), Tuple.Create<string, Object, bool>(" ", statusboldfont, false) });
                         WriteLiteral(" onclick=\"Expenses_Detail(this)\"");
                         WriteLiteral(" data-recordid=\"");
-                        Write(x.ExpenseId);
+                        Write(expense.ExpenseId);
                         WriteLiteral("\"");
                         WriteLiteral(">\r\n                                    <div");
                         WriteLiteral(" style=\"float: left; text-align: left; padding-left: 10px;\"");
                         WriteLiteral(">\r\n                                        <span>");
-                        Write(!string.IsNullOrEmpty(x.OwnReference) ? x.OwnReference : LandaLia.Common.Helpers.Html_Helpers.GetTranslation("Expense_History_No_Reference"));
+                        Write(!string.IsNullOrEmpty(expense.OwnReference) ? expense.OwnReference : LandaLia.Common.Helpers.Html_Helpers.GetTranslation("Expense_History_No_Reference"));
                         WriteLiteral("</span>\r\n                                        <br />\r\n                                        <span>");
-                        Write(x.Status_Name);
+                        Write(expense.Status_Name);
                         WriteLiteral("</span>\r\n                                    </div>\r\n                                    <div");
                         WriteLiteral(" style=\"float: right; padding-top: 5px; padding-right: 10px;\"");
                         WriteLiteral(">\r\n                                        <img");
-                        WriteAttribute("src", " src=\"", "\"", new Tuple<string, Object, bool>[] { Tuple.Create<string, Object, bool>("", x.ImageURL, false) });
+                        WriteAttribute("src", " src=\"", "\"", new Tuple<string, Object, bool>[] { Tuple.Create<string, Object, bool>("", expense.ImageURL, false) });
                         WriteLiteral(" width=\"24\"");
                         WriteLiteral(" height=\"24\"");
                         WriteLiteral(" />\r\n                                    </div>\r\n                                    <div");
                         WriteLiteral(" style=\"float: right; text-align: right; padding-right: 10px; padding-top:10px;\"");
                         WriteLiteral(">\r\n                                        <span>€ ");
-                        Write(x.TotalAmountAsString);
+                        Write(expense.TotalAmountAsString);
                         WriteLiteral("</span>\r\n                                    </div>\r\n                                    <div");
                         WriteLiteral(" style=\"clear: both;\"");
                         WriteLiteral("></div>\r\n                                </div>\r\n");

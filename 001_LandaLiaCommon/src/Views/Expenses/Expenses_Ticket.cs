@@ -71,7 +71,7 @@ namespace LandaLia.Common.Views.Expenses
                 WriteLiteral(">\r\n");
                 if (Model.ExpenseEmployeeTicketListItem != null && Model.ExpenseEmployeeTicketListItem.Count > 0)
                 {
-                    foreach (LandaLia.Common.Models.Expenses.ExpenseTicket_Item x in Model.ExpenseEmployeeTicketListItem)
+                    foreach (LandaLia.Common.Models.Expenses.ExpenseTicket_Item ticket in Model.ExpenseEmployeeTicketListItem)
                     {
                         WriteLiteral("                                <div>\r\n");
                         if (Model.IsEditable)
@@ -82,13 +82,13 @@ namespace LandaLia.Common.Views.Expenses
                             WriteLiteral(" class=\"borderradius5\"");
                             WriteLiteral(" onclick=\"Expenses_Ticket_DeleteFile(this);\"");
                             WriteLiteral(" data-rowguid=\"");
-                            Write(x.Rowguid);
+                            Write(ticket.Rowguid);
                             WriteLiteral("\"");
                             WriteLiteral(" data-name=\"");
-                            Write(x.Name);
+                            Write(ticket.Name);
                             WriteLiteral("\"");
                             WriteLiteral(">\r\n                                            <img");
-                            WriteAttribute("src", " src=\"", "\"", new Tuple<string, Object, bool>[] { Tuple.Create<string, Object, bool>("", x.ImageDeleteURL, false) });
+                            WriteAttribute("src", " src=\"", "\"", new Tuple<string, Object, bool>[] { Tuple.Create<string, Object, bool>("", ticket.ImageDeleteURL, false) });
                             WriteLiteral(" width=\"24\"");
                             WriteLiteral(" height=\"24\"");
                             WriteLiteral(" />\r\n                                        </div>\r\n");
@@ -97,22 +97,22 @@ namespace LandaLia.Common.Views.Expenses
                         WriteLiteral(" class=\"smallerfont boldfont\"");
                         WriteLiteral(" onclick=\"Expenses_Ticket_OpenFile(this);\"");
                         WriteLiteral(" data-fileid=\"");
-                        Write(x.FileId);
+                        Write(ticket.FileId);
                         WriteLiteral("\"");
                         WriteLiteral(" data-rowguid=\"");
-                        Write(x.Rowguid);
+                        Write(ticket.Rowguid);
                         WriteLiteral("\"");
                         WriteLiteral(" data-name=\"");
-                        Write(x.Name);
+                        Write(ticket.Name);
                         WriteLiteral("\"");
                         WriteLiteral(">\r\n                                        <div");
                         WriteLiteral(" style=\"float: left; text-align: left; padding-left: 20px; padding-top:6px;\"");
                         WriteLiteral(">\r\n                                            <span>");
-                        Write(x.Name);
+                        Write(ticket.Name);
                         WriteLiteral("</span>\r\n                                        </div>\r\n                                        <div");
                         WriteLiteral(" style=\"float: right; padding-top: 0px; padding-right: 10px;\"");
                         WriteLiteral(">\r\n                                            <img");
-                        WriteAttribute("src", " src=\"", "\"", new Tuple<string, Object, bool>[] { Tuple.Create<string, Object, bool>("", x.ImageRightArrowURL, false) });
+                        WriteAttribute("src", " src=\"", "\"", new Tuple<string, Object, bool>[] { Tuple.Create<string, Object, bool>("", ticket.ImageRightArrowURL, false) });
                         WriteLiteral(" width=\"24\"");
                         WriteLiteral(" height=\"24\"");
                         WriteLiteral(" />\r\n                                        </div>\r\n                                        <div");

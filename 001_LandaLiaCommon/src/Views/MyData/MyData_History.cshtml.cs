@@ -95,7 +95,7 @@ WriteLiteral(">\r\n                            <div>\r\n");
 	#line 39 "..\..\Views\MyData\MyData_History.cshtml"
                                  if (Model != null && Model.Count > 0)
                                 {
-                                    foreach (MyDataHistory_Item x in Model)
+                                    foreach (MyDataHistory_Item historyItem in Model)
                                     {
 										
 
@@ -114,7 +114,7 @@ WriteLiteral(">\r\n");
 WriteLiteral("                                                ");
 
 	#line 44 "..\..\Views\MyData\MyData_History.cshtml"
-                                           Write(x.Date);
+                                           Write(historyItem.Date);
 
 #line default
 #line hidden
@@ -126,7 +126,7 @@ WriteLiteral(" style=\"width:80%; float: left; overflow:hidden;\"");
 WriteLiteral(">\r\n");
 
 	#line 46 "..\..\Views\MyData\MyData_History.cshtml"
-                                                    if (!String.IsNullOrEmpty(x.Partner_LastName))
+                                                    if (!String.IsNullOrEmpty(historyItem.Partner_LastName))
                                                     {
 														
 
@@ -147,7 +147,7 @@ WriteLiteral(" class=\"boldfont\"");
 WriteLiteral(">");
 
 	#line 49 "..\..\Views\MyData\MyData_History.cshtml"
-                                                                         Write(x.Partner_LastName);
+                                                                         Write(historyItem.Partner_LastName);
 
 #line default
 #line hidden
@@ -161,7 +161,7 @@ WriteLiteral("</span>\r\n                                                    </d
 WriteLiteral("                                                ");
 
 	#line 51 "..\..\Views\MyData\MyData_History.cshtml"
-                                                 if (!String.IsNullOrEmpty(x.Marital_Status))
+                                                 if (!String.IsNullOrEmpty(historyItem.Marital_Status))
                                                 {
 													
 
@@ -182,7 +182,7 @@ WriteLiteral(" class=\"boldfont\"");
 WriteLiteral(">");
 
 	#line 54 "..\..\Views\MyData\MyData_History.cshtml"
-                                                                         Write(x.Marital_Status);
+                                                                         Write(historyItem.Marital_Status);
 
 #line default
 #line hidden
@@ -196,7 +196,7 @@ WriteLiteral("</span>\r\n                                                    </d
 WriteLiteral("                                                ");
 
 	#line 56 "..\..\Views\MyData\MyData_History.cshtml"
-                                                 if (!String.IsNullOrEmpty(x.UserName))
+                                                 if (!String.IsNullOrEmpty(historyItem.UserName))
                                                 {
 													
 
@@ -217,7 +217,7 @@ WriteLiteral(" class=\"boldfont\"");
 WriteLiteral(">");
 
 	#line 59 "..\..\Views\MyData\MyData_History.cshtml"
-                                                                         Write(x.UserName);
+                                                                         Write(historyItem.UserName);
 
 #line default
 #line hidden
@@ -231,7 +231,7 @@ WriteLiteral("</span>\r\n                                                    </d
 WriteLiteral("                                                ");
 
 	#line 61 "..\..\Views\MyData\MyData_History.cshtml"
-                                                 if (!String.IsNullOrEmpty(x.HomeNumber))
+                                                 if (!String.IsNullOrEmpty(historyItem.HomeNumber))
                                                 {
 													
 
@@ -252,7 +252,7 @@ WriteLiteral(" class=\"boldfont\"");
 WriteLiteral(">");
 
 	#line 64 "..\..\Views\MyData\MyData_History.cshtml"
-                                                                         Write(x.HomeNumber);
+                                                                         Write(historyItem.HomeNumber);
 
 #line default
 #line hidden
@@ -266,7 +266,7 @@ WriteLiteral("</span>\r\n                                                    </d
 WriteLiteral("                                                ");
 
 	#line 66 "..\..\Views\MyData\MyData_History.cshtml"
-                                                 if (!String.IsNullOrEmpty(x.Country_Name))
+                                                 if (!String.IsNullOrEmpty(historyItem.Country_Name))
                                                 {
 													
 
@@ -287,7 +287,7 @@ WriteLiteral(" class=\"boldfont\"");
 WriteLiteral(">");
 
 	#line 69 "..\..\Views\MyData\MyData_History.cshtml"
-                                                                         Write(x.Country_Name);
+                                                                         Write(historyItem.Country_Name);
 
 #line default
 #line hidden
@@ -301,7 +301,7 @@ WriteLiteral("</span>\r\n                                                    </d
 WriteLiteral("                                                ");
 
 	#line 71 "..\..\Views\MyData\MyData_History.cshtml"
-                                                 if (!String.IsNullOrEmpty(x.PostCode))
+                                                 if (!String.IsNullOrEmpty(historyItem.PostCode))
                                                 {
 													
 
@@ -322,7 +322,7 @@ WriteLiteral(" class=\"boldfont\"");
 WriteLiteral(">");
 
 	#line 74 "..\..\Views\MyData\MyData_History.cshtml"
-                                                                         Write(x.PostCode);
+                                                                         Write(historyItem.PostCode);
 
 #line default
 #line hidden
@@ -336,7 +336,7 @@ WriteLiteral("</span>\r\n                                                    </d
 WriteLiteral("                                                ");
 
 	#line 76 "..\..\Views\MyData\MyData_History.cshtml"
-                                                 if (!String.IsNullOrEmpty(x.Address))
+                                                 if (!String.IsNullOrEmpty(historyItem.Address))
                                                 {
 													
 
@@ -357,7 +357,7 @@ WriteLiteral(" class=\"boldfont\"");
 WriteLiteral(">");
 
 	#line 79 "..\..\Views\MyData\MyData_History.cshtml"
-                                                                         Write(x.Address);
+                                                                         Write(historyItem.Address);
 
 #line default
 #line hidden
@@ -371,7 +371,7 @@ WriteLiteral("</span>\r\n                                                    </d
 WriteLiteral("                                                ");
 
 	#line 81 "..\..\Views\MyData\MyData_History.cshtml"
-                                                 if (!String.IsNullOrEmpty(x.Partner_Infix))
+                                                 if (!String.IsNullOrEmpty(historyItem.Partner_Infix))
                                                 {
 													
 
@@ -392,7 +392,7 @@ WriteLiteral(" class=\"boldfont\"");
 WriteLiteral(">");
 
 	#line 84 "..\..\Views\MyData\MyData_History.cshtml"
-                                                                         Write(x.Partner_Infix);
+                                                                         Write(historyItem.Partner_Infix);
 
 #line default
 #line hidden
@@ -406,7 +406,7 @@ WriteLiteral("</span>\r\n                                                    </d
 WriteLiteral("                                                ");
 
 	#line 86 "..\..\Views\MyData\MyData_History.cshtml"
-                                                 if (!String.IsNullOrEmpty(x.City))
+                                                 if (!String.IsNullOrEmpty(historyItem.City))
                                                 {
 													
 
@@ -427,7 +427,7 @@ WriteLiteral(" class=\"boldfont\"");
 WriteLiteral(">");
 
 	#line 89 "..\..\Views\MyData\MyData_History.cshtml"
-                                                                         Write(x.City);
+                                                                         Write(historyItem.City);
 
 #line default
 #line hidden

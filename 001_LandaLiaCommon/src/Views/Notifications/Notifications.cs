@@ -146,7 +146,7 @@ WriteLiteral(">\r\n");
 
 #line 88 "..\..\..\ApployedMobile.Common\Views\Notifications\Notifications.cshtml"
                       
-                        foreach (var x in Model.NotificationsItems)
+                        foreach (var notification in Model.NotificationsItems)
                         {
                         
 
@@ -155,7 +155,7 @@ WriteLiteral(">\r\n");
 
 WriteLiteral("                            <div");
 
-WriteAttribute("id", " id=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", "Notification_", true), System.Tuple.Create<string, object, bool>("", x.UniqueId, false)});
+WriteAttribute("id", " id=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", "Notification_", true), System.Tuple.Create<string, object, bool>("", notification.UniqueId, false)});
 
 WriteLiteral(" class=\"notificationItem\"");
 
@@ -163,12 +163,12 @@ WriteLiteral(">\r\n                                <div");
 
 WriteLiteral(" style=\"font-weight: bold; padding: 10px 0px 10px 10px;\"");
 
-WriteAttribute("class", " class=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", x.ColorClass, false)});
+WriteAttribute("class", " class=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", notification.ColorClass, false)});
 
 WriteLiteral(" data-uniqueid=\"");
 
 #line 92 "..\..\..\ApployedMobile.Common\Views\Notifications\Notifications.cshtml"
-                                                                                                                                                     Write(x.UniqueId);
+                                                                                                                                                     Write(notification.UniqueId);
 
 #line default
 #line hidden
@@ -180,14 +180,14 @@ WriteLiteral(" onclick=\"ShowAndHideDiv(this);\"");
 WriteLiteral(">\r\n                                    ");
 
 #line 93 "..\..\..\ApployedMobile.Common\Views\Notifications\Notifications.cshtml"
-                               Write(x.Title);
+                               Write(notification.Title);
 
 #line default
 #line hidden
 
 WriteLiteral("\r\n                                </div>\r\n\r\n                                <div");
 
-WriteAttribute("id", " id=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", x.UniqueId, false)});
+WriteAttribute("id", " id=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", notification.UniqueId, false)});
 
 WriteLiteral(" style=\"display: none; margin-bottom:10px;\"");
 
@@ -198,7 +198,7 @@ WriteLiteral(" style=\"padding: 0 20px; color: black;\"");
 WriteLiteral(">");
 
 #line 96 "..\..\..\ApployedMobile.Common\Views\Notifications\Notifications.cshtml"
-                                                                          Write(x.Message);
+                                                                          Write(notification.Message);
 
 #line default
 #line hidden
@@ -211,7 +211,7 @@ WriteLiteral(">\r\n");
 
 #line 98 "..\..\..\ApployedMobile.Common\Views\Notifications\Notifications.cshtml"
                                          
-                                            if (x.IsApproveAndDetails)
+                                            if (notification.IsApproveAndDetails)
                                             {
                                             
 
@@ -226,7 +226,7 @@ WriteLiteral(" name=\"Approve\"");
 
 WriteAttribute("value", " value=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", Html_Helpers.GetTranslation("General_Approve"), false)});
 
-WriteAttribute("onclick", " onclick=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", "Notification_Action(\'Approve_", true), System.Tuple.Create<string, object, bool>("", x.UniqueId, false), System.Tuple.Create<string, object, bool>("", "\')", true)});
+WriteAttribute("onclick", " onclick=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", "Notification_Action(\'Approve_", true), System.Tuple.Create<string, object, bool>("", notification.UniqueId, false), System.Tuple.Create<string, object, bool>("", "\')", true)});
 
 WriteLiteral(" class=\"btn btnleft\"");
 
@@ -240,7 +240,7 @@ WriteLiteral(" name=\"Details\"");
 
 WriteAttribute("value", " value=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", Html_Helpers.GetTranslation("General_Details"), false)});
 
-WriteAttribute("onclick", " onclick=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", "Notification_Action(\'Details_", true), System.Tuple.Create<string, object, bool>("", x.UniqueId, false), System.Tuple.Create<string, object, bool>("", "&id=", true), System.Tuple.Create<string, object, bool>("", x.EmployeeId, false), System.Tuple.Create<string, object, bool>("", "&originid=", true), System.Tuple.Create<string, object, bool>("", x.OriginSeq, false), System.Tuple.Create<string, object, bool>("", "\')", true)});
+WriteAttribute("onclick", " onclick=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", "Notification_Action(\'Details_", true), System.Tuple.Create<string, object, bool>("", notification.UniqueId, false), System.Tuple.Create<string, object, bool>("", "&id=", true), System.Tuple.Create<string, object, bool>("", notification.EmployeeId, false), System.Tuple.Create<string, object, bool>("", "&originid=", true), System.Tuple.Create<string, object, bool>("", notification.OriginSeq, false), System.Tuple.Create<string, object, bool>("", "\')", true)});
 
 WriteLiteral(" class=\"btn btnright\"");
 
@@ -263,7 +263,7 @@ WriteLiteral(" name=\"Close\"");
 
 WriteAttribute("value", " value=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", Html_Helpers.GetTranslation("General_Hide"), false)});
 
-WriteAttribute("onclick", " onclick=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", "Notification_Action(\'Close_", true), System.Tuple.Create<string, object, bool>("", x.UniqueId, false), System.Tuple.Create<string, object, bool>("", "\')", true)});
+WriteAttribute("onclick", " onclick=\"", "\"", new System.Tuple<string, object, bool>[]{System.Tuple.Create<string, object, bool>("", "Notification_Action(\'Close_", true), System.Tuple.Create<string, object, bool>("", notification.UniqueId, false), System.Tuple.Create<string, object, bool>("", "\')", true)});
 
 WriteLiteral(" class=\"btn btnleft\"");
 

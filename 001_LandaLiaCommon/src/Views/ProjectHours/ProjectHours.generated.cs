@@ -399,7 +399,7 @@ WriteLiteral(" style=\"font-size: 9pt;\"");
 
 WriteLiteral(">\r\n");
 
- foreach (var ppv in Model.WeekLinesOverviewList.ProjectLines)
+ foreach (var line in Model.WeekLinesOverviewList.ProjectLines)
                                         {
                                             
 
@@ -407,19 +407,19 @@ WriteLiteral("                                            <tr");
 
 WriteLiteral(" data-projectid=\"");
 
-Write(ppv.ProjectId);
+Write(line.ProjectId);
 
 WriteLiteral("\"");
 
 WriteLiteral(" data-subprojectid=\"");
 
-Write(ppv.SubProjectId);
+Write(line.SubProjectId);
 
 WriteLiteral("\"");
 
 WriteLiteral(" data-activityid=\"");
 
-Write(ppv.ActivityId);
+Write(line.ActivityId);
 
 WriteLiteral("\"");
 
@@ -429,34 +429,34 @@ WriteLiteral(">\r\n                                                <td>\r\n");
 
 WriteLiteral("                                                    ");
 
-Write(ppv.ProjectName);
+Write(line.ProjectName);
 
 WriteLiteral("\r\n                                                </td>\r\n                " +
 "                                <td>\r\n");
 
 WriteLiteral("                                                    ");
 
-Write(ppv.SubProjectName);
+Write(line.SubProjectName);
 
 WriteLiteral("\r\n                                                </td>\r\n                " +
 "                                <td>\r\n");
 
 WriteLiteral("                                                    ");
 
-Write(ppv.ActivityName);
+Write(line.ActivityName);
 
 WriteLiteral("\r\n                                                </td>\r\n                " +
 "                                <td>\r\n");
 
 WriteLiteral("                                                    ");
 
-Write(ppv.AffectedDays);
+Write(line.AffectedDays);
 
 WriteLiteral("\r\n                                                </td>\r\n");
 
- var hdup = Html_Helpers.ConvertDoubleAsString(ppv.TotalHours);
-                                                if (ppv.TotalValue != 0)
-                                                { hdup = Html_Helpers.ConvertDoubleAsString(ppv.TotalValue); }
+ var totalText = Html_Helpers.ConvertDoubleAsString(line.TotalHours);
+                                                if (line.TotalValue != 0)
+                                                { totalText = Html_Helpers.ConvertDoubleAsString(line.TotalValue); }
 
 
 
@@ -464,7 +464,7 @@ WriteLiteral("\r\n                                                <td>\r\n");
 
 WriteLiteral("                                                    ");
 
-Write(hdup);
+Write(totalText);
 
 WriteLiteral("\r\n                                                </td>\r\n                " +
 "                            </tr>\r\n");
