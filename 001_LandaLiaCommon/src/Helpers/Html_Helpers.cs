@@ -263,11 +263,11 @@ namespace LandaLia.Common.Helpers
                 if (sb.Length == 0)
                     sb.AppendLine("<select id='" + id + "' name='" + id + "' class='" + classes + "' " + action + ">");
 
-                foreach (var year in sortedLst)
+                foreach (var payslip in sortedLst)
                 {
-                    sb.AppendLine(selectedvalue.Equals(year.PaySlipId.ToString(), StringComparison.CurrentCultureIgnoreCase) ?
-                     string.Format("<option value='{0}' selected='selected'>{1}</option>", year.PaySlipId, year.Year)
-                    : string.Format("<option value='{0}'>{1}</option>", year.PaySlipId, year.Year));
+                    sb.AppendLine(selectedvalue.Equals(payslip.PaySlipId.ToString(), StringComparison.CurrentCultureIgnoreCase) ?
+                     string.Format("<option value='{0}' selected='selected'>{1}</option>", payslip.PaySlipId, payslip.Year)
+                    : string.Format("<option value='{0}'>{1}</option>", payslip.PaySlipId, payslip.Year));
                 }
 
                 sb.AppendLine("</select>");
@@ -760,7 +760,7 @@ namespace LandaLia.Common.Helpers
 
         public static string MakeButtonList_AbsenceAllowanceStatus(object content, string selectedvalue, string id = "", string classes = "", string action = "")
         {
-            var sb = "";
+            var html = "";
 
             List<AbsenceAllowanceStatus_Item> lstItem;
 
@@ -796,10 +796,10 @@ namespace LandaLia.Common.Helpers
                     lstStatus.Add(customItem);
                 }
 
-                sb = MakeButtonList(lstStatus, selectedvalue, "small", id, classes, action);
+                html = MakeButtonList(lstStatus, selectedvalue, "small", id, classes, action);
             }
 
-            return sb;
+            return html;
         }
 
         private static string MakeButtonList(List<DynamicStatus_Item> elements, string selectedvalue, string process, string id, string classes, string action)
@@ -886,21 +886,21 @@ namespace LandaLia.Common.Helpers
         public static string MakeDropDownBoxList_ExpenseType(object content, string selectedvalue, string id = "", string classes = "", string action = "")
         {
             var sb = new StringBuilder();
-            List<ExpenseType_Item> model = null;
+            List<ExpenseType_Item> lstItem = null;
 
             if (content.GetType() != typeof(string))
             {
-                model = (List<ExpenseType_Item>)content;
+                lstItem = (List<ExpenseType_Item>)content;
             }
 
-            if (model != null)
+            if (lstItem != null)
             {
-                var sortedLstAction = model.OrderBy(p => p.Type);
+                var sortedLst = lstItem.OrderBy(p => p.Type);
 
                 if (sb.Length == 0)
                     sb.AppendLine("<select id='" + id + "' name='" + id + "' class='" + classes + "' " + action + ">");
                 sb.AppendLine("<option value='' selected='selected'>" + GetTranslation("General_Make_A_Choice") + "</option>");
-                foreach (var item in sortedLstAction)
+                foreach (var item in sortedLst)
                 {
                     if (!string.IsNullOrEmpty(selectedvalue) && selectedvalue.Equals(item.ExpenseDefinitionId.ToString(), StringComparison.CurrentCultureIgnoreCase))
                     {
@@ -925,7 +925,7 @@ namespace LandaLia.Common.Helpers
 
         public static string MakeButtonList_Get_ProjectHoursStatus(object content, string selectedvalue, string id = "", string classes = "", string action = "")
         {
-            var sb = "";
+            var html = "";
             List<WorkflowPicklistValue> lstItem = null;
 
             if (content.GetType() != typeof(string))
@@ -945,15 +945,15 @@ namespace LandaLia.Common.Helpers
                     lstStatus.Add(customItem);
                 }
 
-                sb = MakeButtonList(lstStatus, selectedvalue, "wide", id, classes, action);
+                html = MakeButtonList(lstStatus, selectedvalue, "wide", id, classes, action);
             }
 
-            return sb;
+            return html;
         }
 
         public static string MakeButtonList_PicklistValues(object content, string selectedvalue, string id = "", string classes = "", string action = "")
         {
-            var sb = "";
+            var html = "";
             List<PickListValues> lstItem = null;
 
             if (content.GetType() != typeof(string))
@@ -973,15 +973,15 @@ namespace LandaLia.Common.Helpers
                     lstStatus.Add(customItem);
                 }
 
-                sb = MakeButtonList(lstStatus, selectedvalue, "wide", id, classes, action);
+                html = MakeButtonList(lstStatus, selectedvalue, "wide", id, classes, action);
             }
 
-            return sb;
+            return html;
         }
 
         public static string MakeButtonList_Get_ExpenseStatus(object content, string selectedvalue, string id = "", string classes = "", string action = "")
         {
-            var sb = "";
+            var html = "";
             List<ExpenseStatus_Item> lstItem = null;
 
             if (content.GetType() != typeof(string))
@@ -1001,10 +1001,10 @@ namespace LandaLia.Common.Helpers
                     lstStatus.Add(customItem);
                 }
 
-                sb = MakeButtonList(lstStatus, selectedvalue, "wide", id, classes, action);
+                html = MakeButtonList(lstStatus, selectedvalue, "wide", id, classes, action);
             }
 
-            return sb;
+            return html;
         }
 
         public static string MakeDropDownBoxList_Get_ExpenseStatus(object content, string selectedvalue, string id = "", string classes = "", string action = "")
@@ -1387,13 +1387,13 @@ namespace LandaLia.Common.Helpers
                             Value = StringManipulation_Functions.ConvertDynamicObjectToObject(field.Value)
                         }).ToList();
 
-                        var primayKeyField = notVisibleField?.FirstOrDefault(p => p.FieldName.Equals(dynamicPage.PageDefinition.PrimayKeyFieldName, StringComparison.CurrentCultureIgnoreCase));
+                        var primaryKeyField = notVisibleField?.FirstOrDefault(p => p.FieldName.Equals(dynamicPage.PageDefinition.PrimayKeyFieldName, StringComparison.CurrentCultureIgnoreCase));
 
                         if (!dynamicPage.PageDefinition.PageAttributes.Any(p => p.AttributeName.Equals("RequestScreen", StringComparison.CurrentCultureIgnoreCase)) &&
                             dynamicPage.PageDefinition.PageSecurity.CanDelete)
                         {
                             sb.AppendLine("<div>");
-                            sb.AppendLine($"<div style=\"float: left; padding-top: 0px; border:1px solid gray;\" class=\"borderradius5\" onclick=\"{dynamicPage.ViewModelName}_Delete(this);\" data-tablename=\"{dynamicPage.PageDefinition.TableName}\" data-recordid=\"{HtmlEncodeValue(primayKeyField.Value)}\" data-name=\"{HtmlEncodeValue(visibleFields.FirstOrDefault(p => p.SortIndex == 0).Value)}\">");
+                            sb.AppendLine($"<div style=\"float: left; padding-top: 0px; border:1px solid gray;\" class=\"borderradius5\" onclick=\"{dynamicPage.ViewModelName}_Delete(this);\" data-tablename=\"{dynamicPage.PageDefinition.TableName}\" data-recordid=\"{HtmlEncodeValue(primaryKeyField.Value)}\" data-name=\"{HtmlEncodeValue(visibleFields.FirstOrDefault(p => p.SortIndex == 0).Value)}\">");
                             sb.AppendLine("<img src=\"" + BaseModel.ImageFileRootUrl + "button_delete.png\" width=\"24\" height=\"24\" />");
                             sb.AppendLine("</div>");
                         }
@@ -1404,7 +1404,7 @@ namespace LandaLia.Common.Helpers
                             boldStyle = "boldfont";
                         }
 
-                        sb.AppendLine($"<div class=\"smallerfont {boldStyle}\" onclick=\"{dynamicPage.ViewModelName}_NewOrEdit('{primayKeyField.Value}');\">");
+                        sb.AppendLine($"<div class=\"smallerfont {boldStyle}\" onclick=\"{dynamicPage.ViewModelName}_NewOrEdit('{primaryKeyField.Value}');\">");
 
                         sb.AppendLine("<div style=\"float: left; text-align: left; padding-left: 10px; " + (visibleFields.Count <= 2 ? "padding-top:6px;" : "") + "\">");
                         sb.AppendLine($"<span>{HtmlEncodeValue(visibleFields.FirstOrDefault(p => p.SortIndex == 0).Value)}</span>");
@@ -1479,10 +1479,10 @@ namespace LandaLia.Common.Helpers
 
                     sb.AppendLine("<div id=\"" + section.DisplayName + "_" + section.Id + "\" class=\"" + style + "\">");
 
-                    for(int counterA = 0; counterA < section.NumberOfColumns; counterA++)
+                    for(int columnIndex = 0; columnIndex < section.NumberOfColumns; columnIndex++)
                     {
                         sb.AppendLine($"<div style=\"width:{Math.Round((double)section.Columns.FirstOrDefault() / section.NumberOfColumns * 100.0 / 12)}%\">");
-                        if (counterA == 0 && dynamicPage.PageDefinition.PageAttributes.Any(p => p.AttributeName.Equals("RequestScreen", StringComparison.CurrentCultureIgnoreCase)))
+                        if (columnIndex == 0 && dynamicPage.PageDefinition.PageAttributes.Any(p => p.AttributeName.Equals("RequestScreen", StringComparison.CurrentCultureIgnoreCase)))
                         {
                             sb.AppendLine(MakeLabel("Employees", GetTranslation("Dynamic_Employee_Label") ?? ""));
                             sb.AppendLine(MakeInputTextBox_Employee(new BaseModel().Get_MyEmployees(), "Employees", string.Format("{0}", dynamicPage.EmployeeId), "employeeid", "dropdownlistclass width100per", "onchange='ReloadPage(this);'", "readonly='readonly'"));
@@ -1492,12 +1492,12 @@ namespace LandaLia.Common.Helpers
 
                         if (section.Elements.Any(p => p.DataFieldName.ToLower() == dynamicPage.PageDefinition.PrimayKeyFieldName.ToLower()))
                         {
-                            var primayKeyField = section.Elements.FirstOrDefault(p => p.DataFieldName.ToLower() == dynamicPage.PageDefinition.PrimayKeyFieldName.ToLower());
+                            var primaryKeyField = section.Elements.FirstOrDefault(p => p.DataFieldName.ToLower() == dynamicPage.PageDefinition.PrimayKeyFieldName.ToLower());
 
-                            primaryKey = primayKeyField.Value == null ? 0 : (primayKeyField.Value.GetType() == typeof(string) ? Convert.ToInt64(primayKeyField.Value) : (long)primayKeyField.Value);
+                            primaryKey = primaryKeyField.Value == null ? 0 : (primaryKeyField.Value.GetType() == typeof(string) ? Convert.ToInt64(primaryKeyField.Value) : (long)primaryKeyField.Value);
                         }
 
-                        foreach (var element in section.Elements.Where(p => p.ColIndex == counterA))
+                        foreach (var element in section.Elements.Where(p => p.ColIndex == columnIndex))
                         {
                             if (!element.IsVisible && element.IsEnabled)
                             {
