@@ -59,9 +59,9 @@ namespace LandaLia.Droid
 
         [Export("SelectDefaultValueBookingOrderFromAllowancePickList")]
         [JavascriptInterface]
-        public string SelectDefaultValueBookingOrderFromAllowancePickList(string currentStatus)
+        public string SelectDefaultValueBookingOrderFromAllowancePickList(string allowanceRuleId)
         {
-            return Html_Helpers.SelectDefaultValueBookingOrderFromAllowancePickList(currentStatus);
+            return Html_Helpers.SelectDefaultValueBookingOrderFromAllowancePickList(allowanceRuleId);
         }
 
         [Export("RefreshAllowanceRuleDropDownList")]

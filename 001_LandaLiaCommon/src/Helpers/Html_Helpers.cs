@@ -694,9 +694,9 @@ namespace LandaLia.Common.Helpers
             return sb.ToString();
         }
 
-        public static string SelectDefaultValueBookingOrderFromAllowancePickList(string currentStatus)
+        public static string SelectDefaultValueBookingOrderFromAllowancePickList(string allowanceRuleId)
         {
-            return Absence_Request_Models.Absence_AllowanceRules_List.FirstOrDefault(p => p.AbsenceRuleId.ToLower() == currentStatus.ToLower())?.Bookingorder;
+            return Absence_Request_Models.Absence_AllowanceRules_List.FirstOrDefault(p => p.AbsenceRuleId.ToLower() == allowanceRuleId.ToLower())?.Bookingorder;
         }
 
         public static string RefreshAllowanceRuleDropDownList(string id, int employeeId)
@@ -802,7 +802,7 @@ namespace LandaLia.Common.Helpers
             return html;
         }
 
-        private static string MakeButtonList(List<DynamicStatus_Item> elements, string selectedvalue, string process, string id, string classes, string action)
+        private static string MakeButtonList(List<DynamicStatus_Item> elements, string selectedvalue, string size, string id, string classes, string action)
         {
             var sb = new StringBuilder();
             var sortedElements = elements.OrderBy(p => p.PicklistValue);
@@ -847,7 +847,7 @@ namespace LandaLia.Common.Helpers
                     {
                         if (counter == 1)
                         {
-                            btnclass = "btnrequesttransitionleftright btnrequesttransition" + process + "left";
+                            btnclass = "btnrequesttransitionleftright btnrequesttransition" + size + "left";
                         }
                         else
                         {
@@ -855,13 +855,13 @@ namespace LandaLia.Common.Helpers
                             switch (btninc % counter)
                             {
                                 case 1:
-                                    btnclass = "btnrequesttransitionleftright btnrequesttransition" + process + "left";
+                                    btnclass = "btnrequesttransitionleftright btnrequesttransition" + size + "left";
                                     break;
                                 case 2:
                                     btnclass = "btnrequesttransitioncenter";
                                     break;
                                 case 0:
-                                    btnclass = "btnrequesttransitionleftright btnrequesttransition" + process + "right";
+                                    btnclass = "btnrequesttransitionleftright btnrequesttransition" + size + "right";
                                     break;
                             }
                         }
