@@ -1330,7 +1330,7 @@ namespace LandaLia.Common.Helpers
             return sb.ToString();
         }
 
-        public static string GetAbreviationDay(DateTime date)
+        public static string GetAbbreviationDay(DateTime date)
         {
             return Translation_Functions.GetTranslation(date.DayOfWeek.ToString());
         }
@@ -1345,7 +1345,7 @@ namespace LandaLia.Common.Helpers
             return Translation_Functions.GetTranslation(name);
         }
 
-        public static string BuidMyContactsPage(DynamicPageData dynamicPage)
+        public static string BuildMyContactsPage(DynamicPageData dynamicPage)
         {
             var sbmain = new StringBuilder();
             var sb = new StringBuilder();

@@ -119,7 +119,7 @@ WriteLiteral(">\r\n");
 #line hidden
 
 #line 65 "../../Views/MyContacts/MyContacts.cshtml"
-                     Write(Html.Raw(Html_Helpers.BuidMyContactsPage(Model.DynamicPage)));
+                     Write(Html.Raw(Html_Helpers.BuildMyContactsPage(Model.DynamicPage)));
 
 #line default
 #line hidden

@@ -175,7 +175,7 @@ WriteLiteral(">\r\n");
 #line hidden
 
 #line 101 "../../Views/MyContacts/MyContacts_Edit.cshtml"
-                     Write(Html.Raw(Html_Helpers.BuidMyContactsPage(Model.DynamicPage)));
+                     Write(Html.Raw(Html_Helpers.BuildMyContactsPage(Model.DynamicPage)));
 
 #line default
 #line hidden

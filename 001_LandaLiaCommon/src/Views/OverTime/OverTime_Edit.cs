@@ -169,7 +169,7 @@ WriteLiteral(">\r\n");
             #line hidden
             
             #line 142 "..\..\Views\OverTime\OverTimeEdit.cshtml"
-                Write(Html.Raw(LandaLia.Common.Helpers.Html_Helpers.BuidMyContactsPage(Model.DynamicPage)));
+                Write(Html.Raw(LandaLia.Common.Helpers.Html_Helpers.BuildMyContactsPage(Model.DynamicPage)));
 
             
             #line default

@@ -93,7 +93,7 @@ WriteLiteral(">\r\n");
             #line hidden
             
             #line 92 "..\..\Views\OverTime\OverTime.cshtml"
-                    Write(Html.Raw(LandaLia.Common.Helpers.Html_Helpers.BuidMyContactsPage(Model.DynamicPage)));
+                    Write(Html.Raw(LandaLia.Common.Helpers.Html_Helpers.BuildMyContactsPage(Model.DynamicPage)));
 
             
             #line default

@@ -561,7 +561,7 @@ WriteLiteral("                                                        ");
 
             
             #line 316 "D:\Git\Telrilor_Web\Telrilor\PortableRazor\Views\ProjectHours\ProjectHours_Details.cshtml"
-                                                   Write(dayLine != null ? dayLine.DayName : LandaLia.Common.Helpers.Html_Helpers.GetAbreviationDay(currentDay));
+                                                   Write(dayLine != null ? dayLine.DayName : LandaLia.Common.Helpers.Html_Helpers.GetAbbreviationDay(currentDay));
 
             
             #line default
