@@ -40,9 +40,7 @@ namespace LandaLia.Common.Functions
 			try
 			{
 				var decrypted = CryptographicEngine.Decrypt(aesKey, bytes);
-				var res = Encoding.UTF8.GetString(decrypted, 0, decrypted.Length);
-
-				return res;
+				return Encoding.UTF8.GetString(decrypted, 0, decrypted.Length);
 			}
 			catch
 			{

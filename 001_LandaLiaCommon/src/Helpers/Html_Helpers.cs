@@ -558,7 +558,7 @@ namespace LandaLia.Common.Helpers
             var monthDDL = privateMakeDropDownListMonth(id + "Month", classes, month, action);
             var yearDDL = privateMakeDropDownListYear(id + "Year", classes, year, action);
 
-            var finalDateElement = "<div style='width:100%;'>" +
+            return "<div style='width:100%;'>" +
                                            "   <div style='float:left;width:30%; margin:0px; padding: 0px;'>" +
                                            "        " + dayDDL +
                                            "  </div>" +
@@ -569,8 +569,6 @@ namespace LandaLia.Common.Helpers
                                            "        " + yearDDL +
                                            "   </div>" +
                                            "</div>";
-
-            return finalDateElement;
         }
 
         public static string MakeInputDateEdit(string id, string selectedvalue, string classes = "")
@@ -1595,8 +1593,7 @@ namespace LandaLia.Common.Helpers
                                     if (IsIOS14Plus())
                                     {
                                         string action = "onchange=UpdatePickedDates()";
-                                        var finalDateElement = MakeInputDateBox($"{element.DataFieldType}_{element.DataFieldName}TextCombined", element.Value != null ? $"{Convert.ToDateTime(element.Value.ToString()).ToString("dd-MM-yyyy")}" : "", "dropdownlistclass width100per", action, "readonly='readonly'");
-                                        sb.AppendLine(finalDateElement);
+                                        sb.AppendLine(MakeInputDateBox($"{element.DataFieldType}_{element.DataFieldName}TextCombined", element.Value != null ? $"{Convert.ToDateTime(element.Value.ToString()).ToString("dd-MM-yyyy")}" : "", "dropdownlistclass width100per", action, "readonly='readonly'"));
                                     }
                                     else
                                     {

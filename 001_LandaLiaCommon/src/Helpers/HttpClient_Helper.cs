@@ -15,30 +15,24 @@ namespace LandaLia.Common.Helpers
         #region Methods
         public static HttpClient GetClient()
         {
-            AuthenticationHeaderValue authHeader;
-            authHeader = new AuthenticationHeaderValue("Basic",
-                Convert.ToBase64String(
-                    Encoding.UTF8.GetBytes(CUserName +":" +CPassword)));
-
             return new HttpClient
             {
                 DefaultRequestHeaders =
 				{
-					Authorization = authHeader
+					Authorization = new AuthenticationHeaderValue("Basic",
+						Convert.ToBase64String(
+							Encoding.UTF8.GetBytes(CUserName +":" +CPassword)))
 				}
             };
         }
 
         public static HttpClient GetClient(string token)
         {
-            AuthenticationHeaderValue authHeader;
-            authHeader = new AuthenticationHeaderValue("Bearer", token);
-
             return new HttpClient
             {
                 DefaultRequestHeaders =
 				{
-					Authorization = authHeader
+					Authorization = new AuthenticationHeaderValue("Bearer", token)
 				}
             };
         }
