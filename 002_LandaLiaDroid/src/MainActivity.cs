@@ -455,7 +455,7 @@ namespace LandaLia.Droid
                     if (ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.WriteExternalStorage) != Permission.Granted ||
                         ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.ReadExternalStorage) != Permission.Granted)
                     {
-                        new Show_Dialog(activity).ShowDialog("", Translation_Functions.GetTranslation("General_Gallery_Permissi"), true, false, Show_Dialog.MessageResult.OK, Show_Dialog.MessageResult.NONE, Show_Dialog.MessageResult.NONE, 16843605);
+                        new Show_Dialog(activity).ShowDialog("", Translation_Functions.GetTranslation("General_Gallery_Permissi"), true, false, Show_Dialog.MessageResult.OK, Show_Dialog.MessageResult.NONE, Show_Dialog.MessageResult.NONE, Android.Resource.Attribute.AlertDialogIcon);
 
                         return true;
                     }
@@ -492,7 +492,7 @@ namespace LandaLia.Droid
                 {
                     if (ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.Camera) != Permission.Granted)
                     {
-                        new Show_Dialog(activity).ShowDialog("", Translation_Functions.GetTranslation("General_Camera_Permissi"), true, false, Show_Dialog.MessageResult.OK, Show_Dialog.MessageResult.NONE, Show_Dialog.MessageResult.NONE, 16843605);
+                        new Show_Dialog(activity).ShowDialog("", Translation_Functions.GetTranslation("General_Camera_Permissi"), true, false, Show_Dialog.MessageResult.OK, Show_Dialog.MessageResult.NONE, Show_Dialog.MessageResult.NONE, Android.Resource.Attribute.AlertDialogIcon);
 
                         return true;
                     }
@@ -532,7 +532,7 @@ namespace LandaLia.Droid
                     if (ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.WriteExternalStorage) != Permission.Granted ||
                         ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.ReadExternalStorage) != Permission.Granted)
                     {
-                        new Show_Dialog(activity).ShowDialog("", Translation_Functions.GetTranslation("General_Gallery_Permissi"), true, false, Show_Dialog.MessageResult.OK, Show_Dialog.MessageResult.NONE, Show_Dialog.MessageResult.NONE, 16843605);
+                        new Show_Dialog(activity).ShowDialog("", Translation_Functions.GetTranslation("General_Gallery_Permissi"), true, false, Show_Dialog.MessageResult.OK, Show_Dialog.MessageResult.NONE, Show_Dialog.MessageResult.NONE, Android.Resource.Attribute.AlertDialogIcon);
 
                         return true;
                     }

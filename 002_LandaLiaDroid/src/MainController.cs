@@ -447,7 +447,7 @@ namespace LandaLia.Droid
             Android.Net.Uri path = Android.Net.Uri.FromFile(new Java.IO.File(fullpathfilename));
             Intent intent = new Intent(Intent.ActionView);
 
-            if ((int)Build.VERSION.SdkInt >= 24)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.N)
             {
                 path = FileProvider.GetUriForFile(webView.Context, webView.Context.PackageName + ".fileprovider", new Java.IO.File(fullpathfilename));
                 intent.SetDataAndType(path, type);

@@ -115,6 +115,7 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
+        N = 24,
         P = 28,
     }
 
