@@ -194,7 +194,7 @@ namespace LandaLia.Droid
 
                 edit.PutString("RememberMeEncrypted", model.EncryptFile());
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 edit.Clear();
             }
@@ -234,7 +234,7 @@ namespace LandaLia.Droid
             {
                 edit.PutString("AbsenceHistory", name);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 edit.Clear();
             }
@@ -519,7 +519,7 @@ namespace LandaLia.Droid
             string final = new LandaLia.Common.Views.EmployeeDirectory.EmployeeDirectory
             {
                 Model = model
-            }.GenerateString(); ;
+            }.GenerateString();
 
             webView.LoadDataWithBaseURL("file:///android_asset/", final, "text/html", "UTF-8", null);
         }
@@ -531,7 +531,7 @@ namespace LandaLia.Droid
             string final = new LandaLia.Common.Views.Absence.Absence_NewRequest
             {
                 Model = model
-            }.GenerateString(); ;
+            }.GenerateString();
 
             webView.LoadDataWithBaseURL("file:///android_asset/", final, "text/html", "UTF-8", null);
         }
@@ -724,7 +724,7 @@ namespace LandaLia.Droid
             string final = new LandaLia.Common.Views.Payslips.Payslips
             {
                 Model = model
-            }.GenerateString(); ;
+            }.GenerateString();
 
             webView.LoadDataWithBaseURL("file:///android_asset/", final, "text/html", "UTF-8", null);
         }
@@ -738,7 +738,7 @@ namespace LandaLia.Droid
             string final = new LandaLia.Common.Views.Payslips.Payslips
             {
                 Model = model
-            }.GenerateString(); ;
+            }.GenerateString();
 
             webView.LoadDataWithBaseURL("file:///android_asset/", final, "text/html", "UTF-8", null);
         }
@@ -780,7 +780,7 @@ namespace LandaLia.Droid
             string final = new LandaLia.Common.Views.Expenses.Expenses_New
             {
                 Model = model
-            }.GenerateString(); ;
+            }.GenerateString();
 
             webView.LoadDataWithBaseURL("file:///android_asset/", final, "text/html", "UTF-8", null);
         }
