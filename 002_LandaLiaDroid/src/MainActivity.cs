@@ -75,7 +75,7 @@ namespace LandaLia.Droid
                     return true;
 
                 // Returning false lets the WebView load every URL that is not a hybrid call.
-                if (url.ToString().StartsWith(Scheme) == false)
+                if (url.StartsWith(Scheme) == false)
                     return false;
 
                 // Everything after "hybrid:" is split at '?'. For example "hybrid:Payslips?year=2"
@@ -958,12 +958,10 @@ namespace LandaLia.Droid
             using (System.IO.StreamReader sr = new System.IO.StreamReader(assets.Open("config.xml")))
             {
                 String result = sr.ReadToEnd();
-                string apiUrl = XDocument.Parse(result)
+                return XDocument.Parse(result)
                     .Element("appSettings")
                     .Element("EnvironmentUrl")
                     .Value;
-
-                return apiUrl;
             }
         }
 

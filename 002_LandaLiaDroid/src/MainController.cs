@@ -189,7 +189,7 @@ namespace LandaLia.Droid
             {
                 Login_Models model = new Login_Models();
                 model.Username = username;
-                model.Password = Convert.ToBoolean(rememberme) ? password : "";
+                model.Password = rememberme ? password : "";
                 model.RememberMe = rememberme;
 
                 edit.PutString("RememberMeEncrypted", model.EncryptFile());
@@ -467,7 +467,7 @@ namespace LandaLia.Droid
         {
             // UpdatePassword returns a bool on success and a message string on failure.
             var response = new ChangePassword_Models().UpdatePassword(oldPassword, newPassword);
-            string final = "SetLabelText('" + PortableRazor.Web.HttpUtility.HtmlEncode(response.ToString()) + "');";
+            string final;
             if (response.GetType() == typeof(bool))
             {
                 // The stored credentials must follow the new password, or the next auto login
