@@ -216,7 +216,6 @@ namespace LandaLia.Droid
                     Year = !string.IsNullOrEmpty(parameters["year"]) ? parameters["year"] : Year;
 
                     var date = parameters["date"];
-                    var originId = !string.IsNullOrEmpty(parameters["originid"]) ? parameters["originid"] : "";
 
                     if (!string.IsNullOrEmpty(parameters["originid"]))
                     {
@@ -472,7 +471,6 @@ namespace LandaLia.Droid
                 else if (c.ToLower().Contains("Expenses_Ticket_DeleteFile".ToLower()))
                 {
                     var rowGuid = !string.IsNullOrEmpty(parameters["rowguid"]) ? parameters["rowguid"] : "";
-                    var filename = !string.IsNullOrEmpty(parameters["filename"]) ? parameters["filename"] : "";
 
                     //Instantiate the dialog box
                     Show_Dialog dialogBox = new Show_Dialog(activity);
@@ -590,7 +588,6 @@ namespace LandaLia.Droid
                     // non-numeric recordid makes Convert.ToInt64 throw. The dialog payload is
                     // "table|id", for example "contacts|42".
                     var recordId = !string.IsNullOrEmpty(parameters["recordid"]) ? Convert.ToInt64(parameters["recordid"]) : 0;
-                    var name = !string.IsNullOrEmpty(parameters["name"]) ? parameters["name"] : "";
 
                     if (!string.IsNullOrEmpty(tableName) && recordId > 0)
                     {
