@@ -79,19 +79,19 @@ namespace LandaLia.Droid
                     return false;
 
                 // Everything after "hybrid:" is split at '?'. For example "hybrid:Payslips?year=2"
-                // gives c = "Payslips" and the query "year=2". Without a '?', parameters stays
+                // gives methodName = "Payslips" and the query "year=2". Without a '?', parameters stays
                 // null, so every branch that reads parameters relies on the page always sending a
                 // query string. The page encodes its query once, so a '+' that the first decoding
                 // gives (as in Base64 values) is kept from the second.
-                var method = url.Substring(Scheme.Length).Split('?');
-                var c = method[0];
+                var urlParts = url.Substring(Scheme.Length).Split('?');
+                var methodName = urlParts[0];
                 NameValueCollection parameters = null;
-                if (method.Length > 1)
-                    parameters = System.Web.HttpUtility.ParseQueryString(System.Web.HttpUtility.UrlDecode(method[1]).Replace("+", "%2B"));
+                if (urlParts.Length > 1)
+                    parameters = System.Web.HttpUtility.ParseQueryString(System.Web.HttpUtility.UrlDecode(urlParts[1]).Replace("+", "%2B"));
 
                 // Every hybrid call is tracked under its method name, including calls that the
                 // session check later rejects.
-                TrackScreen(c);
+                TrackScreen(methodName);
 
                 // Login values arrive Base64-encoded UTF-8 and are decoded here, before the
                 // session check and the dispatch. The "hybrid:Login?" prefix guarantees a query
@@ -100,11 +100,11 @@ namespace LandaLia.Droid
                 if (url.StartsWith("hybrid:Login?") == true)
                 {
                     NameValueCollection decodedParameters = new NameValueCollection();
-                    foreach (var Key in parameters)
+                    foreach (var key in parameters)
                     {
-                        var BinaryData = Convert.FromBase64String(parameters[Key.ToString()]);
-                        string Name = System.Text.Encoding.UTF8.GetString(BinaryData);
-                        decodedParameters.Set(Key.ToString(), Name);
+                        var bytes = Convert.FromBase64String(parameters[key.ToString()]);
+                        string value = System.Text.Encoding.UTF8.GetString(bytes);
+                        decodedParameters.Set(key.ToString(), value);
                     }
                     parameters = decodedParameters;
                 }
@@ -116,7 +116,7 @@ namespace LandaLia.Droid
                 // failure. A false bool sends the user back through the stored-preference login
                 // and consumes the URL. A non-bool result returns false, so the WebView handles
                 // this URL itself and nothing below runs.
-                if (CheckSessionTime < DateTime.Now && c.Equals("Login", StringComparison.OrdinalIgnoreCase) == false)
+                if (CheckSessionTime < DateTime.Now && methodName.Equals("Login", StringComparison.OrdinalIgnoreCase) == false)
                 {
                     var isAliveOrException = new Common.Models.Session.Session_Models().IsSessionAlive();
                     if (isAliveOrException.GetType() == typeof(bool))
@@ -137,14 +137,14 @@ namespace LandaLia.Droid
                 // so the replayed parameters look like the originals. This also means a second
                 // GoBack finds no method and falls through to plain "GoBack" handling, as does a
                 // GoBack before any screen registered itself.
-                if (c.Equals("GoBack", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(HistoryParameters?["method"]))
+                if (methodName.Equals("GoBack", StringComparison.OrdinalIgnoreCase) && !string.IsNullOrEmpty(HistoryParameters?["method"]))
                 {
-                    c = HistoryParameters["method"];
+                    methodName = HistoryParameters["method"];
                     HistoryParameters.Remove("method");
                     parameters = HistoryParameters;
                 }
 
-                if (c.Equals("Login", StringComparison.OrdinalIgnoreCase))
+                if (methodName.Equals("Login", StringComparison.OrdinalIgnoreCase))
                 {
                     var username = parameters["username"];
                     var password = parameters["password"];
@@ -152,27 +152,27 @@ namespace LandaLia.Droid
 
                     MainController.LoadLogin(webView, username, password, Convert.ToBoolean(rememberMe), false);
                 }
-                else if (c.Equals("CheckTFACode", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("CheckTFACode", StringComparison.OrdinalIgnoreCase))
                 {
                     // A missing code is passed on as an empty string rather than null.
                     var tfaCode = !string.IsNullOrEmpty(parameters["tfaCode"]) ? parameters["tfaCode"] : "";
 
                     MainController.CheckTFACode(webView, tfaCode);
                 }
-                else if (c.Equals("RequestNewTFACode", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("RequestNewTFACode", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.RequestNewTFACode(webView);
                 }
-                else if (c.Equals("ChangePassword", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("ChangePassword", StringComparison.OrdinalIgnoreCase))
                 {
                     // Password fields arrive Base64-encoded like the Login values and are decoded
                     // the same way before use.
                     NameValueCollection decodedParameters = new NameValueCollection();
-                    foreach (var Key in parameters)
+                    foreach (var key in parameters)
                     {
-                        var BinaryData = Convert.FromBase64String(parameters[Key.ToString()]);
-                        string Name = System.Text.Encoding.UTF8.GetString(BinaryData);
-                        decodedParameters.Set(Key.ToString(), Name);
+                        var bytes = Convert.FromBase64String(parameters[key.ToString()]);
+                        string value = System.Text.Encoding.UTF8.GetString(bytes);
+                        decodedParameters.Set(key.ToString(), value);
                     }
                     parameters = decodedParameters;
 
@@ -183,7 +183,7 @@ namespace LandaLia.Droid
                 }
 
                 // dashboard
-                else if (c.Equals("Dashboard", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("Dashboard", StringComparison.OrdinalIgnoreCase))
                 {
                     // Opening the dashboard clears the remembered employee, so a module opened
                     // from there does not inherit the last selection.
@@ -193,11 +193,11 @@ namespace LandaLia.Droid
                 }
 
                 // absence requests
-                else if (c.Equals($"{Dashboard_Enum.Absence_requests}", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals($"{Dashboard_Enum.Absence_requests}", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.AbsenceRequests(webView, parameters);
                 }
-                else if (c.Equals("Absence_requests_Details", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("Absence_requests_Details", StringComparison.OrdinalIgnoreCase))
                 {
                     // The employee and year are sticky: a missing parameter keeps the value from
                     // the previous screen, so the following absence screens show the same person
@@ -210,7 +210,7 @@ namespace LandaLia.Droid
 
                     MainController.LoadAbsenceRequestsDetails(webView, employeeName, openAllowanceDetailsId);
                 }
-                else if (c.Equals("Absence_requests_DetailsByDate", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("Absence_requests_DetailsByDate", StringComparison.OrdinalIgnoreCase))
                 {
                     EmployeeId = !string.IsNullOrEmpty(parameters["employeeid"]) ? parameters["employeeid"] : EmployeeId;
                     Year = !string.IsNullOrEmpty(parameters["year"]) ? parameters["year"] : Year;
@@ -232,14 +232,14 @@ namespace LandaLia.Droid
                         MainController.LoadAbsenceCalendarView(webView, EmployeeId, Year, parameters["employeename"], date);
                     }
                 }
-                else if (c.Equals("Absence_requests_NewRequest", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("Absence_requests_NewRequest", StringComparison.OrdinalIgnoreCase))
                 {
                     EmployeeId = !string.IsNullOrEmpty(parameters["employeeid"]) ? parameters["employeeid"] : EmployeeId;
                     Year = !string.IsNullOrEmpty(parameters["year"]) ? parameters["year"] : Year;
 
                     MainController.LoadAbsenceNewRequestOrDetails(webView, EmployeeId, "", "");
                 }
-                else if (c.ToLower().Contains("SaveAbsenceNewRequest_".ToLower()))
+                else if (methodName.ToLower().Contains("SaveAbsenceNewRequest_".ToLower()))
                 {
 
                     // The selected employee comes from the "employees" key here, not "employeeid"
@@ -248,13 +248,13 @@ namespace LandaLia.Droid
                     Year = !string.IsNullOrEmpty(parameters["year"]) ? parameters["year"] : Year;
 
                     var absenceId = !string.IsNullOrEmpty(parameters["absenceid"]) ? parameters["absenceid"] : "";
-                    var requestTypeInHours = c.ToLower().Contains("true");
+                    var isNewRequest = methodName.ToLower().Contains("true");
 
-                    MainController.AbsenceRequestSaveNewRequest(webView, parameters, absenceId, requestTypeInHours);
+                    MainController.AbsenceRequestSaveNewRequest(webView, parameters, absenceId, isNewRequest);
                 }
 
                 // absence history
-                else if (c.Equals("Absence_History", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("Absence_History", StringComparison.OrdinalIgnoreCase))
                 {
                     // SetEmpployeeId decides the employee for the history screens from the
                     // incoming parameters.
@@ -279,7 +279,7 @@ namespace LandaLia.Droid
                         MainController.HandleAbsenceCalendar(webView, parameters, employeeName, date);
                     }
                 }
-                else if (c.Equals("Absence_ListView", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("Absence_ListView", StringComparison.OrdinalIgnoreCase))
                 {
                     EmployeeId = MainController.SetEmpployeeId(parameters);
                     Year = !string.IsNullOrEmpty(parameters["year"]) ? parameters["year"] : Year;
@@ -289,7 +289,7 @@ namespace LandaLia.Droid
 
                     MainController.HandleAbsenceListView(webView, parameters, employeeName);
                 }
-                else if (c.Equals("Absence_Calendar", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("Absence_Calendar", StringComparison.OrdinalIgnoreCase))
                 {
                     EmployeeId = MainController.SetEmpployeeId(parameters);
                     Year = !string.IsNullOrEmpty(parameters["year"]) ? parameters["year"] : Year;
@@ -301,7 +301,7 @@ namespace LandaLia.Droid
 
                     MainController.HandleAbsenceCalendar(webView, parameters, employeeName, date);
                 }
-                else if (c.Equals($"{Dashboard_Enum.Absence_group_viewer}", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals($"{Dashboard_Enum.Absence_group_viewer}", StringComparison.OrdinalIgnoreCase))
                 {
                     // GoBack will reopen the group viewer with these parameters.
                     HistoryParameters = parameters;
@@ -311,13 +311,13 @@ namespace LandaLia.Droid
                 }
 
                 // log out
-                else if (c.Equals("logout", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("logout", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.LoadLogOut(webView);
                 }
 
                 // notifications or read notices
-                else if (c.Equals($"{Dashboard_Enum.Notifications}", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals($"{Dashboard_Enum.Notifications}", StringComparison.OrdinalIgnoreCase))
                 {
                     // With no parameters the notification list is shown. Otherwise the "action"
                     // value is split on '_' and its first part picks the handler. For example
@@ -351,12 +351,12 @@ namespace LandaLia.Droid
                 }
 
                 // pay slips
-                else if (c.Equals($"{Dashboard_Enum.Pay_slips}", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals($"{Dashboard_Enum.Pay_slips}", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.ProcessPaySlips(webView, parameters);
                 }
 
-                else if (c.Equals("OpenPDF", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("OpenPDF", StringComparison.OrdinalIgnoreCase))
                 {
                     var rowGuid = parameters["rowguid"];
                     var filename = parameters["filename"];
@@ -369,24 +369,24 @@ namespace LandaLia.Droid
                 }
 
                 // employee directory
-                else if (c.Equals($"{Dashboard_Enum.Employee_directory}", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals($"{Dashboard_Enum.Employee_directory}", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.ProcessEmployeeDirectory(webView, parameters);
                 }
 
                 // declaration module
-                else if (c.Equals($"{Dashboard_Enum.Declaratie_module}", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals($"{Dashboard_Enum.Declaratie_module}", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.ProcessDeclaratieModule(webView, parameters);
                 }
-                else if (c.Equals("Declaratie_module_Save", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("Declaratie_module_Save", StringComparison.OrdinalIgnoreCase))
                 {
                     EmployeeId = MainController.SetEmpployeeId(parameters);
                     var originId = !string.IsNullOrEmpty(parameters["originid"]) ? parameters["originid"] : "";
 
                     MainController.ProcessDeclaratieSave(webView, parameters, originId);
                 }
-                else if (c.Equals("Declaratie_module_NewOrEdit", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("Declaratie_module_NewOrEdit", StringComparison.OrdinalIgnoreCase))
                 {
                     EmployeeId = MainController.SetEmpployeeId(parameters);
                     var expenseId = !string.IsNullOrEmpty(parameters["expenseid"]) ? parameters["expenseid"] : "";
@@ -396,7 +396,7 @@ namespace LandaLia.Droid
 
                     MainController.ProcessDeclaratieModuleNewOrEdit(webView, parameters, expenseId, expenseRuleId, originId, isEditable);
                 }
-                else if (c.ToLower().Contains("SaveExpenseNewOrEdit_".ToLower()))
+                else if (methodName.ToLower().Contains("SaveExpenseNewOrEdit_".ToLower()))
                 {
                     EmployeeId = MainController.SetEmpployeeId(parameters);
                     var expenseId = !string.IsNullOrEmpty(parameters["expenseid"]) ? parameters["expenseid"] : "";
@@ -406,10 +406,10 @@ namespace LandaLia.Droid
 
                     MainController.ProcessExpenseSave(webView, parameters, expenseId, expenseRuleId, originId, isEditable);
                 }
-                else if (c.ToLower().Contains("DeclaratieRule_module_Delete".ToLower()))
+                else if (methodName.ToLower().Contains("DeclaratieRule_module_Delete".ToLower()))
                 {
                     // A missing recordid becomes 0, and the dialog is shown even then.
-                    var expenseId = !string.IsNullOrEmpty(parameters["recordid"]) ? Convert.ToInt32(parameters["recordid"]) : 0;
+                    var expenseRuleId = !string.IsNullOrEmpty(parameters["recordid"]) ? Convert.ToInt32(parameters["recordid"]) : 0;
 
                     //Instantiate the dialog box
                     Show_Dialog dialogBox = new Show_Dialog(MainActivity.activity);
@@ -421,13 +421,13 @@ namespace LandaLia.Droid
                                                   "",
                                                   Translation_Functions.GetTranslation("General_Cancelled"),
                                                   "delete_expenseRule",
-                                                  expenseId.ToString(),
+                                                  expenseRuleId.ToString(),
                                                   "GoBack();",
                                                   webView);
                 }
 
                 // history
-                else if (c.Equals("Declaratie_module_History", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("Declaratie_module_History", StringComparison.OrdinalIgnoreCase))
                 {
                     EmployeeId = !string.IsNullOrEmpty(parameters["employeeid"]) ? parameters["employeeid"] : EmployeeId;
 
@@ -435,7 +435,7 @@ namespace LandaLia.Droid
                 }
 
                 // ticket
-                else if (c.Equals("Declaratie_module_Ticket", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("Declaratie_module_Ticket", StringComparison.OrdinalIgnoreCase))
                 {
                     EmployeeId = !string.IsNullOrEmpty(parameters["employeeid"]) ? parameters["employeeid"] : EmployeeId;
                     var expenseId = !string.IsNullOrEmpty(parameters["expenseid"]) ? parameters["expenseid"] : "";
@@ -449,7 +449,7 @@ namespace LandaLia.Droid
 
                     MainController.LoadExpensesTicket(webView, expenseId, originId, isEditable);
                 }
-                else if (c.Equals("OpenImage", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("OpenImage", StringComparison.OrdinalIgnoreCase))
                 {
                     if (ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.WriteExternalStorage) != Permission.Granted ||
                         ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.ReadExternalStorage) != Permission.Granted)
@@ -468,7 +468,7 @@ namespace LandaLia.Droid
                     StrictMode.SetVmPolicy(builder.Build());
                     MainController.OpenFile(webView, filename, uri);
                 }
-                else if (c.ToLower().Contains("Expenses_Ticket_DeleteFile".ToLower()))
+                else if (methodName.ToLower().Contains("Expenses_Ticket_DeleteFile".ToLower()))
                 {
                     var rowGuid = !string.IsNullOrEmpty(parameters["rowguid"]) ? parameters["rowguid"] : "";
 
@@ -486,7 +486,7 @@ namespace LandaLia.Droid
                                                   "Refresh_Ticket();",
                                                   webView);
                 }
-                else if (c.Equals("OpenCamera", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("OpenCamera", StringComparison.OrdinalIgnoreCase))
                 {
                     if (ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.Camera) != Permission.Granted)
                     {
@@ -525,7 +525,7 @@ namespace LandaLia.Droid
                         }
                     }
                 }
-                else if (c.Equals("OpenGallery", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("OpenGallery", StringComparison.OrdinalIgnoreCase))
                 {
                     if (ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.WriteExternalStorage) != Permission.Granted ||
                         ContextCompat.CheckSelfPermission(Android.App.Application.Context, Manifest.Permission.ReadExternalStorage) != Permission.Granted)
@@ -548,7 +548,7 @@ namespace LandaLia.Droid
                 }
 
                 // my data
-                else if (c.Equals($"{Dashboard_Enum.My_data}", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals($"{Dashboard_Enum.My_data}", StringComparison.OrdinalIgnoreCase))
                 {
                     // The parameter count selects the view: none shows My Data, exactly one opens
                     // the editor, and two or more do nothing.
@@ -561,27 +561,27 @@ namespace LandaLia.Droid
                         MainController.LoadMyDataEdit(webView);
                     }
                 }
-                else if (c.Equals("My_data_History", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("My_data_History", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.LoadMyDataHistory(webView);
                 }
-                else if (c.Equals("My_data_SaveEdit", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("My_data_SaveEdit", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.ProcessMyDataSave(webView, parameters);
                 }
 
                 // my contacts
-                else if (c.Equals($"{Dashboard_Enum.My_contacts}", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals($"{Dashboard_Enum.My_contacts}", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.LoadMyContacts(webView);
                 }
-                else if (c.Equals("My_contacts_NewOrEdit", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("My_contacts_NewOrEdit", StringComparison.OrdinalIgnoreCase))
                 {
                     var recordId = !string.IsNullOrEmpty(parameters["recordid"]) ? parameters["recordid"] : "";
 
                     MainController.LoadMyContactsEdit(webView, recordId);
                 }
-                else if (c.Equals("My_contacts_Delete", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("My_contacts_Delete", StringComparison.OrdinalIgnoreCase))
                 {
                     var tableName = !string.IsNullOrEmpty(parameters["tablename"]) ? parameters["tablename"] : "";
                     // The delete dialog appears only with a table name and a positive id. A
@@ -604,13 +604,13 @@ namespace LandaLia.Droid
                                                       webView);
                     }
                 }
-                else if (c.Equals("My_contacts_Save", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("My_contacts_Save", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.ProcessMyContactsSave(webView, parameters);
                 }
 
                 // overtime
-                else if (c.Equals($"{Dashboard_Enum.Overtime_requests}", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals($"{Dashboard_Enum.Overtime_requests}", StringComparison.OrdinalIgnoreCase))
                 {
                     EmployeeId = !string.IsNullOrEmpty(parameters["employeeid"]) ? parameters["employeeid"] : EmployeeId;
 
@@ -623,7 +623,7 @@ namespace LandaLia.Droid
                         MainController.LoadOvertime(webView);
                     }
                 }
-                else if (c.Equals("Overtime_NewOrEdit", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("Overtime_NewOrEdit", StringComparison.OrdinalIgnoreCase))
                 {
                     var recordId = !string.IsNullOrEmpty(parameters["recordid"]) ? parameters["recordid"] : "";
                     // Unlike most branches, a missing employeeid clears EmployeeId here instead of
@@ -640,7 +640,7 @@ namespace LandaLia.Droid
 
                     MainController.LoadOvertimeEdit(webView, recordId, EmployeeId);
                 }
-                else if (c.Equals("Overtime_Delete", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("Overtime_Delete", StringComparison.OrdinalIgnoreCase))
                 {
                     var tableName = !string.IsNullOrEmpty(parameters["tablename"]) ? parameters["tablename"] : "";
                     // The payload has the form "table|id|status"; a missing statusid is sent as 0.
@@ -662,13 +662,13 @@ namespace LandaLia.Droid
                                                       webView);
                     }
                 }
-                else if (c.Equals("Overtime_Save", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("Overtime_Save", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.ProcessOverTimeSave(webView, parameters);
                 }
 
                 // links
-                else if (c.Equals("OpenLink", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("OpenLink", StringComparison.OrdinalIgnoreCase))
                 {
                     // A missing linkUri becomes an empty URI, and the intent is started anyway.
                     Android.Net.Uri uri = Android.Net.Uri.Parse(!string.IsNullOrEmpty(parameters["linkUri"]) ? parameters["linkUri"] : "");
@@ -679,24 +679,24 @@ namespace LandaLia.Droid
                 }
 
                 // week registratie module
-                else if (c.Equals($"{Dashboard_Enum.Week_registratie_module}", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals($"{Dashboard_Enum.Week_registratie_module}", StringComparison.OrdinalIgnoreCase))
                 {
                     EmployeeId = !string.IsNullOrEmpty(parameters["employeeid"]) ? parameters["employeeid"] : EmployeeId;
                     // Unlike the other branches, a missing year resets Year to empty here instead
                     // of keeping the previous value.
                     Year = !string.IsNullOrEmpty(parameters["year"]) ? parameters["year"] : "";
                     var week = !string.IsNullOrEmpty(parameters["week"]) ? parameters["week"] : "";
-                    // A new week entry is created only when no employee id came in and none is
+                    // It counts as a first visit only when no employee id came in and none is
                     // left over from an earlier screen.
-                    var createNewEntryIfNotExists = string.IsNullOrEmpty(EmployeeId);
+                    var isFirst = string.IsNullOrEmpty(EmployeeId);
 
                     if (MainActivity.EmployeePresentInOwnList(webView, $"{Translation_Functions.GetTranslation("General_User_Not_In_List")}",
                                                               BaseModel.UserEmployeeId.ToString()))
                     {
-                        MainController.LoadProjectHours(webView, createNewEntryIfNotExists, EmployeeId, Year, week);
+                        MainController.LoadProjectHours(webView, isFirst, EmployeeId, Year, week);
                     }
                 }
-                else if (c.Equals("ProjectHours_CreateWeek", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("ProjectHours_CreateWeek", StringComparison.OrdinalIgnoreCase))
                 {
                     var employeeId = !string.IsNullOrEmpty(parameters["employeeid"]) ? parameters["employeeid"] : "";
                     var year = !string.IsNullOrEmpty(parameters["year"]) ? parameters["year"] : "";
@@ -710,7 +710,7 @@ namespace LandaLia.Droid
                     MainController.ProcessProjectHoursCreateWeek(webView, employeeId, year, week, copyFromExisting, copyFromYear, copyFromWeek);
 
                 }
-                else if (c.Equals("ProjectHours_SaveProject", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("ProjectHours_SaveProject", StringComparison.OrdinalIgnoreCase))
                 {
                     var recordId = !string.IsNullOrEmpty(parameters["recordId"]) ? parameters["recordId"] : "";
                     var newStatus = !string.IsNullOrEmpty(parameters["newStatus"]) ? parameters["newStatus"] : "";
@@ -721,7 +721,7 @@ namespace LandaLia.Droid
 
                     MainController.ProcessProjectHoursSaveProject(webView, recordId, newStatus, notes, employeeId, year, week);
                 }
-                else if (c.Equals("ProjectHours_Details", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("ProjectHours_Details", StringComparison.OrdinalIgnoreCase))
                 {
                     // GoBack from the details returns to the week registration screen with these
                     // parameters.
@@ -730,11 +730,11 @@ namespace LandaLia.Droid
 
                     MainController.ProcessProjectHoursDetails(webView, parameters);
                 }
-                else if (c.Equals("ProjectHoursDetails_SaveDayLine", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("ProjectHoursDetails_SaveDayLine", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.ProcessProjectHoursDetailsSaveDayLine(webView, parameters);
                 }
-                else if (c.Equals("ProjectHoursDetails_InsertNewLine", StringComparison.OrdinalIgnoreCase))
+                else if (methodName.Equals("ProjectHoursDetails_InsertNewLine", StringComparison.OrdinalIgnoreCase))
                 {
                     MainController.ProcessProjectHoursDetailsInsertNewLine(webView, parameters);
                 }
@@ -749,8 +749,8 @@ namespace LandaLia.Droid
             /// </summary>
             public void TrackScreen(string method)
             {
-                var t = new EventTracker();
-                t.SendEvent(method);
+                var tracker = new EventTracker();
+                tracker.SendEvent(method);
             }
         }
 
@@ -803,8 +803,8 @@ namespace LandaLia.Droid
             // loginModel.
             if (string.IsNullOrEmpty(rememberMe) == false && loginModel.IsInitDisplayCorrect(rememberMe) && string.IsNullOrEmpty(loginModel.Password) == false)
             {
-                EventTracker t = new EventTracker();
-                t.SendEvent("DirectLogin");
+                EventTracker tracker = new EventTracker();
+                tracker.SendEvent("DirectLogin");
 
                 MainController.LoadLogin(webView, loginModel.Username, loginModel.Password, loginModel.RememberMe, true);
             }

@@ -444,19 +444,19 @@ namespace LandaLia.Droid
                     break;
             }
             
-            Android.Net.Uri path = Android.Net.Uri.FromFile(new Java.IO.File(fullpathfilename));
+            Android.Net.Uri uri = Android.Net.Uri.FromFile(new Java.IO.File(fullpathfilename));
             Intent intent = new Intent(Intent.ActionView);
 
             if (Build.VERSION.SdkInt >= BuildVersionCodes.N)
             {
-                path = FileProvider.GetUriForFile(webView.Context, webView.Context.PackageName + ".fileprovider", new Java.IO.File(fullpathfilename));
-                intent.SetDataAndType(path, type);
+                uri = FileProvider.GetUriForFile(webView.Context, webView.Context.PackageName + ".fileprovider", new Java.IO.File(fullpathfilename));
+                intent.SetDataAndType(uri, type);
                 intent.SetFlags(ActivityFlags.GrantReadUriPermission);
                 intent.AddFlags(ActivityFlags.NoHistory);
             }
             else
             {
-                intent.SetDataAndType(path, type);
+                intent.SetDataAndType(uri, type);
                 intent.SetFlags(ActivityFlags.NewTask | ActivityFlags.NewDocument);
             }
 
@@ -906,10 +906,10 @@ namespace LandaLia.Droid
         {
             // A string result is an error message. Any other result means the notification was
             // closed.
-            var chk = new Notifications_Models(false).Post_CloseNotification(datafromview[1]);
-            if (chk.GetType() == typeof(string))
+            var result = new Notifications_Models(false).Post_CloseNotification(datafromview[1]);
+            if (result.GetType() == typeof(string))
             {
-                msg.ShowCustomDialogBox(Translation_Functions.GetTranslation("General_Error_Title_Message"), chk.ToString(), "", "",
+                msg.ShowCustomDialogBox(Translation_Functions.GetTranslation("General_Error_Title_Message"), result.ToString(), "", "",
                     Translation_Functions.GetTranslation("General_Ok"), "",
                     "", "", "", webView);
             }
@@ -982,10 +982,10 @@ namespace LandaLia.Droid
 
         internal static void NotificationsProcessApprove(WebView webView, string[] datafromview, Show_Dialog msg)
         {
-            var chk = new Notifications_Models(false).Post_ApproveFromNotification(datafromview[1]);
-            if (chk.GetType() == typeof(string))
+            var result = new Notifications_Models(false).Post_ApproveFromNotification(datafromview[1]);
+            if (result.GetType() == typeof(string))
             {
-                msg.ShowCustomDialogBox(Translation_Functions.GetTranslation("General_Error_Title_Message"), chk.ToString(), "", "",
+                msg.ShowCustomDialogBox(Translation_Functions.GetTranslation("General_Error_Title_Message"), result.ToString(), "", "",
                    Translation_Functions.GetTranslation("General_Ok"), "",
                    "", "", "", webView);
             }

@@ -69,12 +69,12 @@ namespace LandaLia.Droid
                 // third field, so it needs at least three fields or indexing throws.
                 string[] arrPostData = PostData.Split('|');
                 string tableName = arrPostData[0];
-                var RecordID = Convert.ToInt32(arrPostData[2]);
-                // Any id of zero or below becomes -1, e.g. "table|a|0" gives recordId -1.
-                long recordId = RecordID > 0 ? RecordID : -1;
+                var statusId = Convert.ToInt32(arrPostData[2]);
+                // Any status of zero or below becomes -1, e.g. "table|a|0" gives status -1.
+                long status = statusId > 0 ? statusId : -1;
 
                 //check if this is a request that triggers data delete:
-                Message =  new LandaLia.Common.Models.Dynamic_Models().Get_RequestDeleteConfirmation(tableName, recordId).ToString();
+                Message =  new LandaLia.Common.Models.Dynamic_Models().Get_RequestDeleteConfirmation(tableName, status).ToString();
             }
 
 
@@ -133,10 +133,10 @@ namespace LandaLia.Droid
         void PostDelete_ExpenseRule(Android.Webkit.WebView webView, string postData, string javascriptString)
         {
             //Delete data and reload the expense lines page:
-            LandaLia.Common.Models.BaseModel m = new LandaLia.Common.Models.BaseModel();
+            LandaLia.Common.Models.BaseModel model = new LandaLia.Common.Models.BaseModel();
             // postData must be a plain integer here, since Convert.ToInt32 throws on text or
             // pipe-separated input.
-            var PostResponse = m.PostUserData_DeleteData("declaratieregels", Convert.ToInt32(postData));
+            var PostResponse = model.PostUserData_DeleteData("declaratieregels", Convert.ToInt32(postData));
             // A string response is taken as an error message to show; any other response type
             // counts as success and reloads the page through the script.
             if (PostResponse.GetType() == typeof(string))
@@ -168,13 +168,13 @@ namespace LandaLia.Droid
         void PostDelete_UserData(Android.Webkit.WebView webView, string postData, string javascriptString)
         {
             //Delete data and reload
-                LandaLia.Common.Models.BaseModel m = new LandaLia.Common.Models.BaseModel();
+                LandaLia.Common.Models.BaseModel model = new LandaLia.Common.Models.BaseModel();
                 // Here the id is read from the second pipe-separated field as a long, e.g.
                 // "orders|42" deletes record 42 of orders.
                 string[] arrPostData = postData.Split('|');
                 string tableName = arrPostData[0];
                 long recordId = Convert.ToInt64(arrPostData[1]);
-                var PostResponse = m.PostUserData_DeleteData(tableName, recordId);
+                var PostResponse = model.PostUserData_DeleteData(tableName, recordId);
                 if (PostResponse.GetType() == typeof(string))
                 {
                     Android.Widget.Toast.MakeText(mcontext, PostResponse.ToString(), Android.Widget.ToastLength.Long).Show();
