@@ -226,13 +226,13 @@ namespace LandaLia.Droid
         /// <summary>
         /// Write selected absence history in preferences
         /// </summary>
-        internal static void WriteAbsenceHistoryInPreferences(string name)
+        internal static void WriteAbsenceHistoryInPreferences(string viewType)
         {
             Android.Content.ISharedPreferencesEditor edit = Preference.Edit();
 
             try
             {
-                edit.PutString("AbsenceHistory", name);
+                edit.PutString("AbsenceHistory", viewType);
             }
             catch (Exception)
             {
@@ -281,11 +281,11 @@ namespace LandaLia.Droid
             webView.LoadDataWithBaseURL("file:///android_asset/", final, "text/html", "UTF-8", null);
         }
 
-        internal static void LoadTFA(WebView webView, string tFA_InfoMessage, bool tFA_IsExpired)
+        internal static void LoadTFA(WebView webView, string infoMessage, bool isExpired)
         {
             TFA_Models model = new TFA_Models();
-            model.ErrorMessage = !string.IsNullOrEmpty(tFA_InfoMessage) ? tFA_InfoMessage : "";
-            model.IsExpired = tFA_IsExpired;
+            model.ErrorMessage = !string.IsNullOrEmpty(infoMessage) ? infoMessage : "";
+            model.IsExpired = isExpired;
 
             //Load html file as string for menu mainview
             string final = new LandaLia.Common.Views.Login.Login_TwoFactorAuthentication
@@ -483,9 +483,9 @@ namespace LandaLia.Droid
             webView.LoadUrl("javascript:" + final);
         }
 
-        internal static void LoadAbsenceRequestsDetails(WebView webView, string employeeName, string detailsAllowance)
+        internal static void LoadAbsenceRequestsDetails(WebView webView, string employeeName, string absenceAllowanceId)
         {
-            Absence_Models model = new Absence_Models(MainActivity.EmployeeId, MainActivity.Year, employeeName, detailsAllowance);
+            Absence_Models model = new Absence_Models(MainActivity.EmployeeId, MainActivity.Year, employeeName, absenceAllowanceId);
 
             //Load html file as string
             string final = new LandaLia.Common.Views.Absence.Absence_Details
@@ -860,11 +860,11 @@ namespace LandaLia.Droid
         }
 
         /// <summary>
-        /// Downloads allUri into the public Downloads folder under the given file name, then opens
+        /// Downloads fileUri into the public Downloads folder under the given file name, then opens
         /// it. Every failure, including a rejected name, ends in a long toast and not in an
         /// exception.
         /// </summary>
-        internal static void OpenFile(WebView webView, string filename, System.Uri allUri)
+        internal static void OpenFile(WebView webView, string filename, System.Uri fileUri)
         {
             //https://developer.xamarin.com/guides/android/application_fundamentals/overview/part-3/#SharingFiles
 
@@ -887,7 +887,7 @@ namespace LandaLia.Droid
                 {
                     // DownloadFile overwrites a file that has the same name, and it blocks the
                     // calling thread until the download has finished.
-                    webClient.DownloadFile(allUri, downloadpath);
+                    webClient.DownloadFile(fileUri, downloadpath);
 
                     //Open file if download was succesful
                     if (File.Exists(downloadpath))
