@@ -256,9 +256,9 @@ namespace LandaLia.Droid
                 // absence history
                 else if (methodName.Equals("Absence_History", StringComparison.OrdinalIgnoreCase))
                 {
-                    // SetEmpployeeId decides the employee for the history screens from the
+                    // SetEmployeeId decides the employee for the history screens from the
                     // incoming parameters.
-                    EmployeeId = MainController.SetEmpployeeId(parameters);
+                    EmployeeId = MainController.SetEmployeeId(parameters);
                     Year = !string.IsNullOrEmpty(parameters["year"]) ? parameters["year"] : Year;
 
                     var employeeName = parameters["employeename"];
@@ -281,7 +281,7 @@ namespace LandaLia.Droid
                 }
                 else if (methodName.Equals("Absence_ListView", StringComparison.OrdinalIgnoreCase))
                 {
-                    EmployeeId = MainController.SetEmpployeeId(parameters);
+                    EmployeeId = MainController.SetEmployeeId(parameters);
                     Year = !string.IsNullOrEmpty(parameters["year"]) ? parameters["year"] : Year;
                     var employeeName = parameters["employeename"];
 
@@ -291,7 +291,7 @@ namespace LandaLia.Droid
                 }
                 else if (methodName.Equals("Absence_Calendar", StringComparison.OrdinalIgnoreCase))
                 {
-                    EmployeeId = MainController.SetEmpployeeId(parameters);
+                    EmployeeId = MainController.SetEmployeeId(parameters);
                     Year = !string.IsNullOrEmpty(parameters["year"]) ? parameters["year"] : Year;
 
                     var employeeName = parameters["employeename"];
@@ -381,14 +381,14 @@ namespace LandaLia.Droid
                 }
                 else if (methodName.Equals("Declaratie_module_Save", StringComparison.OrdinalIgnoreCase))
                 {
-                    EmployeeId = MainController.SetEmpployeeId(parameters);
+                    EmployeeId = MainController.SetEmployeeId(parameters);
                     var originId = !string.IsNullOrEmpty(parameters["originid"]) ? parameters["originid"] : "";
 
                     MainController.ProcessDeclaratieSave(webView, parameters, originId);
                 }
                 else if (methodName.Equals("Declaratie_module_NewOrEdit", StringComparison.OrdinalIgnoreCase))
                 {
-                    EmployeeId = MainController.SetEmpployeeId(parameters);
+                    EmployeeId = MainController.SetEmployeeId(parameters);
                     var expenseId = !string.IsNullOrEmpty(parameters["expenseid"]) ? parameters["expenseid"] : "";
                     var expenseRuleId = !string.IsNullOrEmpty(parameters["expenseruleid"]) ? parameters["expenseruleid"] : "";
                     var originId = !string.IsNullOrEmpty(parameters["originid"]) ? parameters["originid"] : "";
@@ -398,7 +398,7 @@ namespace LandaLia.Droid
                 }
                 else if (methodName.ToLower().Contains("SaveExpenseNewOrEdit_".ToLower()))
                 {
-                    EmployeeId = MainController.SetEmpployeeId(parameters);
+                    EmployeeId = MainController.SetEmployeeId(parameters);
                     var expenseId = !string.IsNullOrEmpty(parameters["expenseid"]) ? parameters["expenseid"] : "";
                     var expenseRuleId = !string.IsNullOrEmpty(parameters["expenseruleid"]) ? parameters["expenseruleid"] : "";
                     var originId = !string.IsNullOrEmpty(parameters["originid"]) ? parameters["originid"] : "";

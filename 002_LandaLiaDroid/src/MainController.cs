@@ -378,7 +378,7 @@ namespace LandaLia.Droid
             }
             else if (parameters.Count == 2)// invoked when calling other employee, or selecting new year
             {
-                MainActivity.EmployeeId = SetEmpployeeId(parameters);
+                MainActivity.EmployeeId = SetEmployeeId(parameters);
                 // An empty year keeps the year that was chosen before.
                 MainActivity.Year = !string.IsNullOrEmpty(parameters["year"]) ? parameters["year"] : MainActivity.Year;
 
@@ -752,12 +752,12 @@ namespace LandaLia.Droid
             }
             else if (parameters.Count == 1)// invoked when calling other employee, or selecting new year / other employee
             {
-                MainActivity.EmployeeId = SetEmpployeeId(parameters);
+                MainActivity.EmployeeId = SetEmployeeId(parameters);
                 LoadExpenses(webView);
             }
             else if (parameters.Count >= 2)// invoked when getting attachments
             {
-                MainActivity.EmployeeId = SetEmpployeeId(parameters);
+                MainActivity.EmployeeId = SetEmployeeId(parameters);
                 if (MainActivity.HistoryParameters == null || (MainActivity.HistoryParameters["method"] == null || MainActivity.HistoryParameters["method"] != "Declaratie_module_History"))
                 {
                     MainActivity.HistoryParameters = parameters;
@@ -1367,7 +1367,7 @@ namespace LandaLia.Droid
         /// Combines an "employeeid" parameter with the current employee id. Which one wins is
         /// decided inside the shared helper.
         /// </summary>
-        internal static string SetEmpployeeId(NameValueCollection parameters)
+        internal static string SetEmployeeId(NameValueCollection parameters)
         {
             return StringManipulation_Functions.SetEmployeeId(parameters["employeeid"], MainActivity.EmployeeId);
         }
