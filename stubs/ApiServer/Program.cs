@@ -1,5 +1,5 @@
 // Runs the back-end stand-in on its own: `dotnet run --project stubs/ApiServer [-- URL]`.
-// The URL comes from the first argument, else from 002_LandaLiaDroid/Assets/config.xml
+// The URL comes from the first argument, else from LandaLiaDroid/Assets/config.xml
 // (<appSettings><EnvironmentUrl>), found by walking up from the current and the program folder.
 using System.Xml.Linq;
 
@@ -12,7 +12,7 @@ namespace ApiServer
             var url = args.Length > 0 ? args[0] : ConfiguredUrl();
             if (string.IsNullOrWhiteSpace(url))
             {
-                Console.Error.WriteLine("No URL: pass it as the first argument, or create 002_LandaLiaDroid/Assets/config.xml with <appSettings><EnvironmentUrl>.");
+                Console.Error.WriteLine("No URL: pass it as the first argument, or create LandaLiaDroid/Assets/config.xml with <appSettings><EnvironmentUrl>.");
                 return 1;
             }
 
@@ -28,7 +28,7 @@ namespace ApiServer
             {
                 for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
                 {
-                    var path = Path.Combine(dir.FullName, "002_LandaLiaDroid", "Assets", "config.xml");
+                    var path = Path.Combine(dir.FullName, "LandaLiaDroid", "Assets", "config.xml");
                     if (File.Exists(path))
                         return XDocument.Load(path).Descendants("EnvironmentUrl").FirstOrDefault()?.Value.Trim();
                 }

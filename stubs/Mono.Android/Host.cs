@@ -20,7 +20,7 @@ namespace Android.App
         static int pendingRequestCode;
 
         /// <summary>
-        /// The folder file:///android_asset/ maps to. Default: 002_LandaLiaDroid/Assets, found by
+        /// The folder file:///android_asset/ maps to. Default: LandaLiaDroid/Assets, found by
         /// walking up from the application's folder, then from the current directory.
         /// </summary>
         public static string AssetsFolder
@@ -130,12 +130,12 @@ namespace Android.App
             {
                 for (var dir = new DirectoryInfo(start); dir != null; dir = dir.Parent)
                 {
-                    var assets = Path.Combine(dir.FullName, "002_LandaLiaDroid", "Assets");
+                    var assets = Path.Combine(dir.FullName, "LandaLiaDroid", "Assets");
                     if (Directory.Exists(assets))
                         return assets;
                 }
             }
-            throw new DirectoryNotFoundException("002_LandaLiaDroid/Assets not found above the application or the current directory; set AndroidHost.AssetsFolder.");
+            throw new DirectoryNotFoundException("LandaLiaDroid/Assets not found above the application or the current directory; set AndroidHost.AssetsFolder.");
         }
     }
 }
