@@ -25,7 +25,7 @@ namespace Telrilor.MobileLib.Shared
         /// Linear scan by ValueSeq; returns false on an empty list, and a default entry matches
         /// only -1.
         /// </summary>
-        public Boolean IsStatusPreszent(long valueSeq)
+        public Boolean IsStatusPresent(long valueSeq)
         {
             foreach (StatusValue item in this)
             {
